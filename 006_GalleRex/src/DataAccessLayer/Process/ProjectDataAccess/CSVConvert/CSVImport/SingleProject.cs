@@ -1,0 +1,11 @@
+using GalleRex.MESInterfaceUnit.Log.SystemLog;
+
+namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
+{
+    /// <summary>
+    /// Adds nothing to SingleBase.
+    /// </summary>
+    internal class SingleProject : SingleBase
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
+{
+    /// <summary>
+    /// DBテーブル一覧取得応答データ
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    internal struct GetDBTableInfoResponse
+    {
+        /// <summary>
+        /// 記録可能件数超過フラグ
+        /// </summary>
+        public byte isOverRecordNum;
+
+        /// <summary>
+        /// 予約域
+        /// </summary>
+        public byte rsv_01_1byte;
+
+        /// <summary>
+        /// テーブル名個数
+        /// </summary>
+        public UInt16 numberOfTableName;
+
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.InteropServices;
+
+#region 構造体
+/// <summary>
+/// Pack=1 leaves no padding between fields, so the layout is 1+1+4+4+2+2+1+1 = 16 bytes.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack=1)]
+public struct EDeviceCodeWFXV {
+	public byte devCode;
+	public byte extCode;
+	public uint devNo;
+	public uint extNo;
+	public ushort devModCmpst;
+	public ushort devModInfo;
+	public byte extModCmpst;
+	public byte extModInfo;
+};
+/// <summary>
+/// Unpadded 1+1+4+4 = 10 bytes, the same as the first ten bytes of EDeviceCodeWFXV.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack=1)]
+public struct DeviceCodeWFXV {
+	public byte devCode;
+	public byte extCode;
+	public uint devNo;
+	public uint extNo;
+};
+#endregion
+
+public class CodeGenWFXV : IDisposable
+{
+	#region メンバ
+	#endregion
+	#region コンストラクタ
+	public CodeGenWFXV()
+	{
+	}
+	#endregion
+	#region メソッド
+	private void ll()
+	{
+	}
+	#endregion
+
+	#region .NET用メソッド
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t) {
+	}
+	public void Dispose() {
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+	#endregion
+}
