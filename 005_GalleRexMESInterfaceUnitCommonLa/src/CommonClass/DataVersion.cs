@@ -22,8 +22,9 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.CommonClass
         {
             // m_isUsedFunctionsの初期化
             m_isUsedFunctions = new bool[Enum.GetValues(typeof(FunctionNo)).Length];
-            // The array has one slot per FunctionNo value and is indexed by the enum's integer
-            // value, so FunctionNo members must stay numbered 0..n-1 with no gaps.
+            // The array has one slot per FunctionNo name and is indexed by the enum's integer
+            // value, so FunctionNo members must stay numbered 0..n-1 with no gaps. Aliases add
+            // slots past the last value that are never set.
             for (int i = 0; i < m_isUsedFunctions.Length; i++)
             {
                 // 機能は使用していないに設定
@@ -474,6 +475,160 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.CommonClass
             /// ジョブ定義情報の文字列長の上限値を「60kB」から「90kB」に変更
             /// </summary>
             Job_StringLength_90k,
+            #endregion
+
+            #region 呼出し側の別名
+            // Callers name the functions above under these other names. An alias has the value
+            // of its function, so it shares that function's index and m_functionNoTable entry.
+
+            /// <summary>DeviceTypeCode_QCpuLCpu の別名</summary>
+            ff = DeviceTypeCode_QCpuLCpu,
+            /// <summary>DeviceTypeCode_QCpuLCpu の別名</summary>
+            Func00 = DeviceTypeCode_QCpuLCpu,
+
+            /// <summary>TriggerAccessTypeCode_HighSpeed の別名</summary>
+            f0 = TriggerAccessTypeCode_HighSpeed,
+            /// <summary>TriggerAccessTypeCode_HighSpeed の別名</summary>
+            HIGHSPEED_ACCESS_TYPE = TriggerAccessTypeCode_HighSpeed,
+
+            /// <summary>TriggerValueChange_Add の別名</summary>
+            f1 = TriggerValueChange_Add,
+            /// <summary>TriggerValueChange_Add の別名</summary>
+            TriggerValueChange = TriggerValueChange_Add,
+            /// <summary>TriggerValueChange_Add の別名</summary>
+            TGMONI = TriggerValueChange_Add,
+            /// <summary>TriggerValueChange_Add の別名</summary>
+            DA09 = TriggerValueChange_Add,
+
+            /// <summary>TriggerAppoint_SameTime の別名</summary>
+            f2 = TriggerAppoint_SameTime,
+            /// <summary>TriggerAppoint_SameTime の別名</summary>
+            UpOffSame = TriggerAppoint_SameTime,
+            /// <summary>TriggerAppoint_SameTime の別名</summary>
+            ProjectDataFormatVersionChangeableOffsetTime = TriggerAppoint_SameTime,
+
+            /// <summary>DBTypeCode_OpenSorceDB の別名</summary>
+            f4 = DBTypeCode_OpenSorceDB,
+            /// <summary>DBTypeCode_OpenSorceDB の別名</summary>
+            FunctionServer = DBTypeCode_OpenSorceDB,
+
+            /// <summary>Macro_TriggerMonitorDate の別名</summary>
+            f5 = Macro_TriggerMonitorDate,
+            /// <summary>Macro_TriggerMonitorDate の別名</summary>
+            PinpointMonitorTrg = Macro_TriggerMonitorDate,
+
+            /// <summary>DeviceUnitType_NET_H の別名</summary>
+            f6 = DeviceUnitType_NET_H,
+            /// <summary>DeviceUnitType_NET_H の別名</summary>
+            Func06 = DeviceUnitType_NET_H,
+
+            /// <summary>DBTypeCode_2016 の別名</summary>
+            f7 = DBTypeCode_2016,
+            /// <summary>DBTypeCode_2016 の別名</summary>
+            FunctionDirectDB = DBTypeCode_2016,
+
+            /// <summary>DBDataTypeCode_UnicodeCHAR の別名</summary>
+            f8 = DBDataTypeCode_UnicodeCHAR,
+            /// <summary>DBDataTypeCode_UnicodeCHAR の別名</summary>
+            C_F_CLOGIC_INT32_GOT = DBDataTypeCode_UnicodeCHAR,
+
+            /// <summary>GlobalLabelSetting の別名</summary>
+            Func09 = GlobalLabelSetting,
+            /// <summary>GlobalLabelSetting の別名</summary>
+            GLOBAL = GlobalLabelSetting,
+            /// <summary>GlobalLabelSetting の別名</summary>
+            SRAM_DR_BIT = GlobalLabelSetting,
+            /// <summary>GlobalLabelSetting の別名</summary>
+            Function0_96 = GlobalLabelSetting,
+
+            /// <summary>DBTypeCode_SQLServer2017 の別名</summary>
+            fA = DBTypeCode_SQLServer2017,
+            /// <summary>DBTypeCode_SQLServer2017 の別名</summary>
+            FunctionProthes = DBTypeCode_SQLServer2017,
+
+            /// <summary>DeviceTypeCode_FX5CpuFXCpu の別名</summary>
+            fB = DeviceTypeCode_FX5CpuFXCpu,
+            /// <summary>DeviceTypeCode_FX5CpuFXCpu の別名</summary>
+            Func11 = DeviceTypeCode_FX5CpuFXCpu,
+
+            /// <summary>AccessTypeCode_Direct の別名</summary>
+            fC = AccessTypeCode_Direct,
+            /// <summary>AccessTypeCode_Direct の別名</summary>
+            SatelliteBase = AccessTypeCode_Direct,
+            /// <summary>AccessTypeCode_Direct の別名</summary>
+            PMF = AccessTypeCode_Direct,
+
+            /// <summary>TargetDevice_64 の別名</summary>
+            fD = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            Func13 = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            Type13_1 = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            swResetRequestFunction = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            JoringMonitorData = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            SendLabel = TargetDevice_64,
+            /// <summary>TargetDevice_64 の別名</summary>
+            GlobalVariablesValidityCheck_GlobalB10 = TargetDevice_64,
+
+            /// <summary>LongDevice_Add の別名</summary>
+            fE = LongDevice_Add,
+            /// <summary>LongDevice_Add の別名</summary>
+            Symblic = LongDevice_Add,
+
+            /// <summary>DeviceTypeCode_OptionDriver の別名</summary>
+            fF = DeviceTypeCode_OptionDriver,
+            /// <summary>DeviceTypeCode_OptionDriver の別名</summary>
+            Func15 = DeviceTypeCode_OptionDriver,
+            /// <summary>DeviceTypeCode_OptionDriver の別名</summary>
+            ADDIN = DeviceTypeCode_OptionDriver,
+            /// <summary>DeviceTypeCode_OptionDriver の別名</summary>
+            CSV_FUNC_VERSION = DeviceTypeCode_OptionDriver,
+
+            /// <summary>OperationArray_Add の別名</summary>
+            f10 = OperationArray_Add,
+            /// <summary>OperationArray_Add の別名</summary>
+            ExtendedFunctionArry = OperationArray_Add,
+
+            /// <summary>MultipleHandshake_Add の別名</summary>
+            f11 = MultipleHandshake_Add,
+            /// <summary>MultipleHandshake_Add の別名</summary>
+            MULTI_TRIGGER = MultipleHandshake_Add,
+            /// <summary>MultipleHandshake_Add の別名</summary>
+            ChangeRelayDevice = MultipleHandshake_Add,
+            /// <summary>MultipleHandshake_Add の別名</summary>
+            ProjectDataFormatVersionTriggerHandoshake = MultipleHandshake_Add,
+
+            /// <summary>DBDataTypeCode_RealFixed の別名</summary>
+            f12 = DBDataTypeCode_RealFixed,
+            /// <summary>DBDataTypeCode_RealFixed の別名</summary>
+            C_F_CLOGIC_UINT32_GOT = DBDataTypeCode_RealFixed,
+
+            /// <summary>DBTypeCode_Oracle18c の別名</summary>
+            f13 = DBTypeCode_Oracle18c,
+            /// <summary>DBTypeCode_Oracle18c の別名</summary>
+            BulkCopyMode = DBTypeCode_Oracle18c,
+
+            /// <summary>ComTypeCode_MultipleInsert_Add の別名</summary>
+            f14 = ComTypeCode_MultipleInsert_Add,
+            /// <summary>ComTypeCode_MultipleInsert_Add の別名</summary>
+            Type20 = ComTypeCode_MultipleInsert_Add,
+
+            /// <summary>HighspeedComponentScore_32k の別名</summary>
+            f15 = HighspeedComponentScore_32k,
+            /// <summary>HighspeedComponentScore_32k の別名</summary>
+            No21 = HighspeedComponentScore_32k,
+            /// <summary>HighspeedComponentScore_32k の別名</summary>
+            JOB_CONTENTS_STRENGTHEN_2 = HighspeedComponentScore_32k,
+
+            /// <summary>Job_StringLength_90k の別名</summary>
+            f16 = Job_StringLength_90k,
+            /// <summary>Job_StringLength_90k の別名</summary>
+            No22 = Job_StringLength_90k,
+            /// <summary>Job_StringLength_90k の別名</summary>
+            JOB_NAME_STRING_NUM = Job_StringLength_90k,
             #endregion
         }
         #endregion

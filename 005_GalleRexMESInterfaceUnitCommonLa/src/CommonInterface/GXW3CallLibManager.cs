@@ -29,8 +29,10 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface
                     // 未作成の場合、GXW3CallProjectインスタンスを作成
                     if (Project == null)
                     {
-                        // The COM class is created only once and reused by later calls.
-                        Project = (GXW3CallProject)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("B8FB0F14-3102-4C45-BC50-DDD931402475")));
+                        // The class is created only once and reused by later calls. It is created
+                        // through its type (class B8FB0F14-3102-4C45-BC50-DDD931402475 of the
+                        // library), not looked up by CLSID, which needs a COM registration.
+                        Project = new GXW3CallProject();
                     }
 
                     rtnvalue = true;
@@ -75,8 +77,8 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface
                         string minorVersion = (string)baseKey.GetValue(valueMinor) ?? string.Empty;
 
                         // Major 2 or higher passes whatever the minor is; for major 1 the first
-                        // three minor characters must parse to 15 or more, e.g. "150" passes and
-                        // "140" fails.
+                        // three minor characters must parse to 15 or more, e.g. "015" passes and
+                        // "014" fails.
                         if (1 < majorVersion)
                         {
                             rtnvalue = true;
