@@ -9,6 +9,10 @@ namespace GalleRex.AdvancedInformationModule.AddinInterface
         {
             OK = 0, // OK
             NG = 1, // NG
+            /// <summary>
+            /// The name the host compares results with; the same value as OK.
+            /// </summary>
+            IL_TA_NOERROR = 0,
         }
     }
 }

@@ -8,7 +8,6 @@ using System.ComponentModel.Composition;
 using System.Windows.Forms;
 
 // 20170716 BUG_0080 STEP2 CPUSpecificationInfo.xmlを静的に参照するよう変更 start
-using GalleRex.MESInterfaceUnit.SystemLayer;
 // 20170716 BUG_0080 STEP2 CPUSpecificationInfo.xmlを静的に参照するよう変更 end
 
 using GalleRex.AdvancedInformationModule.AddinInterface;
@@ -17,7 +16,6 @@ using GalleRex.MESInterfaceUnit.AddinLayer.AddinData;
 
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.SystemLayer.IOStore;
 using GalleRex.MESInterfaceUnit.AddinLayer.Process;
 
 // 20170221 BUG_0059 表追加対応 start

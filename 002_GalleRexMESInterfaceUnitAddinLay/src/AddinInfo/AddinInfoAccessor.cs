@@ -5,6 +5,7 @@ using System.Data;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.AddinLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer;
+using CommonInterface = GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 
 namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinInfo
 {

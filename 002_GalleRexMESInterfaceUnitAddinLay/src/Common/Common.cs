@@ -68,6 +68,22 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.Common
     }
 
     /// <summary>
+    /// Column names of the add-in data tables as enums, for code that writes Col.NAME.ToString().
+    /// </summary>
+    internal static class AddinDB
+    {
+        /// <summary>
+        /// Columns of the accessory table (AMColumn.Accessory).
+        /// </summary>
+        internal enum AccessoryCol
+        {
+            DEV_ID,
+            RALLEVIK_ID,
+            DATA,
+        }
+    }
+
+    /// <summary>
     /// テーブルのカラム情報を管理するクラスです
     /// </summary>
     public static class AMColumn
@@ -386,6 +402,44 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.Common
         /// <summary>診断</summary>
         DIAGNOSIS,
         /// <summary>単発タグ生成</summary>
-        ONESHOT
+        ONESHOT,
+
+        // The names below are the uses the other layers pass. Those without a value of one of
+        // the four sets above fall back to the NORMAL set (AddinManager.ToolAddinData).
+        TOOL,
+        BOTH,
+        TOOL_AND_UNIT,
+        Used,
+        Route,
+        Communication,
+        Applied,
+        Edit,
+        Ignore,
+        PLCData,
+        TransactionData,
+        Work,
+        IO,
+        Control,
+        MasterTA,
+        ThisTime,
+        Read,
+        Write,
+        ProjectFile,
+        TU_READ_PROJ,
+        TU_WRITE,
+        LIB_TAUse_ProjEdit,
+        TAUSE_AS_ANYONE,
+        CsvImport,
+        CSVEXPORT,
+        VersionCheckOnly,
+        Unit,
+        UnUse,
+        Optional,
+        /// <summary>通常 (same as NORMAL)</summary>
+        Normal = NORMAL,
+        /// <summary>Project read for import (read-file use code 1): the IMPORT set</summary>
+        Use = IMPORT,
+        /// <summary>Diagnosis data read from the unit: the DIAGNOSIS set</summary>
+        ReadDiagnotes = DIAGNOSIS,
     }
 }
