@@ -11,6 +11,12 @@ namespace GalleRex.MESInterfaceUnit
 
         public const int TYPE_NORMAL = 1;
         public const int TYPE_UNIT_STATUS = 2;
+        public const int TYPE_CONN_LOST = 3;
+
+        // The names the client's receiver and dispatcher threads use.
+        public const int DSTRB_TYPE_DATA = TYPE_NORMAL;
+        public const int DSTRB_TYPE_STATUS = TYPE_UNIT_STATUS;
+        public const int DSTRB_TYPE_CONN_LOST = TYPE_CONN_LOST;
 
         public int              Type;
         public byte[]           Data;
@@ -30,6 +36,16 @@ namespace GalleRex.MESInterfaceUnit
             this.Type = DistributeData.TYPE_UNIT_STATUS;
             this.UnitStatus = unitStatus;
             this.StatusOption = statusOption;
+        }
+
+        /// <summary>
+        /// A record of the given type with no data, such as DSTRB_TYPE_CONN_LOST. An int first
+        /// argument binds here rather than to the unit-status constructor.
+        /// </summary>
+        public DistributeData(int type, int option)
+        {
+            this.Type = type;
+            this.StatusOption = option;
         }
     }
 }

@@ -17,6 +17,12 @@ namespace GalleRex.MESInterfaceUnit
 
         public const int RETRY_INTERVAL = 3000;
 
+        /// <summary>
+        /// Environment variable holding the address that lookup and confirm requests are sent to,
+        /// for example 127.0.0.1. Without it they go to the limited broadcast address.
+        /// </summary>
+        public const string TARGET_ADDRESS_VARIABLE = "UNIT_LOOKUP_ADDRESS";
+
         // Lookup状態
         public const int STATUS_NOT_OPENED = 0;
         public const int STATUS_DISPOSED = 1;
@@ -110,9 +116,9 @@ namespace GalleRex.MESInterfaceUnit
 
                     Sckt.ReceiveBufferSize = 32768;
 
-                    // Requests always go to the limited broadcast address on PropPort, including
-                    // confirm requests meant for a single unit.
-                    TxEndPoint = new IPEndPoint(IPAddress.Broadcast, PropPort);
+                    // Requests go to the target address on PropPort, including confirm requests
+                    // meant for a single unit.
+                    TxEndPoint = new IPEndPoint(GetTargetAddress(), PropPort);
                     RxEndPoint = new IPEndPoint(IPAddress.Any, 0);
 
                     // Reached only when every setup step has succeeded. The finally block reads
@@ -194,8 +200,10 @@ namespace GalleRex.MESInterfaceUnit
                 ipList.Add(ipAddrInt);
             }
 
+            // The loopback address is this PC's too; a unit reached through it answers to it.
             if (ipList.Count > 0)
             {
+                ipList.Add(0x7F000001);
                 SelfIPAddrList = ipList.ToArray();
             }
             else
@@ -278,8 +286,9 @@ namespace GalleRex.MESInterfaceUnit
         }
 
         /// <summary>
-        /// Broadcasts one lookup request and collects every valid reply until the time budget runs
-        /// out. It requires Open to have succeeded and the object not to have been closed.
+        /// Sends one lookup request to the target address and collects every valid reply until the
+        /// time budget runs out. It requires Open to have succeeded and the object not to have been
+        /// closed.
         /// </summary>
         public UnitLookupInfo[] Lookup()
         {
@@ -316,7 +325,7 @@ namespace GalleRex.MESInterfaceUnit
                     var infoList = new List<UnitLookupInfo>();
 
                     // LookupTimeout and TotalLookupTimeout are both measured from this one start
-                    // time. With the defaults, collection stops 3000 ms after the broadcast,
+                    // time. With the defaults, collection stops 3000 ms after the request,
                     // because the lookup window ends first, even though the total allows up to
                     // 10000.
                     int t0 = Environment.TickCount;
@@ -564,6 +573,13 @@ namespace GalleRex.MESInterfaceUnit
             return true;
         }
 
+        // 要求の送信先: 設定があればそのアドレス、なければブロードキャスト
+        private static IPAddress GetTargetAddress()
+        {
+            string target = Environment.GetEnvironmentVariable(TARGET_ADDRESS_VARIABLE);
+            return String.IsNullOrEmpty(target) ? IPAddress.Broadcast : IPAddress.Parse(target);
+        }
+
         // このPCのIPアドレスかどうか
         private bool IsSelfIPAddr(uint ipAddr)
         {
@@ -633,7 +649,7 @@ namespace GalleRex.MESInterfaceUnit
         }
 
         /// <summary>
-        /// Resends a confirm request, addressed by IP and MAC, over the broadcast endpoint until
+        /// Resends a confirm request, addressed by IP and MAC, to the target address until
         /// the unit answers with the same MAC address or Timeout passes. unitInfo must not be null
         /// and must hold an IPv4 address, because only its first four bytes are read.
         /// </summary>
@@ -830,7 +846,7 @@ namespace GalleRex.MESInterfaceUnit
 
                 lock (StatusMutex)
                 {
-                    // The port is used when the broadcast endpoint is built in Open, so it can
+                    // The port is used when the target endpoint is built in Open, so it can
                     // only be changed before Open.
                     if (Status != STATUS_NOT_OPENED)
                     {
@@ -1137,6 +1153,17 @@ namespace GalleRex.MESInterfaceUnit
             return (strLen + 1);
         }
 
+        // 文字列をUnicodeでヌル終端して書き込む
+        public static int PutStrUni(byte[] buf, int offset, string s)
+        {
+            int bytes = System.Text.Encoding.Unicode.GetBytes(s, 0, s.Length, buf, offset);
+
+            buf[offset + bytes] = 0;
+            buf[offset + bytes + 1] = 0;
+
+            return bytes + 2;
+        }
+
         // Unicode文字列をstring型にする
         public static int GetStrUni(byte[] buf, int offset, int offsetLimit, out string s)
         {
@@ -1232,6 +1259,9 @@ namespace GalleRex.MESInterfaceUnit
 
         // 最大パケットサイズ
         public const int MAX_PACKET_SIZE = 1472;
+
+        // 型名を返さないユニットの型名
+        public const string DEFAULT_TYPE_NAME = "RD81MES96";
 
 
         //////////////
@@ -1333,7 +1363,7 @@ namespace GalleRex.MESInterfaceUnit
             }
             else
             {
-                typeName = "RD81MES96"; // 後方互換性のため
+                typeName = DEFAULT_TYPE_NAME; // 後方互換性のため
             }
         }
 
@@ -1356,6 +1386,41 @@ namespace GalleRex.MESInterfaceUnit
 
             // Confirm応答パケットのMACアドレスをそのまま保持
             System.Array.Copy(buf, LookupPacket.PKT_DATA + LookupPacket.CONFIRM_RSP_MACADDR, macAddr, 0, 6);
+        }
+
+        /////////////////
+        // ユニット側 (the unit stand-in answers with these)
+
+        // 要求パケットの種別。要求でなければ 0
+        public static ushort ParseRequestHeader(byte[] buf, int pktLen)
+        {
+            if (pktLen < HEADER_SIZE || LookupPacket.GetUInt(buf, MAGIC, pktLen) != MAGIC_VALUE)
+            {
+                return 0;
+            }
+
+            ushort pktType = LookupPacket.GetUShort(buf, PKT_TYPE, pktLen);
+            return ((pktType & PKT_TYPE_RSP_BIT) != 0) ? (ushort)0 : pktType;
+        }
+
+        // Lookup応答: MAC、ホスト名、コメント (型名は付けない)
+        public static int MakeLookupResponse(byte[] buf, uint dstIPAddr, byte[] macAddr, string hostName, string comment)
+        {
+            MakeHeader(buf, dstIPAddr, (ushort)(PKT_TYPE_RSP_BIT | PKT_TYPE_LOOKUP));
+            System.Array.Copy(macAddr, 0, buf, PKT_DATA + LOOKUP_RSP_MACADDR, 6);
+
+            int it = PKT_DATA + LOOKUP_RSP_HOSTNAME;
+            it += LookupPacket.PutStrUni(buf, it, hostName);
+            it += LookupPacket.PutStrUni(buf, it, comment);
+            return it;
+        }
+
+        // Confirm応答: MAC
+        public static int MakeConfirmResponse(byte[] buf, uint dstIPAddr, byte[] macAddr)
+        {
+            MakeHeader(buf, dstIPAddr, (ushort)(PKT_TYPE_RSP_BIT | PKT_TYPE_CONFIRM));
+            System.Array.Copy(macAddr, 0, buf, PKT_DATA + CONFIRM_RSP_MACADDR, 6);
+            return HEADER_SIZE + CONFIRM_RSP_MACADDR + 6;
         }
     }
 }

@@ -1,0 +1,588 @@
+// Stand-in for the MES interface unit (a device): the server side of the unit's TCP session and
+// lookup, for runs and tests on this machine. See Program.cs.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using GalleRex.MESInterfaceUnit;
+
+namespace UnitStandIn
+{
+    /// <summary>
+    /// Stand-in for the MES interface unit. Start() opens the TCP port and the lookup port on
+    /// Address; a port of 0 takes a free one, which the property then holds.
+    /// </summary>
+    public class UnitStandInServer : IDisposable
+    {
+        // Request codes of the tool (data access layer, UMCConst)
+        private const ushort REQ_PRODUCT_INFO = 2305;
+        private const ushort REQ_UNIT_PROCESS = 4353;
+        private const ushort REQ_FUNC_VERSION = 4609;
+        private const ushort REQ_UNIT_TYPENAME = 4610;
+        private const ushort REQ_NUNIT_TYPENAME = 4611;
+
+        // Request and response structures of the data access layer (Header, Response,
+        // GetProgressResponse, ReadFileStartResponse, FileNameInfo), all packed.
+        private const int HEADER_SIZE = 40;             // 8 fixed bytes, process mode 8, authentication 12, verification 12
+        private const int HEADER_COMMAND = 5;
+        private const int HEADER_PROCESS_MODE = 8;      // fromTool, fromUnit
+        private const int HEADER_FROM_UNIT = 12;
+        private const byte COMPLETE_COMMAND = 0x03;
+        private const byte PROCESS_COMPLETE = 0x02;
+        private const int FILE_NAME_INFO_SIZE = 132;    // uint type, ushort sizeOfName, byte[126] name
+        private const int FILE_NAME_SIZE = 126;
+        private const int NAME_RESPONSE_SIZE = 40;      // ushort result, 2 reserved, int code page, byte[32] name
+        private const int CODE_PAGE_ASCII = 20127;
+
+        // fromUnit of the requests answered specially
+        private const uint FROM_UNIT_GET_PROGRESS = 0x0C0000;
+        private const uint FROM_UNIT_TEMP_LICENCE = 0x0E0002;
+        private const uint FROM_UNIT_REGIST_LICENCE = 0x0E0003;
+        private static readonly uint[] FROM_UNIT_FILE_LISTS =
+        {
+            0x010000,   // ReadProject
+            0x020005,   // GetErrorLog
+            0x030001,   // GetEventLog
+            0x030009,   // GetFailLog
+            0x0C0001,   // GetDisplayInfo
+            0x0C0004,   // GetOneshotLog
+        };
+
+        // Licence registration is always refused: "licence file invalid" and "temporary licence failed".
+        private const uint LICENCE_REFUSED = 14;
+        private const uint TEMP_LICENCE_REFUSED = 10;
+
+        private TcpListener m_Listener;
+        private UdpClient m_Lookup;
+        private List<TcpClient> m_Sessions = new List<TcpClient>();
+
+        /// <summary>
+        /// State of one signed-in session.
+        /// </summary>
+        private class Session
+        {
+            public NetworkStream Stream;
+            public int ParmSize;
+            public byte[] LastMode = new byte[8];
+            public uint LastResult;
+        }
+
+        public IPAddress Address { get; set; } = IPAddress.Loopback;
+        public int Port { get; set; } = UnitManageClient.DEFAULT_PORT_ON_IP_ADDRESS;
+        public int LookupPort { get; set; } = UnitLookupClient.DEFAULT_PORT;
+        public string Folder { get; set; } = "UnitStandInFiles";
+
+        /// <summary>
+        /// The sign-in the tool uses (data access layer, UMCConst.CONNECT_USER and CONNECT_PASSWORD).
+        /// </summary>
+        public string UserName { get; set; } = "XMES_USER";
+        public string Password { get; set; } = "XMES_PASS";
+
+        /// <summary>
+        /// A session silent this long (ms) is closed.
+        /// </summary>
+        public int IdleTimeout { get; set; } = UnitPacket.SERV_PS_TIMEOUT;
+
+        /// <summary>
+        /// Function version, hexadecimal digits as the unit reports them.
+        /// </summary>
+        public string FuncVersion { get; set; } = "09";
+        public string TypeName { get; set; } = LookupPacket.DEFAULT_TYPE_NAME;
+        public string ProductInfo { get; set; } = "UNIT STAND-IN";
+        public string HostName { get; set; } = Environment.MachineName;
+        public string Comment { get; set; } = "unit stand-in";
+        public byte[] MacAddress { get; set; } = { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01 };
+
+        public void Start()
+        {
+            Folder = Path.GetFullPath(Folder);
+            Directory.CreateDirectory(Folder);
+
+            m_Listener = new TcpListener(Address, Port);
+            m_Listener.Start();
+            Port = ((IPEndPoint)m_Listener.LocalEndpoint).Port;
+
+            m_Lookup = new UdpClient(new IPEndPoint(Address, LookupPort));
+            LookupPort = ((IPEndPoint)m_Lookup.Client.LocalEndPoint).Port;
+
+            StartThread(AcceptSessions, null);
+            StartThread(AnswerLookups, null);
+        }
+
+        public void Dispose()
+        {
+            m_Listener.Stop();
+            m_Lookup.Close();
+            lock (m_Sessions)
+            {
+                foreach (TcpClient client in m_Sessions)
+                {
+                    client.Close();
+                }
+            }
+        }
+
+        private static void StartThread(ParameterizedThreadStart start, object arg)
+        {
+            Thread thread = new Thread(start);
+            thread.IsBackground = true;
+            thread.Start(arg);
+        }
+
+        private void AcceptSessions(object arg)
+        {
+            for (; ; )
+            {
+                TcpClient client;
+                try
+                {
+                    client = m_Listener.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                lock (m_Sessions)
+                {
+                    m_Sessions.Add(client);
+                }
+                StartThread(RunSession, client);
+            }
+        }
+
+        private void RunSession(object arg)
+        {
+            TcpClient client = (TcpClient)arg;
+            Session s = new Session();
+            try
+            {
+                // Keep-alives keep a session open; one that stays silent ends with an IOException.
+                client.ReceiveTimeout = IdleTimeout;
+                s.Stream = client.GetStream();
+                if (!SignIn(s))
+                {
+                    return;
+                }
+
+                List<byte[]> parts = new List<byte[]>();
+                for (; ; )
+                {
+                    UnitPacket pkt = UnitPacket.Receive(s.Stream);
+                    if (pkt == null)
+                    {
+                        return;
+                    }
+                    switch (pkt.Type)
+                    {
+                        case UnitPacket.TYPE_DISCONNECT:
+                            UnitPacket.Send(s.Stream, UnitPacket.TYPE_DISCONNECT, 0, UnitPacket.FLAG_LAST, pkt.Seq, null, 0, 0);
+                            return;
+                        case UnitPacket.TYPE_ABORT:
+                            parts.Clear();
+                            break;
+                        case UnitPacket.TYPE_REQUEST:
+                            parts.Add(pkt.Data);
+                            if (pkt.IsLast)
+                            {
+                                Answer(s, pkt.Code, pkt.Seq, parts);
+                                parts.Clear();
+                            }
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Unit stand-in: session ended ({0})", e.Message);
+            }
+            finally
+            {
+                lock (m_Sessions)
+                {
+                    m_Sessions.Remove(client);
+                }
+                client.Close();
+            }
+        }
+
+        private bool SignIn(Session s)
+        {
+            UnitPacket pkt = UnitPacket.Receive(s.Stream);
+            if (pkt == null || pkt.Type != UnitPacket.TYPE_CONNECT)
+            {
+                return false;
+            }
+
+            int parmSize;
+            string userName, password;
+            UnitPacket.ParseConnectReqParm(pkt.Data, out parmSize, out userName, out password);
+
+            ushort result = UnitPacket.CONNECT_OK;
+            if (userName != UserName)
+            {
+                result = UnitPacket.CONNECT_INVALID_USER;
+            }
+            else if (password != Password)
+            {
+                result = UnitPacket.CONNECT_INVALID_PASSWORD;
+            }
+            s.ParmSize = Math.Min(parmSize, UnitPacket.MAX_PARM_SIZE);
+
+            byte[] rsp = UnitPacket.MakeConnectRspParm(s.ParmSize);
+            UnitPacket.Send(s.Stream, UnitPacket.TYPE_CONNECT, result, UnitPacket.FLAG_LAST, pkt.Seq, rsp, 0, rsp.Length);
+            Console.WriteLine("Unit stand-in: sign-in of '{0}' {1}", userName,
+                (result == UnitPacket.CONNECT_OK) ? "accepted" : "refused");
+            return result == UnitPacket.CONNECT_OK;
+        }
+
+        private void Answer(Session s, ushort code, ushort seq, List<byte[]> parts)
+        {
+            try
+            {
+                switch (code)
+                {
+                    case REQ_PRODUCT_INFO:
+                        SendResponse(s, seq, 0, MakeNameResponse(ProductInfo));
+                        break;
+                    case REQ_FUNC_VERSION:
+                        byte[] version = MakeNameResponse(ProductInfo);
+                        Array.Resize(ref version, NAME_RESPONSE_SIZE + 8);
+                        Encoding.ASCII.GetBytes(FuncVersion, 0, FuncVersion.Length, version, NAME_RESPONSE_SIZE + 4);
+                        SendResponse(s, seq, 0, version);
+                        break;
+                    case REQ_UNIT_TYPENAME:
+                    case REQ_NUNIT_TYPENAME:
+                        SendResponse(s, seq, 0, MakeNameResponse(TypeName));
+                        break;
+                    case REQ_UNIT_PROCESS:
+                        SendResponse(s, seq, 0, ExecUnitProcess(s, parts.SelectMany(p => p).ToArray()));
+                        break;
+                    case FilePacket.REQ_PUT_FILE:
+                        PutFile(s, seq, parts);
+                        break;
+                    case FilePacket.REQ_GET_FILE:
+                        GetFile(s, seq, parts[0]);
+                        break;
+                    case FilePacket.REQ_GET_FILE_LIST:
+                        GetFileList(s, seq, parts[0]);
+                        break;
+                    case FilePacket.REQ_DELETE_FILE:
+                        DeleteFile(s, seq, parts[0]);
+                        break;
+                    default:
+                        SendResponse(s, seq, UnitFileRspCode.INVALID_REQUEST, new byte[0]);
+                        break;
+                }
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                SendResponse(s, seq, UnitFileRspCode.PARM_ERROR, new byte[0]);
+            }
+        }
+
+        /// <summary>
+        /// Sends data as the response to request seq, in packets of the agreed size.
+        /// </summary>
+        private static void SendResponse(Session s, ushort seq, ushort code, byte[] data)
+        {
+            int offset = 0;
+            do
+            {
+                int len = Math.Min(data.Length - offset, s.ParmSize);
+                offset += len;
+                UnitPacket.Send(s.Stream, UnitPacket.TYPE_RESPONSE, code,
+                    (offset >= data.Length) ? UnitPacket.FLAG_LAST : (ushort)0, seq, data, offset - len, len);
+            }
+            while (offset < data.Length);
+        }
+
+        /// <summary>
+        /// Answer of the type name, product info and (first part of) function version requests.
+        /// </summary>
+        private static byte[] MakeNameResponse(string name)
+        {
+            byte[] rsp = new byte[NAME_RESPONSE_SIZE];
+            UnitPacket.PutInt(rsp, 4, CODE_PAGE_ASCII);
+            Encoding.ASCII.GetBytes(name, 0, Math.Min(name.Length, NAME_RESPONSE_SIZE - 8), rsp, 8);
+            return rsp;
+        }
+
+        /// <summary>
+        /// Answers a unit process request: the request header comes back marked complete, with
+        /// result 0. A progress query reports the last request as complete with its result; a
+        /// read request lists the files kept; a licence registration is refused.
+        /// </summary>
+        private byte[] ExecUnitProcess(Session s, byte[] req)
+        {
+            if (req.Length < HEADER_SIZE)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+
+            uint fromUnit = UnitPacket.GetUInt(req, HEADER_FROM_UNIT, req.Length);
+            uint result = 0;
+            byte[] body = new byte[0];
+
+            if (fromUnit == FROM_UNIT_GET_PROGRESS)
+            {
+                body = new byte[16];
+                Buffer.BlockCopy(s.LastMode, 0, body, 0, 8);
+                body[8] = PROCESS_COMPLETE;
+                body[9] = 100;
+                UnitPacket.PutUInt(body, 12, s.LastResult);
+            }
+            else
+            {
+                if (fromUnit == FROM_UNIT_REGIST_LICENCE)
+                {
+                    result = LICENCE_REFUSED;
+                }
+                else if (fromUnit == FROM_UNIT_TEMP_LICENCE)
+                {
+                    result = TEMP_LICENCE_REFUSED;
+                }
+                else if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
+                {
+                    body = MakeFileNameList();
+                }
+                Buffer.BlockCopy(req, HEADER_PROCESS_MODE, s.LastMode, 0, 8);
+                s.LastResult = result;
+            }
+
+            byte[] rsp = new byte[HEADER_SIZE + 8 + body.Length];
+            Buffer.BlockCopy(req, 0, rsp, 0, HEADER_SIZE);
+            rsp[HEADER_COMMAND] = COMPLETE_COMMAND;
+            UnitPacket.PutUInt(rsp, HEADER_SIZE, (uint)(4 + body.Length));
+            UnitPacket.PutUInt(rsp, HEADER_SIZE + 4, result);
+            Buffer.BlockCopy(body, 0, rsp, HEADER_SIZE + 8, body.Length);
+            return rsp;
+        }
+
+        /// <summary>
+        /// The files at the top of the folder: count, reserved, major and minor version, then one
+        /// name entry (type 0) per file.
+        /// </summary>
+        private byte[] MakeFileNameList()
+        {
+            string[] names = Directory.GetFiles(Folder).Select(Path.GetFileName)
+                .Where(n => Encoding.ASCII.GetByteCount(n) <= FILE_NAME_SIZE).Take(255).ToArray();
+
+            byte[] list = new byte[4 + names.Length * FILE_NAME_INFO_SIZE];
+            list[0] = (byte)names.Length;
+            list[2] = 1;
+            for (int i = 0; i < names.Length; i++)
+            {
+                int it = 4 + i * FILE_NAME_INFO_SIZE;
+                UnitPacket.PutUShort(list, it + 4, (ushort)names[i].Length);
+                Encoding.ASCII.GetBytes(names[i], 0, names[i].Length, list, it + 6);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The file of a unit path in the folder, or null for a path that would leave it.
+        /// </summary>
+        private string ToLocalPath(string unitPath)
+        {
+            string[] names = unitPath.Split(new char[] { '/', '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (string name in names)
+            {
+                if (name == "." || name == ".." || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.Contains(':'))
+                {
+                    return null;
+                }
+            }
+            return Path.Combine(Folder, string.Join(Path.DirectorySeparatorChar.ToString(), names));
+        }
+
+        private string ParsePath(byte[] parm)
+        {
+            string pathName, newName;
+            long value;
+            bool writeForce, isConfig;
+            FilePacket.ParseReqParm(parm, parm.Length, out pathName, out newName, out value, out writeForce, out isConfig);
+            return ToLocalPath(pathName);
+        }
+
+        private void PutFile(Session s, ushort seq, List<byte[]> parts)
+        {
+            string path = ParsePath(parts[0]);
+            ushort code = UnitFileRspCode.SUCCESS;
+            if (path == null)
+            {
+                code = UnitFileRspCode.BAD_PATHNAME;
+            }
+            else if (Directory.Exists(path))
+            {
+                code = UnitFileRspCode.IS_NOT_FILE;
+            }
+            else
+            {
+                try
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
+                    {
+                        for (int i = 1; i < parts.Count; i++)
+                        {
+                            fs.Write(parts[i], 0, parts[i].Length);
+                        }
+                    }
+                }
+                catch (IOException)
+                {
+                    code = UnitFileRspCode.FILE_IO_ERROR;
+                }
+            }
+            SendResponse(s, seq, code, new byte[0]);
+        }
+
+        private void GetFile(Session s, ushort seq, byte[] parm)
+        {
+            string path = ParsePath(parm);
+            ushort code = UnitFileRspCode.SUCCESS;
+            byte[] data = new byte[0];
+            if (path == null)
+            {
+                code = UnitFileRspCode.BAD_PATHNAME;
+            }
+            else if (Directory.Exists(path))
+            {
+                code = UnitFileRspCode.IS_NOT_FILE;
+            }
+            else if (!File.Exists(path))
+            {
+                code = UnitFileRspCode.FILE_NOT_FOUND;
+            }
+            else
+            {
+                try
+                {
+                    data = File.ReadAllBytes(path);
+                }
+                catch (IOException)
+                {
+                    code = UnitFileRspCode.FILE_IO_ERROR;
+                }
+            }
+
+            byte[] rsp = new byte[FilePacket.GET_FILE_RSP_SIZE + data.Length];
+            FilePacket.MakeGetFileRspParm(rsp, data.Length);
+            Buffer.BlockCopy(data, 0, rsp, FilePacket.GET_FILE_RSP_SIZE, data.Length);
+            SendResponse(s, seq, code, rsp);
+        }
+
+        private void GetFileList(Session s, ushort seq, byte[] parm)
+        {
+            string path = ParsePath(parm);
+            if (path == null || !Directory.Exists(path))
+            {
+                SendResponse(s, seq, (path == null) ? UnitFileRspCode.BAD_PATHNAME
+                    : File.Exists(path) ? UnitFileRspCode.IS_NOT_DIR : UnitFileRspCode.FILE_NOT_FOUND, new byte[0]);
+                return;
+            }
+
+            // Each packet holds whole entries only.
+            byte[] entry = new byte[s.ParmSize];
+            MemoryStream packet = new MemoryStream();
+            foreach (FileSystemInfo info in new DirectoryInfo(path).GetFileSystemInfos())
+            {
+                FileInfo file = info as FileInfo;
+                int len = FilePacket.MakeGetFileListRspEntry(entry, 0, new UnitFileInfo(info.Name,
+                    (file != null) ? file.Length : 0, info.LastWriteTime,
+                    (file != null) ? UnitFileAttributes.NORMAL : UnitFileAttributes.DIRECTORY));
+                if (packet.Length + len > s.ParmSize)
+                {
+                    UnitPacket.Send(s.Stream, UnitPacket.TYPE_RESPONSE, UnitFileRspCode.SUCCESS, 0, seq,
+                        packet.ToArray(), 0, (int)packet.Length);
+                    packet.SetLength(0);
+                }
+                packet.Write(entry, 0, len);
+            }
+            UnitPacket.Send(s.Stream, UnitPacket.TYPE_RESPONSE, UnitFileRspCode.SUCCESS, UnitPacket.FLAG_LAST, seq,
+                packet.ToArray(), 0, (int)packet.Length);
+        }
+
+        private void DeleteFile(Session s, ushort seq, byte[] parm)
+        {
+            string path = ParsePath(parm);
+            ushort code = UnitFileRspCode.SUCCESS;
+            try
+            {
+                if (path == null)
+                {
+                    code = UnitFileRspCode.BAD_PATHNAME;
+                }
+                else if (File.Exists(path))
+                {
+                    File.Delete(path);
+                }
+                else if (Directory.Exists(path))
+                {
+                    Directory.Delete(path, false);
+                }
+                else
+                {
+                    code = UnitFileRspCode.FILE_NOT_FOUND;
+                }
+            }
+            catch (IOException)
+            {
+                code = UnitFileRspCode.FILE_ACCESS_DENIED;
+            }
+            SendResponse(s, seq, code, new byte[0]);
+        }
+
+        /// <summary>
+        /// Answers lookup requests, and confirm requests for this unit's MAC address, to the
+        /// address they came from.
+        /// </summary>
+        private void AnswerLookups(object arg)
+        {
+            byte[] rsp = new byte[LookupPacket.MAX_PACKET_SIZE];
+            for (; ; )
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] req;
+                try
+                {
+                    req = m_Lookup.Receive(ref from);
+                }
+                catch (SocketException)
+                {
+                    continue;
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+
+                uint dstIPAddr = UnitPacket.GetUIntBE(from.Address.GetAddressBytes(), 0, 4);
+                int len = 0;
+                switch (LookupPacket.ParseRequestHeader(req, req.Length))
+                {
+                    case LookupPacket.PKT_TYPE_LOOKUP:
+                        len = LookupPacket.MakeLookupResponse(rsp, dstIPAddr, MacAddress, HostName, Comment);
+                        break;
+                    case LookupPacket.PKT_TYPE_CONFIRM:
+                        if (req.Length >= LookupPacket.HEADER_SIZE + 6 &&
+                            req.Skip(LookupPacket.PKT_DATA + LookupPacket.CONFIRM_REQ_MACADDR).Take(6).SequenceEqual(MacAddress))
+                        {
+                            len = LookupPacket.MakeConfirmResponse(rsp, dstIPAddr, MacAddress);
+                        }
+                        break;
+                }
+                if (len > 0)
+                {
+                    m_Lookup.Send(rsp, len, from);
+                }
+            }
+        }
+    }
+}
