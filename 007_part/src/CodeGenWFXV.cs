@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 
 #region 構造体
 /// <summary>
@@ -40,6 +41,28 @@ public class CodeGenWFXV : IDisposable
 	#region メソッド
 	private void ll()
 	{
+	}
+
+	/// <summary>
+	/// Turns device text of an FX5 CPU into its device code.
+	/// </summary>
+	/// <param name="devText">Device text (D100, X17, K4M0, D100.A ...)</param>
+	/// <param name="code">Device code</param>
+	/// <returns>0: converted, 1: refused</returns>
+	public ushort ChangeTextToModifyDeviceCode(string devText, ref EDeviceCodeWFXV code)
+	{
+		DeviceCodeInfo info;
+		ushort result = DeviceCodeConverter.ChangeText(devText, DeviceInfoAnalyzer.DEVICE_TYPE_CODE_FX5, out info);
+		if (DeviceCodeConverter.RESULT_OK == result)
+		{
+			code.devCode = (byte)info.DevCode;
+			code.extCode = (byte)info.ExtCode;
+			code.devNo = info.DevNo;
+			code.extNo = info.ExtNo;
+			code.devModCmpst = info.DevModCmpst;
+			code.devModInfo = info.DevModInfo;
+		}
+		return result;
 	}
 	#endregion
 
