@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert
 {
@@ -426,8 +427,8 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert
             = new Dictionary<CSVExport.CSVExDefine.DIRID, string>()
         {
             {CSVExport.CSVExDefine.DIRID.ROOT, "{0}"},
-            {CSVExport.CSVExDefine.DIRID.JOB, @"JOB{0:D2}\{1}"},
-            {CSVExport.CSVExDefine.DIRID.ACTION, @"JOB{0:D2}\ACTION{1:D3}\{2}"}
+            {CSVExport.CSVExDefine.DIRID.JOB, Path.Combine(@"JOB{0:D2}", @"{1}")},
+            {CSVExport.CSVExDefine.DIRID.ACTION, Path.Combine(@"JOB{0:D2}", @"ACTION{1:D3}", @"{2}")}
         };
 
         /// <summary>
@@ -437,7 +438,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert
             = new Dictionary<CSVExport.CSVExDefine.DIRID, string>()
         {
             {CSVExport.CSVExDefine.DIRID.JOB, @"JOB{0:D2}"},
-            {CSVExport.CSVExDefine.DIRID.ACTION, @"JOB{0:D2}\ACTION{1:D3}"}
+            {CSVExport.CSVExDefine.DIRID.ACTION, Path.Combine(@"JOB{0:D2}", @"ACTION{1:D3}")}
         };
     }
 }

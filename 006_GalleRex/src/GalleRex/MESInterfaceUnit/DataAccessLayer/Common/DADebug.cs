@@ -83,7 +83,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
 
                 // The file inside the folder is named after the folder itself, and text is
                 // appended to it.
-                using (var sw = new StreamWriter(String.Format("{0}\\{0}.log", dirPath[index])
+                using (var sw = new StreamWriter(System.IO.Path.Combine(dirPath[index], dirPath[index] + ".log")
                 , true
                 , System.Text.Encoding.GetEncoding("utf-8")))
                 {
@@ -121,7 +121,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
                 makeLogDirectory();
                 // Each binary gets a time prefix to the millisecond, so two writes of the same
                 // name in the same millisecond overwrite each other.
-                string path = String.Format("{0}\\{1}_{2}", dirPath[index], System.DateTime.Now.ToString("HHmmssfff"), name);
+                string path = System.IO.Path.Combine(dirPath[index], System.DateTime.Now.ToString("HHmmssfff") + "_" + name);
                 System.IO.File.WriteAllBytes(path, bytes);
             }
         }

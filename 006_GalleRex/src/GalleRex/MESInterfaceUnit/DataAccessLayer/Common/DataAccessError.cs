@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 using MESIFUnitAccessHelper = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess.MESIFUnitAccessHelper;
 using ServerAccessHelper = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess.ServerAccessHelper;
 
@@ -19,6 +19,22 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
         private const string ERROR_NOTE1 = "ERROR_NOTE1";
         private const string ERROR_NOTE2 = "ERROR_NOTE2";
         private const string ERROR_NOTE3 = "ERROR_NOTE3";
+
+        // CSVファイル入出力のエラー種別
+        internal const ulong ERR_NUM_FILE_ACCESS_ERROD = (ulong)ERR_PD.CSV_READ_CANNOT_OPEN_FILE;
+        internal const ulong ERR_NUM_CSV_DIR_NOTEXIST = (ulong)ERR_PD.CSV_READ_DIRECTORY_NOT_EXIST;
+        internal const ulong ERR_NUM_CSV_NOTEXIST = (ulong)ERR_PD.CSV_READ_PROJECT_NOT_EXIST;
+        internal const ulong ERR_NUM_CSV_PROJECT_ERROR = (ulong)ERR_PD.CSV_READ_PROJECT_COMPONENT_FAILED;
+        internal const ulong ERR_NUM_CSV_FILE_ERROR = (ulong)ERR_PD.CSV_READ_COMPONENT_FAILED;
+        internal const ulong ERR_NUM_CSV_FILEITEM_PRECHECK = (ulong)ERR_PD.CSV_READ_ITEM_PRECHECK_FAILED;
+        internal const ulong ERR_NUM_CSV_FILEITEM_ERRER = (ulong)ERR_PD.CSV_READ_INSUFFICIENT_ITEM;
+        internal const ulong ERR_NUM_CSV_SETTINGAREA_ERROR = (ulong)ERR_PD.CSV_READ_SETTING_AREA_LINES_FAILED;
+        internal const ulong ERR_NUM_CSV_DATA_ERROR = (ulong)ERR_PD.CSV_READ_INCORRECT_DATA;
+        internal const ulong ERR_NUM_CSV_COLUMN_SKIP = (ulong)ERR_PD.CSV_READ_UNSUPPORTED_COLUMN_DATA;
+        internal const ulong ERR_NUM_CSV_UNKNOW_ERROR = (ulong)ERR_PD.CSV_READ_UNKNOWN_FAILED;
+        internal const ulong ERR_NUM_CSV_FILE_DELETE_FAILED = (ulong)ERR_PD.CSV_WRITE_DIRECTORY_FILE_DELETE_FAILED;
+        internal const ulong ERR_NUM_CSV_NOAUTH = (ulong)ERR_PD.CSV_WRITE_AUTHENTICATION_FAILED;
+        internal const ulong ERR_NUM_CSV_OTHER = (ulong)ERR_PD.CSV_WRITE_UNKNOWN_FAILED;
 
         /// <summary>
         /// エラー情報設定
@@ -129,7 +145,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
         }
 
         // 実線用
-        internal static void CreateErrorInfo(MESIFUnitAccessHelper helper, ERR_MU errorCode, ulong errorCodeSub, params object[] args)
+        internal static void CreateErrorInfo(MESIFUnitAccessHelper helper, ERR_MU errorCode, ulong errorCodeSub = 0, params object[] args)
         {
             // The helper's ErrorInfo table is used as given, so it must already have these five
             // columns with compatible types.
@@ -159,7 +175,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
         }
 
         // 実線用
-        internal static void CreateErrorInfo(ServerAccessHelper helper, ERR_SV errorCode, ulong errorCodeSub, params object[] args)
+        internal static void CreateErrorInfo(ServerAccessHelper helper, ERR_SV errorCode, ulong errorCodeSub = 0, params object[] args)
         {
             // Same layout rules as the unit overload above: the table must already have the five
             // columns, and at most three arguments are stored.

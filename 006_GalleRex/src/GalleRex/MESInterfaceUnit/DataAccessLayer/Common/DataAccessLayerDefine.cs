@@ -413,6 +413,11 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
         RALLEVIK_COMMUTEST_DEVICE,
 
         /// <summary>
+        /// YMODEMでの読出し(中断時は読出しの終了を待ってから切断する)
+        /// </summary>
+        MU_READ_FOR_TELESOPED_ON_YMODEM,
+
+        /// <summary>
         /// SIZE is kept last so that it equals the number of real IDs and can size arrays indexed
         /// by IfID. New IDs must go above it.
         /// </summary>

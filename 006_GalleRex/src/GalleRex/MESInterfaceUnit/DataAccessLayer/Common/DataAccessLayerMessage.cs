@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
 {

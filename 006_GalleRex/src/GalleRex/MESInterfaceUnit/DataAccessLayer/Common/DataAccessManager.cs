@@ -1,6 +1,8 @@
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess;
 using System;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
+using CLRWrapperMESIFLIB;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
 {

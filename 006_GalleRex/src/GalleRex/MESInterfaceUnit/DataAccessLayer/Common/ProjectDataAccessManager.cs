@@ -1,5 +1,4 @@
 using System;
-using CommonLayer.Data;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common

@@ -7,7 +7,6 @@ using System.Threading;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Com;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;

@@ -1,4 +1,5 @@
 using System;
+using FileType = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess.FileType;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Values
 {
@@ -34,6 +35,51 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Values
             /// キャンセル
             /// </summary>
             public const ushort CANCEL = 2;
+        }
+        /// <summary>
+        /// 処理結果（Result の別名）
+        /// </summary>
+        public enum RESULT : ushort
+        {
+            /// <summary>
+            /// 正常
+            /// </summary>
+            NORMAL = Result.OK,
+            /// <summary>
+            /// 異常
+            /// </summary>
+            ERROR = Result.NG,
+        }
+        /// <summary>
+        /// 処理結果番号
+        /// </summary>
+        public static class ERR_NO
+        {
+            /// <summary>
+            /// 正常終了
+            /// </summary>
+            public const ushort NORMAL_END = Result.OK;
+        }
+        /// <summary>
+        /// ユニットから読み込むフォルダ・ファイルの種別（ファイル一覧の種別 HeaderInfo.FileType の値）
+        /// フォルダは読込み要求の種別にのみ使い、差分ファイルは旧ファイル(Old)を表す
+        /// </summary>
+        public enum READ_FOLDER_TYPE : byte
+        {
+            NOT_FOLDER_INFO = FileType.UnitProject,
+            PROJECT_INFO_FOLDER = FileType.ToolProject,
+            ONESHOT_LOG_FILE = FileType.OneshotProject,
+            ERROR_LOG_FOLDER = FileType.ErrorHistory,
+            ERROR_LOG_FILE = FileType.ErrorHistory,
+            ERROR_LOG_DIFF_FILE = FileType.ErrorHistoryOld,
+            ONESHOT_ERR_LOG_FILE = FileType.ErrorHistoryOneshot,
+            EVENT_LOG_FOLDER = FileType.EventHistory,
+            EVENT_LOG_FILE = FileType.EventHistory,
+            EVENT_LOG_DIFF_FILE = FileType.EventHistoryOld,
+            ONESHOT_DIAG_LOG_FILE = FileType.EventHistoryOneshot,
+            FAIL_LOG_FOLDER = FileType.FailHistory,
+            FAIL_LOG_FILE = FileType.FailHistory,
+            FAIL_LOG_DIFF_FILE = FileType.FailHistoryOld,
         }
         /// <summary>
         /// 静的な文字列
@@ -125,6 +171,11 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Values
         /// </summary>
         public enum ERR_MU : int
         {
+            /// <summary>
+            /// エラーなし。UNIT_STATUS_OTHER はアクセス種別ごとの置き換えがないことを表す
+            /// </summary>
+            EC_OK                               = 0,
+            UNIT_STATUS_OTHER                   = EC_OK,
             #region データアクセスレイヤー
             /// <summary>
             /// This is the lowest code of the data access layer range, and the entries after it are

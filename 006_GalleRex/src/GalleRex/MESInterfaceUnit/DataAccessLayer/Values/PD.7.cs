@@ -61,6 +61,62 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Values
                 public const UInt32 ADDIN_ACCESSORY = 100000;
                 public const UInt32 ADDIN_DATA_ADDRESS = 100100;
             }
+
+            /// <summary>
+            /// .mu2 ファイル内のテーブル種別（テーブル見出しの tableType）。値は TableID のもの
+            /// </summary>
+            public enum DBPrjKindEnum : uint
+            {
+                PDTBL_DEVICE = TableID.DEVICES,
+                PDTBL_TAG = TableID.DEVICE_TAGS,
+                PDTBL_COMPONENT = TableID.COMPONENTS,
+                PDTBL_SERVER = TableID.SERVERS,
+                PDTBL_ACCESS = TableID.ACCESS_TABLES,
+                PDTBL_FIELD = TableID.FIELDS,
+                PDTBL_JOB = TableID.JOBS,
+                PDTBL_NOTIC = TableID.JOBS_NOTICE_DATA,
+                PDTBL_TRGCND = TableID.TRIGGER_CONDITIONS,
+                PDTBL_TRGWCH = TableID.TRIGGER_MONITOR,
+                PDTBL_TRGWCHVAL = TableID.TRIGGER_VALUE_CHANGED,
+                PDTBL_TRGHSK = TableID.TRIGGER_HANDSHAKE,
+                PDTBL_TRGSET = TableID.TRIGGER_APPOINT,
+                PDTBL_TRGCYC = TableID.TRIGGER_CYCLE,
+                PDTBL_TRGSCH = TableID.TRIGGER_UNIT,
+                PDTBL_ACTION = TableID.ACTIONS,
+                PDTBL_DBCOMM = TableID.DB_COMMUNICATIONS,
+                PDTBL_ALLOCATION = TableID.ALLOCATIONS,
+                PDTBL_WHERECND = TableID.WHERE_CONDITIONS,
+                PDTBL_DBORDERBY = TableID.ORDER_BY_CONDITIONS,
+                PDTBL_NOTICE = TableID.DB_NOTICE_DATA,
+                PDTBL_OPE = TableID.OPERATIONS,
+                PDTBL_EXTCOMM = TableID.EXTERNAL_COMMUNICATIONS,
+                PDTBL_OPE_EXN = TableID.EXTERNAL_NOTICE_DATA,
+                PDTBL_NETWORK = TableID.NETWORK,
+                PDTBL_NETCHANNEL = TableID.NETWORK_CHANNELS,
+                PDTBL_VARLOC = TableID.LOCAL_VARIABLES,
+                PDTBL_VARGLOB = TableID.GLOBAL_VARIABLES,
+                PDTBL_VARSYS = TableID.SYSTEM_VARIABLES,
+                PDTBL_BUFF = TableID.DB_BUFFERS,
+                PDTBL_BUFFREQ = TableID.DB_BUFFERS_REQUEST,
+                PDTBL_BUFFNOT = TableID.DB_BUFFERS_NOTICE,
+                PDTBL_SECURITY = TableID.SECURITY,
+                PDTBL_USER = TableID.USERS,
+                PDTLB_MATRIXLED = TableID.MATRIX_LED,
+                PDTBL_PROJECT = TableID.PROJECT_INFO,
+                PDTBL_CONNECT = TableID.CONNECTIONS,
+                PDTBL_ADDIN_VERINF = TableID.ADDIN_VERSION_INFO,
+                PDTBL_ADDIN_ACCESSORY = TableID.ADDIN_ACCESSORY,
+                PDTBL_ADDIN_DATAADDR = TableID.ADDIN_DATA_ADDRESS,
+                /// <summary>
+                /// tableType / TAB_NUMBER_FUNC がこの値（9xxxx）のテーブルは CRC の対象外
+                /// </summary>
+                PDTBL_IGNORE_TO_CRC = TableID.NO_TARGET_CRC,
+            }
+
+            /// <summary>
+            /// tableType を機能番号（上位桁）にする除数
+            /// </summary>
+            public const UInt32 TAB_NUMBER_FUNC = 10000;
         }
 
         /// <summary>

@@ -24,6 +24,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Values
             public const UInt32 CRC32_POLY = ((UInt32)0xedb88320);
 
             /// <summary>
+            /// CRC32 計算の定数（1バイトのシフト幅、シフト後に残す下位24ビット、テーブル数、最下位ビット）
+            /// </summary>
+            public const Int32 SHIFT_8_BIT = 8;
+            public const UInt32 CRC32_USE_XOR_MASK = 0x00FFFFFF;
+            public const UInt32 CRC32_TABLE_COUNT = 256;
+            public const UInt32 CRC32_CALC_BIT = 1;
+
+            /// <summary>
             /// Header written with the older protocol version; only the first byte differs from
             /// NEW_MAGIC_CODE.
             /// </summary>

@@ -8,6 +8,14 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
     internal static class CSVExCommon
     {
         /// <summary>
+        /// フラグ値（F：フラグON）
+        /// </summary>
+        internal enum FlagValue : ushort
+        {
+            F = 1,
+        }
+
+        /// <summary>
         /// データフォーマットを変換します。
         /// </summary>
         /// <param name="classCode">クラスコード</param>

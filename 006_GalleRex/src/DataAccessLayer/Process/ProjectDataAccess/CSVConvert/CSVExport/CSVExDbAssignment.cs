@@ -1,5 +1,3 @@
-using CommonLayer.ConstantData;
-using CommonLayer.BaseDataClass;
 
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using CommonLayer.ConstantData;
-using CommonLayer.BaseDataClass;
 
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport

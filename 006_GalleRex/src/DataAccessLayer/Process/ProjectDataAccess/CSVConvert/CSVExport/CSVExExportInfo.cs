@@ -1,4 +1,3 @@
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport.Table;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;

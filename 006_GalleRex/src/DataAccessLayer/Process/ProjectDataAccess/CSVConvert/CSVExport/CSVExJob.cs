@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CommonLayer;
 using CommonLayer.DataMappingInfo;
-using CommonLayer.Util;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
 {

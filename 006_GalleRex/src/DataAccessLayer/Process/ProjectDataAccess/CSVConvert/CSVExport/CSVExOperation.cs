@@ -1,4 +1,3 @@
-using CommonLayer.InfoStandard;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
 {

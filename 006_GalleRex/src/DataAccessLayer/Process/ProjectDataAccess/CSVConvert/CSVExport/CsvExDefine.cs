@@ -16,6 +16,60 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
         /// </summary>
         internal const string exportInfoFileName = @"export_info.txt";
 
+        //------------------------------ 設定値の文字列
+        internal const string StrENABLE = "ENABLE";
+        internal const string StrDISABLE = "DISABLE";
+        internal const string StrRCPU = "RCPU";
+        internal const string StrQCPU = "QCPU";
+        internal const string StrLCPU = "LCPU";
+        internal const string StrFX5CPU = "FX5CPU";
+        internal const string StrFXCPU = "FXCPU";
+        internal const string StrADDIN = "ADDIN";
+        internal const string StrNO = "NO";
+        internal const string StrCPU1 = "CPU1";
+        internal const string StrCPU2 = "CPU2";
+        internal const string StrCPU3 = "CPU3";
+        internal const string StrCPU4 = "CPU4";
+        internal const string StrCCIECONT = "CCIECONT";
+        internal const string StrCCIEFIELD = "CCIEFIELD";
+        internal const string StrMELSECNETH = "MELSECNETH";
+        internal const string StrCCLINK = "CCLINK";
+        internal const string StrETHERNET = "ETHERNET";
+        internal const string StrMESIF = "MESIF";
+        internal const string StrDIRECT_ETHERNET = "DIRECT_ETHERNET";
+        internal const string StrDIRECT_CPU = "DIRECT_CPU";
+        internal const string StrVIA_ETHERNET = "VIA_ETHERNET";
+        internal const string StrVIA_CPU = "VIA_CPU";
+        internal const string StrETHERNET_ADP = "ETHERNET_ADP";
+        internal const string StrETHERNET_L = "ETHERNET_L";
+        internal const string StrCONTINUOUS = "CONTINUOUS";
+        internal const string StrBLOCK = "BLOCK";
+        internal const string StrBIT = "BIT";
+        internal const string StrWORD = "WORD";
+        internal const string StrDWORD = "DWORD";
+        internal const string StrUWORD = "UWORD";
+        internal const string StrUDWORD = "UDWORD";
+        internal const string StrSINGLE = "SINGLE";
+        internal const string StrDOUBLE = "DOUBLE";
+        internal const string Str16BCD = "16BCD";
+        internal const string Str32BCD = "32BCD";
+        internal const string StrUNICODE = "UNICODE";
+        internal const string StrSJIS = "SJIS";
+
+        //------------------------------ DB通信の通知種別(DB_NTC_CD)
+        internal enum DB_NOTICE_CODE : ushort
+        {
+            OVER_FLOW = 1,
+            NO_TARGET = 2,
+            MULTI = 3,
+        }
+
+        //------------------------------ ユーザ接続種別(CNCT_TYP_CD)
+        internal enum CONNECTION_TYPE_CODE : ushort
+        {
+            ETHERNET = 1,
+        }
+
         //------------------------------ ファイルID
         internal enum FID
         {
@@ -252,6 +306,14 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             /// renumber them.
             /// </summary>
             ACTION = 2,
+            /// <summary>ROOTの別名</summary>
+            ROOT_DIR = ROOT,
+            /// <summary>ROOTの別名（プロジェクト直下）</summary>
+            PRJ = ROOT,
+            /// <summary>JOBの別名</summary>
+            ACT_JOB = JOB,
+            /// <summary>ACTIONの別名</summary>
+            ACT = ACTION,
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using DataAccessLayer.Common;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport

@@ -1,5 +1,4 @@
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport;
-using GalleRex.MESInterfaceUnit.Utility;
 using System;
 using System.Data;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
@@ -11,10 +12,11 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
     internal abstract class InfoBase
     {
         /// <summary>
-        /// Produces, for example, job 3 as "JOB03", and job 3 with action 105 as "JOB03\ACTION105".
+        /// Produces, for example, job 3 as "JOB03", and job 3 with action 105 as "JOB03\ACTION105"
+        /// (joined with the platform's directory separator).
         /// </summary>
         private const string m_constPathBelowJob = @"JOB{0:D2}";
-        private const string m_constPathBelowAction = @"JOB{0:D2}\ACTION{1:D3}";
+        private static readonly string m_constPathBelowAction = Path.Combine(m_constPathBelowJob, @"ACTION{1:D3}");
         protected DataSet m_projectData;
 
         protected int m_nowDirIndex;

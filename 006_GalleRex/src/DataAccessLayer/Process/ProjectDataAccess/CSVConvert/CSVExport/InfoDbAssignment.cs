@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXCom;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXComConst;
 using System.Data;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport

@@ -2,7 +2,6 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
 {
     using System.Data;
     using System.Linq;
-    using Common.DataDefinitions.ProjectDataDefinition;
 
     /// <summary>
     /// CSV出力用・DB通信バッファ情報プロパティクラス

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using CommonLayer;
-using DataAccessLayer.Interface;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
 {

@@ -95,12 +95,12 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             ushort tmpTagId = this.m_rowsJobNotice[this.m_nowRowIndex].Row.Field<ushort>("SRC_DT_TG_ID");
 
             // TAG番地変換
-            this.SrcDataTagId = this.InfoID2Order.GetTagOrder(tmpTagId);
+            this.SrcDataTagId = InfoID2Order.GetTagOrder(tmpTagId);
 
             ushort tmpDataId = this.m_rowsJobNotice[this.m_nowRowIndex].Row.Field<ushort>("SRC_DT_ID");
 
             // データ番号変換
-            this.SrcDataId = this.InfoID2Order.GetDataOrder(this.SrcClassCode, tmpTagId, tmpDataId);
+            this.SrcDataId = InfoID2Order.GetDataOrder(this.SrcClassCode, tmpTagId, tmpDataId);
 
             // The constant is read through the indexer and ToString, so a DBNull value becomes an
             // empty string rather than throwing.
@@ -111,12 +111,12 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             ushort tmpDstTagId = this.m_rowsJobNotice[this.m_nowRowIndex].Row.Field<ushort>("DST_DT_TG_ID");
 
             // TAG番地変換
-            this.DstDataTagId = this.InfoID2Order.GetTagOrder(tmpDstTagId);
+            this.DstDataTagId = InfoID2Order.GetTagOrder(tmpDstTagId);
 
             ushort tmpDstDataId = this.m_rowsJobNotice[this.m_nowRowIndex].Row.Field<ushort>("DST_DT_ID");
 
             // データ番号変換
-            this.DstDataId = this.InfoID2Order.GetDataOrder(this.DstClassCode, tmpDstTagId, tmpDstDataId);
+            this.DstDataId = InfoID2Order.GetDataOrder(this.DstClassCode, tmpDstTagId, tmpDstDataId);
         }
     }
 }

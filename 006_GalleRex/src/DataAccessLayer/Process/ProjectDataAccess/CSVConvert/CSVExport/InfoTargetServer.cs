@@ -1,7 +1,5 @@
 using System;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXCom;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXComConst;
 using System.Data;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics;
-using DataAccessLayer.Common;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport.CSVExDefine;
+using static DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport.CSVExDefine;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

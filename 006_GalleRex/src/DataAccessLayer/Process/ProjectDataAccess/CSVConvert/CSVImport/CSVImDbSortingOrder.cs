@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using UnitManageClient;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Common;
 using System.Collections.Specialized;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport

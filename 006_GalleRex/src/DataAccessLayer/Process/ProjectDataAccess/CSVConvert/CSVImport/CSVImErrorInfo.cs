@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {
@@ -12,7 +13,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
         /// <summary>
         /// エラーコード
         /// </summary>
-        internal CSVImport.CSVErrorDefine.IMCODE ErrorCode { get; set; }
+        internal CSVErrorDefine.IMCODE ErrorCode { get; set; }
 
         /// <summary>
         /// 作業部No
@@ -69,15 +70,15 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                         // The ROOT pattern takes only the file name; JOB adds the job number and
                         // ACTION adds the job and action numbers, in that order, as format
                         // arguments.
-                        filePath = CSVPathDataManager.Instance.GetUserSelectPath() + string.Format(CSVErrorDefine.FILEPATH[DirID], FileName);
+                        filePath = Path.Combine(CSVPathDataManager.Instance.GetUserSelectPath(), string.Format(CSVErrorDefine.FILEPATH[DirID], FileName));
                         break;
 
                     case CSVExport.CSVExDefine.DIRID.JOB:
-                        filePath = CSVPathDataManager.Instance.GetUserSelectPath() + string.Format(CSVErrorDefine.FILEPATH[DirID], JobNo, FileName);
+                        filePath = Path.Combine(CSVPathDataManager.Instance.GetUserSelectPath(), string.Format(CSVErrorDefine.FILEPATH[DirID], JobNo, FileName));
                         break;
 
                     case CSVExport.CSVExDefine.DIRID.ACTION:
-                        filePath = CSVPathDataManager.Instance.GetUserSelectPath() + string.Format(CSVErrorDefine.FILEPATH[DirID], JobNo, ActionNo, FileName);
+                        filePath = Path.Combine(CSVPathDataManager.Instance.GetUserSelectPath(), string.Format(CSVErrorDefine.FILEPATH[DirID], JobNo, ActionNo, FileName));
                         break;
 
                     default:
@@ -106,11 +107,11 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                         break;
 
                     case CSVExport.CSVExDefine.DIRID.JOB:
-                        folderPath = CSVPathDataManager.Instance.GetUserSelectPath() + string.Format(CSVErrorDefine.FOLDERPATH[DirID], JobNo);
+                        folderPath = Path.Combine(CSVPathDataManager.Instance.GetUserSelectPath(), string.Format(CSVErrorDefine.FOLDERPATH[DirID], JobNo));
                         break;
 
                     case CSVExport.CSVExDefine.DIRID.ACTION:
-                        folderPath = CSVPathDataManager.Instance.GetUserSelectPath() + string.Format(CSVErrorDefine.FOLDERPATH[DirID], JobNo, ActionNo);
+                        folderPath = Path.Combine(CSVPathDataManager.Instance.GetUserSelectPath(), string.Format(CSVErrorDefine.FOLDERPATH[DirID], JobNo, ActionNo));
                         break;
 
                     default:
@@ -118,9 +119,9 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                         break;
                 }
 
-                //最終文字が"\"ならば削除する
+                //最終文字が区切り文字ならば削除する
                 string locate = folderPath.Substring(folderPath.Length - 1);
-                if (locate.Equals("\\")) folderPath = folderPath.Substring(0, folderPath.Length - 1); 
+                if (locate.Equals(Path.DirectorySeparatorChar.ToString())) folderPath = folderPath.Substring(0, folderPath.Length - 1); 
 
                 return folderPath;
             }

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Reflection;
 
-using DataAccessLayer.Common;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using UnitManageClient;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Common;
 using System.Collections.Specialized;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport

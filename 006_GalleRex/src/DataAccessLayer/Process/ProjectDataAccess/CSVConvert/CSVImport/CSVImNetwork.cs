@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using UnitManageClient;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Common;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

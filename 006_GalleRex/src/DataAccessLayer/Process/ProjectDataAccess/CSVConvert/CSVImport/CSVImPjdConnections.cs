@@ -1,7 +1,5 @@
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {
-    using DataAccessLayer.Process.ProjectDataDefinition;
-
     /// <summary>
     /// CSVインポートクラス（プロジェクト接続情報）
     /// </summary>

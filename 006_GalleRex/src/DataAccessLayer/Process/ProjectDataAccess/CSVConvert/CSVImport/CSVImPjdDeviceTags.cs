@@ -1,6 +1,5 @@
 using System;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using CommonLayerCS.TreeManage;
 using System.Linq;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport

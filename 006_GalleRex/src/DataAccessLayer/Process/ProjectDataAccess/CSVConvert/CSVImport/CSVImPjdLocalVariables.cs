@@ -1,7 +1,6 @@
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {
     using System;
-    using DataAccessLayer.Process.ProjectDataDefinition;
 
     /// <summary>
     /// CSVインポートクラス（プロジェクトローカル変数情報）

@@ -1,6 +1,5 @@
 using System;
 
-using DataAccessLayer.Common;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport

@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.Utility;
 using System;
 using System.Linq;
 

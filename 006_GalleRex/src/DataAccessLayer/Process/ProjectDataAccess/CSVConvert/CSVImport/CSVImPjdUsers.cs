@@ -1,7 +1,5 @@
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {
-    using DataAccessLayer.Process.ProjectDataDefinition;
-
     /// <summary>
     /// CSVインポートクラス（プロジェクトユーザ情報）
     /// </summary>

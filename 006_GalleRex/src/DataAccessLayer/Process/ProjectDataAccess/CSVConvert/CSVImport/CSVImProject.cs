@@ -1,14 +1,8 @@
 using System;
 using System.Data;
-using CommonUtility;
-using CommonInfo;
-using CommonClass;
-using CommonDefine;
 using DataAccessLayer;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 using CLRWrapperMESIFLIB;
-using GlobalMisc;
-using ModelDef;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

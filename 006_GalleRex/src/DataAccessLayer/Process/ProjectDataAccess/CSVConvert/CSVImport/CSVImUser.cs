@@ -1,7 +1,5 @@
 using System.Data;
-using UnitManageClient;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Common;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

@@ -357,7 +357,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                 // comparisons ignore case; for example "...\JOB_001\ACT_1\operation.csv" becomes
                 // "OPERATION.CSV".
                 tmpName = file.Replace(actionPath, string.Empty);
-                tmpName = tmpName.Replace("\\", string.Empty);
+                tmpName = tmpName.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty);
                 tmpName = tmpName.ToUpper();
 
                 // 管理用リストに含まれるファイルのみ対象とする

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 using System;
-using CommonLayer.CmnLaywerUtility;
-using CommonLayer.UnitCheck;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

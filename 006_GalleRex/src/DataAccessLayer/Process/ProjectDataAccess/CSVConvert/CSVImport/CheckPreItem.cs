@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using CommonLayer.CmnLaywerUtility;
-using CommonLayer.UnitCheck;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 using System.Windows.Forms;
 using DataAccessLayer.Properties;

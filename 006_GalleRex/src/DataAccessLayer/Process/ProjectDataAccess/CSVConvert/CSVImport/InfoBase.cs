@@ -74,15 +74,4 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
             return ret;
         }
     }
-
-    /// <summary>CSVインポートで共通に使用する情報</summary>
-    internal static class CSVImCommon
-    {
-        /// <summary>使用 UICommon.Flg のみ</summary>
-        internal static readonly DicWn dicFlag = new DicWn()
-        {
-            {"ENABLE",(UInt16)UICommon.Flg.ENABLE},
-            {"DISABLE",(UInt16)UICommon.Flg.DISABLE}
-        };
-    }
 }

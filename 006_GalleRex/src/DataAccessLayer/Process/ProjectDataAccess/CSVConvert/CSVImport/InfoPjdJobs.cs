@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using GalleRex.MESInterfaceUnit.CLRWrapperMESIFLIB;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVCommon;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXCom;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator.FXComConst;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport.Table;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.Log.SystemLog;
 using System;
 using System.Data;
 

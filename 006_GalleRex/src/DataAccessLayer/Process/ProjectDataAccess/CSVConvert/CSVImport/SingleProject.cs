@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.Log.SystemLog;
 
 namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 {

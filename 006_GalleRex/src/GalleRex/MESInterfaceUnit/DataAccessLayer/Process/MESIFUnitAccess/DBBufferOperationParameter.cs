@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.Utility;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GalleRex.MESInterfaceUnit.Utility;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {

@@ -1,11 +1,9 @@
-extern alias SPool;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Net;
 using System.Runtime.InteropServices;
-using SPool::GalleRex.MESInterfaceUnit.CLRWrapperMESIFLIB;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 
@@ -195,7 +193,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 
             // The count reported by the unit is capped at 16 slots and then clamped to the
             // received length.
-            int length = GetBoundedListLength(receiveBytes, dataOffset, Math.Min(unit.numberOfError, 16), typeof(UnitErrorInfo));
+            int length = GetBoundedListLength(receiveBytes, dataOffset, Math.Min((int)unit.numberOfError, 16), typeof(UnitErrorInfo));
             Marshaller.BytesToStructList(typeof(UnitErrorInfo), receiveBytes, dataOffset, length, out elogs);
             // Always steps over 16 error slots, however many were valid or decoded, so the LED and
             // product blocks that follow are read from their fixed position.
@@ -765,7 +763,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             // job and time, registered earlier by SetTblDetailLog.
             var key = Tuple.Create(execTime, (UInt16)res.jobID);
             int detailLogID = 0;
-            switch (res.Info)
+            switch ((UInt16)res.Info)
             {
                 case (UInt16)SeqLogStatus.Recovered:
                 case (UInt16)SeqLogStatus.FailRecovered:

@@ -5,9 +5,8 @@ using System.Text;
 using System.Data;
 using System.Runtime.InteropServices;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess.Parser;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess.Parser;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using MessageWrapper;
 using Devices = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess.Parser.ToUnit.Devices;
 using Servers = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess.Parser.ToUnit.Servers;
 

@@ -9,32 +9,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
     using System.Windows.Forms;
 
     using GalleRex.MESInterfaceUnit.AddinLayer.Common;
-    using GalleRex.MESInterfaceUnit.CommonLayer.UtilityLayer;
     using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 
     internal partial class MESIFUnitAccessHelper
     {
-        #region メンバ
-
-        /// <summary>
-        /// プロシージャパラメータ情報取得I/F
-        /// </summary>
-        internal DataTable TblGetDBInfoDbProcParams { get; set; }
-        /// <summary>
-        /// 版数設定I/F
-        /// </summary>
-        internal DataTable TblFwupdateInfo { get; set; }
-        /// <summary>
-        /// 版数取得I/F
-        /// </summary>
-        internal DataTable TblFwupdateOperation { get; set; }
-        /// <summary>
-        /// オプションドライバ情報取得I/F
-        /// </summary>
-        internal DataTable TblRallevikInfo { get; set; }
-
-        internal OptionDirverInfo RallevikInfo { get; set; }
-
         /// <summary>
         /// DBプロシージャパラメータ情報の取得
         /// </summary>
@@ -360,6 +338,5 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             // The unit time is stored on RallevikInfo for later use rather than added to a table.
             this.RallevikInfo.unitTime = DataConverter.FromErrorTime(errorTimeInfo);
         }
-        #endregion
     }
 }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
-using GalleRex.MESInterfaceUnit.CommonLayer.InfoType;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 

@@ -5,40 +5,15 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.UnitManageClient;
-using GalleRex.MESInterfaceUnit.ChangeStandardServer;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MelvirixAuxiliary;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
     partial class MESIFUnitAccessor
     {
-        #region メンバ変数
-
-        /// <summary>
-        /// 通信状態
-        /// </summary>
-        internal AsyncCommunication UnitProcessControl = null;
-
-        #region プロパティ
-        
-        /// <summary>
-        /// 処理状態
-        /// </summary>
-        internal MESIFUnitAccessHelper Helper { get; set; }
-
-        /// <summary>
-        /// 処理進捗率(パーセンテージ)
-        /// </summary>
-        internal ushort Progress { get; set; }
-        #endregion
-
-        #endregion
-
         #region メソッド
 
         /// <summary>

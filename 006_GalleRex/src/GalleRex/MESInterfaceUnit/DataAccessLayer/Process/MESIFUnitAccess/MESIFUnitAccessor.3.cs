@@ -1,5 +1,5 @@
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 using System.Linq;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess

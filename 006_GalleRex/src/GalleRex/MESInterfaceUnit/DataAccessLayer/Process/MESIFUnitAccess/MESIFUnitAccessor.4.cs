@@ -1,7 +1,6 @@
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnit;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 using System;
 

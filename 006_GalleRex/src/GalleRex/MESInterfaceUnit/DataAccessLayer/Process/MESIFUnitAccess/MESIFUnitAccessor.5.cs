@@ -4,9 +4,8 @@ using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Exceptions;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
@@ -478,11 +477,11 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             {
                 OptionDirverInfo argument = e.Argument as OptionDirverInfo;
 
-                // The local paths have the form driverPath\NNN\file, with the option driver ID
-                // zero-padded to three digits. For example, ID 7 gives driverPath\007\driver.out.
-                string orginalPath = String.Format("{0}\\{1:000}\\{2}", argument.driverPath, argument.RallevikID,
+                // The local paths have the form driverPath/NNN/file, with the option driver ID
+                // zero-padded to three digits. For example, ID 7 gives driverPath/007/driver.out.
+                string orginalPath = Path.Combine(argument.driverPath, String.Format("{0:000}", argument.RallevikID),
                     "driver.out");
-                string orginalVersionPath = String.Format("{0}\\{1:000}\\{2}", argument.driverPath, argument.RallevikID,
+                string orginalVersionPath = Path.Combine(argument.driverPath, String.Format("{0:000}", argument.RallevikID),
                     "version.txt");
 
                 // On the unit, files are placed under /SD/OPDTMP/NNN with the same three-digit
@@ -501,9 +500,9 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 // The sub folder is optional. Files in nested folders are flattened into
                 // /SD/OPDTMP/NNN/Sub by file name only, so two files with the same name in
                 // different folders go to the same target path.
-                if (Directory.Exists(argument.driverPath + "\\sub"))
+                if (Directory.Exists(Path.Combine(argument.driverPath, "sub")))
                 {
-                    var files = Directory.EnumerateFiles(argument.driverPath + "\\sub", "*", SearchOption.AllDirectories);
+                    var files = Directory.EnumerateFiles(Path.Combine(argument.driverPath, "sub"), "*", SearchOption.AllDirectories);
                     foreach (var subFile in files)
                     {
                         var fileName = Path.GetFileName(subFile);

@@ -2,18 +2,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.CommonLayer.Config;
-using GalleRex.MESInterfaceUnit.CommonLayer.DiagnosticLog;
-using GalleRex.MESInterfaceUnit.CommonLayer.UnitCommunication;
 using System.Net.Sockets;
 
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.MESServerCommunication;
 
-using GalleRex.MESInterfaceUnit.AddinLayer;
-using GalleRex.MESInterfaceUnit.ECCodeGenerator;
-using GalleRex.MESInterfaceUnit.ECCodeGeneratorWFX;
-using GalleRex.MESInterfaceUnit.CommonLayer.DiagnosticLog.ErrLog;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {

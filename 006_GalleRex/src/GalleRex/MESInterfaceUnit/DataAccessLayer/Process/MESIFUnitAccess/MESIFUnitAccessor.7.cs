@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 #region インポート
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
-using GalleRex.MESInterfaceUnit.CommonLayer.GUIAccess;
-using GalleRex.MESInterfaceUnit.CommonLayer.Log;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.CLRWrapper;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.AddinLayer.LogAccess;
 #endregion
 #endregion
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
     internal partial class MESIFUnitAccessor

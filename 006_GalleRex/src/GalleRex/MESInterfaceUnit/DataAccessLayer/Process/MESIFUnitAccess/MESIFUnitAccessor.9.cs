@@ -1,15 +1,3 @@
-using GalleRex.Automation.GotBase;
-using GalleRex.Automation.User.Mediator;
-using GalleRex.Automation.User.Threading;
-using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.CommonLayer.MESIFRncServices.Connection;
-using GalleRex.MESInterfaceUnit.CommonLayer.ThreadController;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Define;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.MESIFManager;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport;
-using DataAccessLayer.Process.ProjectDataAccess.ProjectSender;
-
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
     /// <summary>
@@ -29,49 +17,6 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
     /// </remarks>
     internal partial class MESIFUnitAccessor
     {
-
-        #region 列挙型定義
-        /// <summary>
-        /// ユニットの非同期処理ステータス
-        /// </summary>
-        internal enum AsyncStatus
-        {
-            /// <summary>処理中（デフォルト）</summary>
-            IN_PROGRESS,
-            /// <summary>成功で終了</summary>
-            SUCCESS_COMPLETED,
-            /// <summary>エラーで終了</summary>
-            ERROR_COMPLETED,
-            /// <summary>キャンセルで終了</summary>
-            CANCELED,
-            /// <summary>リトライ</summary>
-            RETRY,
-            /// <summary>再接続</summary>
-            RECONNECT
-        }
-
-        /// <summary>
-        /// 接続状態ステータス
-        /// </summary>
-        internal enum ConnectStatus
-        {
-            /// <summary>未接続時（デフォルト）</summary>
-            DISCONNECT,
-            /// <summary>接続中</summary>
-            CONNECT
-        }
-
-        /// <summary>
-        /// 状態参照ステータス
-        /// </summary>
-        internal enum LookuptStatus
-        {
-            /// <summary>Lookup監視起動起動中（デフォルト）</summary>
-            OPEN,
-            /// <summary>Lookup監視起動非起動中</summary>
-            CLOSE
-        }
-        #endregion
 
         #region 情報クラス
         /// <summary>

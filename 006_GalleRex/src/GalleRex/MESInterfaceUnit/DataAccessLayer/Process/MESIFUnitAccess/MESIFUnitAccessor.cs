@@ -6,7 +6,7 @@ using System.Threading;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
@@ -332,16 +332,16 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                     {
                         case AsyncStatus.SUCCESS_COMPLETED:
                             this.UnitProcessControl.status = AsyncStatus.IN_PROGRESS;
-                            return (ushort)ResultStatus.SUCCESS;
+                            return Result.OK;
 
                         case AsyncStatus.CANCELED:
                             this.UnitProcessControl.status = AsyncStatus.IN_PROGRESS;
-                            return (ushort)ResultStatus.CANCEL;
+                            return Result.CANCEL;
 
                         case AsyncStatus.ERROR_COMPLETED:
                             this.UnitProcessControl.status = AsyncStatus.IN_PROGRESS;
                             this.Helper.DoDisconnect = true;
-                            return (int)ResultStatus.ERROR;
+                            return Result.NG;
 
                         // Returning ERROR with doRecconect set leaves it to the caller to
                         // reconnect. Unlike ERROR_COMPLETED, this path does not set DoDisconnect.
@@ -349,7 +349,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                             this.UnitProcessControl.status = AsyncStatus.IN_PROGRESS;
                             Thread.Sleep(100);
                             this.UnitProcessControl.doRecconect = true;
-                            return (ushort)ResultStatus.ERROR;
+                            return Result.NG;
 
                         // The retry starts the same worker again with the same argument, and it
                         // still uses up one pass of the time budget. The handler allows a retry
@@ -380,7 +380,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             DataAccessLayerMessage.CreateDataAccessLayerMessage(this.Helper.ErrorInfo, DataAccessLayerMessage.MSG.IsUnitProcessTimeout);
             this.IsUnitProcTimeout = true;
             this.Helper.IsUnitProcTimeout = true;
-            return (ushort)ResultStatus.ERROR;
+            return Result.NG;
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 
             try
             {
-                this.UMClient.Connect("YOUR_UNIT_USER", "YOUR_UNIT_PASSWORD");
+                this.UMClient.Connect(UMCConst.CONNECT_USER, UMCConst.CONNECT_PASSWORD);
                 UMCStatus = ConnectStatus.CONNECT;
             }
             catch (Exception ex)
@@ -593,7 +593,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             byte[] request = new byte[16];
             byte[] dummy = new byte[4096];
             int size = 0;
-            this.UMClient.ExecRequest((UInt16)CmdID.GET_UNIT_FUNC_VERSION, request, request.Length, dummy, out size);
+            this.UMClient.ExecRequest(UMCConst.REQ_FUNC_VERSION, request, request.Length, dummy, out size);
 
             Object tmp;
             Marshaller.BytesToStruct(response.GetType(), dummy, 0, out tmp);
@@ -614,7 +614,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             byte[] request = new byte[16];
             byte[] dummy = new byte[4096];
             int size = 0;
-            this.UMClient.ExecRequest((UInt16)CmdID.GET_UNIT_TYPE_NAME, request, request.Length, dummy, out size);
+            this.UMClient.ExecRequest(UMCConst.REQ_UNIT_TYPENAME, request, request.Length, dummy, out size);
 
             Object tmp;
             Marshaller.BytesToStruct(response.GetType(), dummy, 0, out tmp);
@@ -634,7 +634,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             byte[] request = new byte[16];
             byte[] dummy = new byte[4096];
             int size = 0;
-            this.UMClient.ExecRequest((UInt16)CmdID.GET_N_UNIT_TYPE_NAME, request, request.Length, dummy, out size);
+            this.UMClient.ExecRequest(UMCConst.REQ_NUNIT_TYPENAME, request, request.Length, dummy, out size);
 
             Object tmp;
             Marshaller.BytesToStruct(response.GetType(), dummy, 0, out tmp);
@@ -1078,7 +1078,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             {
                 // ｴﾗｰ情報通知
                 DataAccessError.CreateErrorInfo(this.Helper, ERR_MU.MAKE_MESSAGE_FAILED);
-                return (int)ResultStatus.ERROR;
+                return Result.NG;
             }
 
             // A new control object is created for each remote request, so the retry count and the
@@ -1086,7 +1086,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             this.UnitProcessControl = new AsyncCommunication();
             this.UnitProcessControl.mode = this.Helper.HeaderProcessMode;
 
-            ushort retStatus = (ushort)ResultStatus.SUCCESS;
+            ushort retStatus = Result.OK;
             // In progress-only mode the request is not sent again; the built buffer itself is used
             // as the progress request.
             if (this.UnitProcessControl.mode.fromUnit != FromUnit.GetProgress)
@@ -1104,18 +1104,18 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 
             ushort retProgress = SyncRequestProcess(reqBytes, GetProgress_DoWork, GetProgress_RunWorkerCompleted);
 
-            ushort ret = (ushort)ResultStatus.SUCCESS;
+            ushort ret = Result.OK;
             // When the two results are combined, ERROR takes precedence over CANCEL, and anything
             // else counts as success.
-            if (((ushort)ResultStatus.ERROR == retStatus) ||
-                ((ushort)ResultStatus.ERROR == retProgress))
+            if ((Result.NG == retStatus) ||
+                (Result.NG == retProgress))
             {
-                ret = (ushort)ResultStatus.ERROR;
+                ret = Result.NG;
             }
-            else if (((ushort)ResultStatus.CANCEL == retStatus) ||
-                ((ushort)ResultStatus.CANCEL == retProgress))
+            else if ((Result.CANCEL == retStatus) ||
+                (Result.CANCEL == retProgress))
             {
-                ret = (ushort)ResultStatus.CANCEL;
+                ret = Result.CANCEL;
             }
 
             return ret;
@@ -1137,7 +1137,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 int size = 0;
                 byte[] ret = new byte[4096];
                 // レスポンスを受け取り
-                this.UMClient.ExecRequest((UInt16)CmdID.EXEC_REQ, arg, arg.Length, ret, out size);
+                this.UMClient.ExecRequest(UMCConst.REQ_UNIT_PROCESS, arg, arg.Length, ret, out size);
                 e.Result = ret;
             }
             catch (Exception ex)
@@ -1232,7 +1232,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                         break;
                 }
                 // レスポンスを受け取り
-                this.UMClient.ExecRequest((UInt16)CmdID.EXEC_REQ, arg, arg.Length, ret, out size);
+                this.UMClient.ExecRequest(UMCConst.REQ_UNIT_PROCESS, arg, arg.Length, ret, out size);
                 e.Result = ret;
             }
             catch (Exception ex)
@@ -1303,7 +1303,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 int size = 0;
                 byte[] ret = new byte[4096];
                 // レスポンスを受け取り
-                this.UMClient.ExecRequest((UInt16)CmdID.EXEC_REQ, arg, arg.Length, ret, out size);
+                this.UMClient.ExecRequest(UMCConst.REQ_UNIT_PROCESS, arg, arg.Length, ret, out size);
                 e.Result = ret;
             }
             catch (Exception ex)

@@ -1,5 +1,4 @@
 using System;
-using GalleRex.MESInterfaceUnit.Utility;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 

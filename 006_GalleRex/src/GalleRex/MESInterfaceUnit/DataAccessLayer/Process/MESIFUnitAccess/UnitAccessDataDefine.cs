@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using ClrWrapperCommon;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 {
@@ -627,95 +626,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
     };
 
     /// <summary>
-    /// サーバー性能情報定義
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    internal struct PerformanceInfo
-    {
-        /// 外部機器通信回数（受信）
-        internal uint receiveCount;         
-        /// <summary>
-        /// Each counter is followed by a 4-byte pad, so every field takes 8 bytes on the wire. The
-        /// whole struct is 11 × 8 = 88 bytes, and removing a pad shifts every field after it.
-        /// </summary>
-        internal uint receiveCount_rsv_01_padding;      
-
-        /// 外部機器通信回数（送信）
-        internal uint sendCount;            
-        /// <summary>
-        /// This padding keeps sendCount at byte offset 8.
-        /// </summary>
-        internal uint sendCount_rsv_02_padding;            
-
-        /// 外部機器通信回数（送信結果受信）
-        internal uint sendResultReceiveCount;
-        /// <summary>
-        /// This padding keeps sendResultReceiveCount at offset 16.
-        /// </summary>
-        internal uint sendResultReceiveCount_rsv_03_padding;
-
-        /// 外部機器通信規定回数オーバー回数     
-        internal uint receiveOverCount;     
-        /// <summary>
-        /// This padding keeps receiveOverCount at offset 24.
-        /// </summary>
-        internal uint receiveOverCount_rsv_04_padding;     
-
-        /// 外部機器通信受信最大値(us)          
-        internal int receiveMonitoringMax;  
-        /// <summary>
-        /// The max value is signed but its pad is unsigned. Only the 4-byte size matters for the
-        /// layout.
-        /// </summary>
-        internal uint receiveMonitoringMax_rsv_05_padding;  
-
-        /// 外部機器通信送信最大値(us)          
-        internal int sendMonitoringMax;     
-        /// <summary>
-        /// This padding keeps sendMonitoringMax at offset 40.
-        /// </summary>
-        internal uint sendMonitoringMax_rsv_06_padding;     
-        
-        /// 外部機器通信送信結果最大値(us)      
-        internal int sendResultMonitoringMax;   
-        /// <summary>
-        /// This padding keeps sendResultMonitoringMax at offset 48.
-        /// </summary>
-        internal uint sendResultMonitoringMax_rsv_07_padding;   
-
-        /// 外部機器通信待機発生回数            
-        internal uint waitCount;            
-        /// <summary>
-        /// This padding keeps waitCount at offset 56.
-        /// </summary>
-        internal uint waitCount_rsv_08_padding;            
-
-        /// 外部機器通信Pending発生回数         
-        internal uint pendingErrorCount;    
-        /// <summary>
-        /// This padding keeps pendingErrorCount at offset 64.
-        /// </summary>
-        internal uint pendingErrorCount_rsv_09_padding;    
-
-        /// 外部機器通信送信Pending発生回数     
-        internal uint pendingErrorSendCount;   
-        /// <summary>
-        /// This padding keeps pendingErrorSendCount at offset 72.
-        /// </summary>
-        internal uint pendingErrorSendCount_rsv_10_padding;   
-
-        /// 外部機器通信受信Pending発生回数     
-        internal uint pendingErrorReceiveCount;  
-        /// <summary>
-        /// This last pad brings the struct to 88 bytes, so two of them in DevicePerformanceInfo
-        /// take 176 bytes.
-        /// </summary>
-        internal uint pendingErrorReceiveCount_rsv_11_padding;  
-    }
-
-    /// <summary>
-    /// Device performance is two 88-byte PerformanceInfo blocks, trigger then job, 176 bytes in
-    /// all. Their order is part of the layout.
+    /// Device performance is two PerformanceInfo blocks, trigger then job. Their order is part of
+    /// the layout.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     internal struct DevicePerformanceInfo
@@ -1311,20 +1223,6 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
         /// 使用しない
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
         internal byte[] rsv_01_2byte;
-    }
-
-    /// <summary>
-    /// DB情報プロシージャ情報取得の通信サイズ定義
-    /// （Unitで使用）
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    internal struct GetDBProcedureInfoResponse
-    {
-        /// 最大情報数オーバーフラグ
-        internal byte isOverRecordNum;
-
-        /// 使用しない
-        internal byte rsv_01_1byte;
     }
 
     /// <summary>

@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.Utility;
 using System.Net;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess

@@ -5,19 +5,16 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Data;
 
-using GalleRex.MESInterfaceUnit.CommonLayer.Db.DA;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.CommonLayer.CommonClient;
-using GalleRex.MESInterfaceUnit.CommonLayer.Exception;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.ProjectLayer;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport;
 using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport;
-using DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVErrorDefine;
+using static DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVErrorDefine;
 
 ///<summary>
 ///IDataAccess_CSVデータアクセス処理クラス
@@ -88,7 +85,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                     null,
                     null,
                     string.Empty);
-                return DataAccessConst.ERR_FAIL;
+                return CM.Result.NG;
             }
 
             if (files.Length == 0)
@@ -108,7 +105,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         public ushort ReadFromFile(DataHelper dataHelper, ref DataSet errorInfo)
         {
             // The result stays a failure unless a switch branch below sets it to ERR_OK.
-            ushort ret = DataAccessConst.ERR_FAIL;
+            ushort ret = CM.Result.NG;
 
             // プロジェクトデータを取得(読み込むためにロードする)
             DataSet projectData = null;
@@ -136,11 +133,11 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             {
                 // 処理が成功した場合
                 case CheckBase.Result.OK:
-                    ret = DataAccessConst.ERR_OK;
+                    ret = CM.Result.OK;
                     break;
                 case CheckBase.Result.COLUMN_SKIP_EXTENTION:
                     // 警告扱いとし、処理は正常終了とする
-                    ret = DataAccessConst.ERR_OK;
+                    ret = CM.Result.OK;
 
                     // 拡張列スキップ
                     DataAccessError.CreateErrorInfo(
@@ -267,7 +264,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             }
 
             // 取り込みに成功した場合はAMPを呼ぶ。
-            if (ret == DataAccessConst.ERR_OK)
+            if (ret == CM.Result.OK)
             {
                 // This point is reached only when the CSV import succeeded, with or without
                 // skipped columns; the add-ins get the same projectData instance the importer
@@ -326,7 +323,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
                     // The overall result becomes a failure even though the CSV files themselves
                     // imported successfully.
-                    ret = DataAccessConst.ERR_FAIL;
+                    ret = CM.Result.NG;
                 }
                 else
                 {
@@ -629,11 +626,11 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                    ref errorInfo, TAUse.CsvImport);
                 if (!isValid)
                 {
-                    return DataAccessConst.ERR_FAIL;
+                    return CM.Result.NG;
                 }
             }
 
-            return DataAccessConst.ERR_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -645,7 +642,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         public ushort WriteToFile(DataHelper dataHelper, ref DataSet errorInfo)
         {
             // The result stays a failure unless the export returns OK.
-            ushort ret = DataAccessConst.ERR_FAIL;
+            ushort ret = CM.Result.NG;
 
             // プロジェクトデータを取得
             DataSet projectData = null;
@@ -660,7 +657,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 // Only a successful file export goes on to call the add-in export; every error
                 // branch leaves ret as ERR_FAIL.
                 case EXCODE.OK:
-                    ret = DataAccessConst.ERR_OK;
+                    ret = CM.Result.OK;
                     break;
                 case EXCODE.FILE_DELETE_FAILED:
                     // ファイルが削除できない場合のエラー
@@ -692,7 +689,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                         813302361);
                     break;
             }
-            if (ret == DataAccessConst.ERR_OK)
+            if (ret == CM.Result.OK)
             {
                 // AMP呼び出し
                 AMCSVExportInfo exportInfo = new AMCSVExportInfo();
@@ -709,11 +706,34 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 // already been written to the folder.
                 if (!amRet)
                 {
-                    ret = DataAccessConst.ERR_FAIL;
+                    ret = CM.Result.NG;
                 }
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// 参照するテーブル名
+        /// </summary>
+        private static class Table
+        {
+            internal const string DEV = PD.Tool.Table.DEVICES;
+            internal const string DEV_TAG = PD.Tool.Table.DEVICE_TAGS;
+            internal const string CMPNT = PD.Tool.Table.COMPONENTS;
+        }
+
+        /// <summary>
+        /// 参照する列名
+        /// </summary>
+        private static class Column
+        {
+            internal const string DEV_ID = PD.Tool.Field.DEVICES.DEVICE_ID;
+            internal const string DEV_TYP_CD = PD.Tool.Field.DEVICES.DEVICE_TYPE_CODE;
+            internal const string TG_ID = PD.Tool.Field.DEVICE_TAGS.TAG_ID;
+            internal const string CMPNT_ID = PD.Tool.Field.COMPONENTS.COMPONENT_ID;
+            internal const string ODR = PD.Tool.Field.DEVICES.ORDER;
+            internal const string LOG_TEXT = CM.LogField.LOG_TEXT;
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
@@ -28,7 +29,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             DataTable toolData;
             // The CNCT table is returned as a single-entry list.
             UInt16 ret = GetToolDataTable("CNCT", out toolData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830249);
             }
@@ -51,7 +52,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // プロジェクトデータの「MTRX_LED」の中身を返す
             DataTable toolData;
             UInt16 ret = GetToolDataTable("MTRX_LED", out toolData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830349);
             }
@@ -74,7 +75,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // プロジェクトデータの「PRJ_INFO」の中身を返す
             DataTable toolData;
             UInt16 ret = GetToolDataTable("PRJ_INFO", out toolData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
 
                 DataAccessError.SetSubError(ref errorInfo, 813830449);
@@ -99,14 +100,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (toolTable == null)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830549);
-                return Constant.RESULT_NG;
+                return CM.Result.NG;
             }
 
             // プロジェクトデータに対象テーブルが存在しない
             if (!m_projectData.Tables.Contains(tableName))
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830550);
-                return Constant.RESULT_NG;
+                return CM.Result.NG;
             }
 
             // Rows are appended to what the project table already holds; nothing is cleared first.
@@ -119,7 +120,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 m_projectData.Tables[tableName].ImportRow(row);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -134,7 +135,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             UInt16 ret = SetToolDataTable("DEV", toolDevices, ref errorInfo);
             // On failure the wrapper adds its own sub error code after the one SetToolDataTable
             // already recorded, so errorInfo shows both the cause and the table.
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830649);
             }
@@ -145,7 +146,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                         ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DEV_TAG", toolDeviceTags, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830749);
             }
@@ -156,7 +157,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                         ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("CMPNT", toolCompornets, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830849);
             }
@@ -167,7 +168,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                      ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("SRV", toolServers, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813830949);
             }
@@ -178,7 +179,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                           ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("ACS_TBL", toolAccessTables, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831049);
             }
@@ -189,7 +190,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                     ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("FLD", toolFields, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831149);
             }
@@ -200,7 +201,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                   ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("JOB", toolJobs, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831249);
             }
@@ -211,7 +212,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                             ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("JOB_NTC", toolJobsNoticeData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831349);
             }
@@ -222,7 +223,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                                ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_CND", toolTriggerConditions, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831449);
             }
@@ -233,7 +234,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                             ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_MNTR", toolTriggerMonitor, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831549);
             }
@@ -244,7 +245,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                               ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_HNDSHK", toolTriggerHandshake, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831649);
             }
@@ -255,7 +256,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                                  ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_VLCG", toolTriggerValueChanged, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831649);
             }
@@ -266,7 +267,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                             ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_APPNT", toolTriggerAppoint, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831749);
             }
@@ -277,7 +278,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                           ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_CYCL", toolTriggerCycle, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831849);
             }
@@ -288,7 +289,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                          ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("TRG_UNT", toolTriggerUnit, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813831949);
             }
@@ -299,7 +300,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                      ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("ACT", toolActions, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832049);
             }
@@ -310,7 +311,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                               ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DB_COM", toolDBCommunications, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832149);
             }
@@ -321,7 +322,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                          ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("ALLOC", toolAllocations, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832249);
             }
@@ -332,7 +333,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                              ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("WHR_CND", toolWhereConditions, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832349);
             }
@@ -343,7 +344,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                                ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("ODR_BY_CND", toolOrderByConditions, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832449);
             }
@@ -354,7 +355,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                           ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DB_NTC_DAT", toolDBNoticeData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832549);
             }
@@ -365,7 +366,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                         ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("OP", toolOperations, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832649);
             }
@@ -376,7 +377,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                                     ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("EXT_COM", toolExternalCommunications, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832749);
             }
@@ -387,7 +388,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                                 ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("EXT_NTC_DAT", toolExternalNoticeData, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832849);
             }
@@ -398,7 +399,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                      ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("NET", toolNetwork, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813832949);
             }
@@ -409,7 +410,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                              ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("NET_CH", toolNetworkChannnels, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833049);
             }
@@ -420,7 +421,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                             ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("LCL_VAR", toolLocalVariables, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833149);
             }
@@ -431,7 +432,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                              ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("GLBL_VAR", toolGlobalVariables, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833249);
             }
@@ -442,7 +443,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                              ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("SYS_VAR", toolSystemVariables, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833349);
             }
@@ -454,7 +455,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                        ref System.Data.DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DB_BUF", toolDBBuffers, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833449);
             }
@@ -465,7 +466,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                               ref System.Data.DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DB_BUF_REQ", toolDBBuffersRequest, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833549);
             }
@@ -476,7 +477,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                              ref System.Data.DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("DB_BUF_NTC", toolDBBuffersNotice, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833649);
             }
@@ -487,7 +488,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                       ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("SCRTY", toolSecurity, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833749);
             }
@@ -498,7 +499,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                    ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("USR", toolUsers, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833849);
             }
@@ -513,7 +514,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                           ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("CNCT", toolConnections, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813833949);
             }
@@ -524,7 +525,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                        ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("MTRX_LED", toolMatrixLED, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813834049);
             }
@@ -535,7 +536,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                                          ref DataSet errorInfo)
         {
             UInt16 ret = SetToolDataTable("PRJ_INFO", toolProjectInfo, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 DataAccessError.SetSubError(ref errorInfo, 813834149);
             }
@@ -612,7 +613,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 unitTable.Add(accountData);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -711,7 +712,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 unitTable.Add(unitNetworkData);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -776,7 +777,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             localVarMaster.initialValue = new Byte[2048];
             m_localVarInitValStream.ToArray().CopyTo(localVarMaster.initialValue, 0);
             unitTable.Add(localVarMaster);
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -862,7 +863,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 unitTable.Add(globalVarMaster);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -912,7 +913,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 unitTable.Add(ledDisplayData);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -970,7 +971,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 unitTable.Add(propData);
             }
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
         /// <summary>
@@ -998,23 +999,23 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             preType = null;
             preData = null;
 
-            UInt16 ret = Constant.RESULT_OK;
+            UInt16 ret = CM.Result.OK;
             Byte major;
             Byte minor;
 
             // プロジェクトデータのバージョン情報を取得
             ret = GetProjectDataVersion(out major, out minor, ref errorInfo);
-            if (Constant.RESULT_NG == ret)
+            if (CM.Result.NG == ret)
             {
                 //処理異常なのでreturn;
                 return (ret);
             }
 
             UnitServer_ProjMajorVer7 serverDataProjMajorVer7;
-            UInt16 retProjVer7 = Constant.RESULT_OK;
+            UInt16 retProjVer7 = CM.Result.OK;
 
             UnitServer serverData;
-            UInt16 ret_ = Constant.RESULT_OK;
+            UInt16 ret_ = CM.Result.OK;
 
             // 取得は一回のみだが、将来複数になる可能性があるためメソッドに分けておく
             foreach (DataRowView row in m_servers)
@@ -1025,7 +1026,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 if (100 <= major)
                 {// ver.7以降
                     retProjVer7 = SetUnitServer_ProjMajorVer7(row, out serverDataProjMajorVer7, ref errorInfo);
-                    if (retProjVer7 == Constant.RESULT_OK)
+                    if (retProjVer7 == CM.Result.OK)
                     {
                         unitTable.Add(serverDataProjMajorVer7);
                     }
@@ -1039,7 +1040,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 else
                 {// ver.6以前
                     ret_ = SetUnitServer(row, out serverData, ref errorInfo);
-                    if (ret_ == Constant.RESULT_OK)
+                    if (ret_ == CM.Result.OK)
                     {
                         unitTable.Add(serverData);
                     }
@@ -1049,7 +1050,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                     }
                 }
             }
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
 
 
@@ -1112,7 +1113,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
             varData.Add(actionParamData);
 
-            return Constant.RESULT_OK;
+            return CM.Result.OK;
         }
     }
 }

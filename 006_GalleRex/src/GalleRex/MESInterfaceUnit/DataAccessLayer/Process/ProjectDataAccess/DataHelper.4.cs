@@ -1,7 +1,4 @@
-using CSCommonLib.Define;
-using GalleRex.MESInterfaceUnit.CommonLayer.ProjectBiz;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.UnitManageClient;
 using System;
 using System.Collections.Generic;
 using System.Data;

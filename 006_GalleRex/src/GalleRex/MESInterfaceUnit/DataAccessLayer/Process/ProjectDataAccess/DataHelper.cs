@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Functions;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 {

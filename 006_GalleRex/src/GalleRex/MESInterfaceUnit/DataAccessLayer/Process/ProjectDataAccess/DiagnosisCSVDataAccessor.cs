@@ -4,8 +4,7 @@ using System.IO;
 using System.Text;
 using System.Data;
 
-using GalleRex.Automation.ErrorManagement.Forms;
-using GalleRex.Automation.DataAccess;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonLib;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 
 

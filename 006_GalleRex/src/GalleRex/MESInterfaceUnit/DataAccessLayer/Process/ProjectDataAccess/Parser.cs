@@ -549,6 +549,91 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         }
         #endregion
 
+        #region 設定値の区分
+        /// <summary>
+        /// データの区分（DataClass はツールの設定値、Data_Class はユニットの値）
+        /// </summary>
+        internal static class Data
+        {
+            internal enum DataClass : ushort
+            {
+                DeviceAdapterTag = Values.PD.Tool.Code.DATA_CLASS.DEVICE_TAG,
+            }
+
+            internal enum Data_Class : byte
+            {
+                DeviceAdapterTag = Values.PD.Unit.Code.DATA_CLASS.DEVICE_TAG,
+                Constant = Values.PD.Unit.Code.DATA_CLASS.CONST,
+                SystemVariable = Values.PD.Unit.Code.DATA_CLASS.SYSTEM_VAR,
+                GlobalVariable = Values.PD.Unit.Code.DATA_CLASS.GLOBAL_VAR,
+                OperationResult = Values.PD.Unit.Code.DATA_CLASS.FAILED_ACTION,
+                Message = Values.PD.Unit.Code.DATA_CLASS.DATE_STRING,
+            }
+
+            internal enum DataType : ushort
+            {
+                String_UTF8 = Values.PD.Tool.Code.DATA_TYPE.UNICODE,
+            }
+        }
+
+        /// <summary>
+        /// ジョブの設定値
+        /// </summary>
+        internal static class Job
+        {
+            internal enum FailedNoticeType : ushort
+            {
+                FailedProcessing = Values.PD.Tool.Code.JOB_NOTICE.PRE_ROUTINE,
+                FailedMain = Values.PD.Tool.Code.JOB_NOTICE.MAIN_ROUTINE,
+                PstMain = Values.PD.Tool.Code.JOB_NOTICE.POST_ROUTINE,
+                DBBuf = Values.PD.Tool.Code.JOB_NOTICE.DB_BUFFERING,
+            }
+        }
+
+        /// <summary>
+        /// 起動契機の設定値
+        /// </summary>
+        internal static class Trigger
+        {
+            internal enum TargetType : ushort
+            {
+                Component = Values.PD.Tool.Code.DATA_CLASS.DEVICE_TAG,
+            }
+        }
+
+        /// <summary>
+        /// アクションの設定値
+        /// </summary>
+        internal static class Actions
+        {
+            /// <summary>
+            /// ルーチン種別（外部通信を行うメインルーチン）
+            /// </summary>
+            internal enum Routine : ushort
+            {
+                ExternalCom = Values.PD.Tool.Code.ROUTINE_TYPE.MAIN,
+            }
+
+            internal enum Action : ushort
+            {
+                DB = Values.PD.Tool.Code.ACTION_TYPE.DB_COM,
+                External = Values.PD.Tool.Code.ACTION_TYPE.EXTERNAL_COM,
+                Operation = Values.PD.Tool.Code.ACTION_TYPE.OPERATION,
+            }
+        }
+
+        /// <summary>
+        /// DB通信の設定値
+        /// </summary>
+        internal static class DBCommunications
+        {
+            internal enum DBCommunicationType : ushort
+            {
+                StorageProc = Values.PD.Tool.Code.COMMUNICATION_TYPE.PROCEDURE,
+            }
+        }
+        #endregion
+
         #region MES->ユニット変換
         internal static class ToUnit
         {

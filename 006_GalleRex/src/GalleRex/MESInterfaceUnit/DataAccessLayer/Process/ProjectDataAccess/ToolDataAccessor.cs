@@ -11,8 +11,8 @@ using System.Xml;
 
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.PD;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.PD;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
 
@@ -111,42 +111,42 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 // successfully first.
                 writer.Write(m_outputData);
 
-                return CmnDefine.SUCCESS;
+                return Result.OK;
             }
             catch (ArgumentNullException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780191, 65535, ERRSUP_PD.PDTO_WRFILE_NOPATH);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (PathTooLongException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780192, 65535, ERRSUP_PD.PDTO_WRFILE_OVPATH);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (DirectoryNotFoundException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4103, 0x30780193);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (FileNotFoundException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4103, 0x30780194);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (UnauthorizedAccessException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4104, 0x30780195);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (NotSupportedException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4103, 0x307801F4);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (IOException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4106, 0x30780197);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             finally
             {
@@ -190,37 +190,37 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             catch (ArgumentNullException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411F, 0x30780259, 65535, ERRSUP_PD.PDTO_RDFILE_NOPATH);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (PathTooLongException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411F, 0x3078025A, 65535, ERRSUP_PD.PDTO_RDFILE_OVPATH);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (DirectoryNotFoundException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4113, 0x3078025B);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (FileNotFoundException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4113, 0x3078025C);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (UnauthorizedAccessException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4114, 0x3078025D);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (NotSupportedException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411F, 0x3078025E);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             catch (IOException)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x4116, 0x3078025F);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             finally
             {
@@ -235,7 +235,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             }
 
             // 読み込んだデータを解析する
-            UInt16 result = CmnDefine.FAILURE;
+            UInt16 result = Result.NG;
             try
             {
                 // Any exception raised while decoding is turned into an error entry, and the
@@ -247,9 +247,9 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
             }
 
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             DataSet addindata = null;
@@ -261,7 +261,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (!rivise)
             {
                 Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             //対象アドインがインストールされているかチェック
@@ -269,7 +269,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (!rivise)
             {
                 Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             //アドイン設定の検証
@@ -277,12 +277,12 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (!rivise)
             {
                 Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             Amn::AMInterface.AMTransactionIF.TransactionCommit(dataHelper.ToolAddinUse);
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         #endregion
@@ -303,13 +303,13 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             Int32 result = MESIFUnitAccessIf.WriteUnitProject(dataHelper.DataType, dataHelper.FileName,
                                                             m_outputData, (UInt64)m_outputData.LongLength, ref errorInfo);
 
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             else
             {
-                return CmnDefine.SUCCESS;
+                return Result.OK;
             }
         }
 
@@ -325,16 +325,16 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             byte[] buffer;
             Int32 result = MESIFUnitAccessIf.ReadUnitProject(dataHelper.FileName, out buffer, ref errorInfo);
 
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             result = DecodeReadData(dataHelper, buffer, ref errorInfo);
 
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             //0.0.6
@@ -345,7 +345,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (!rivise)
             {
                 Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             //0.0.4
@@ -356,7 +356,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 if (!rivise)
                 {
                     Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
 
                 //0.0.4　アドイン設定の検証
@@ -364,14 +364,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 if (!rivise)
                 {
                     Amn::AMInterface.AMTransactionIF.TransactionRollback(dataHelper.ToolAddinUse);
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
             }
 
             //0.0.4
             Amn::AMInterface.AMTransactionIF.TransactionCommit(dataHelper.ToolAddinUse);
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         #endregion
@@ -382,7 +382,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// </summary>
         /// <param name="toolTable">取得したデータテーブルの一覧</param>
         /// <param name="errorInfo"> エラー情報(VB6の<b>PDFromFile.errorInfo</b>に相当)<para>エラー情報格納DataSet</para><para>詳細な説明は仕様書0010のデータアクセス層詳細設計書　5.2.共通情報参照</para> </param>
-        /// <returns>結果 [0:成功(<see cref="CmnDefine.SUCCESS"/>)、1:失敗(<see cref="CmnDefine.FAILURE"/>)]  </returns>
+        /// <returns>結果 [0:成功(<see cref="Result.OK"/>)、1:失敗(<see cref="Result.NG"/>)]  </returns>
         private delegate UInt16 GetToolTableCallback(out List<DataTable> toolTable, ref DataSet errorInfo);
 
         /// <summary>
@@ -392,10 +392,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// <param name="dataHelper">ヘルパーデータセットクラスの参照</param>
         /// <param name="toolGetters">取得メソッドの一覧</param>
         /// <param name="errorInfo"> エラー情報(VB6の<b>PDFromFile.errorInfo</b>に相当)<para>エラー情報格納DataSet</para><para>詳細な説明は仕様書0010のデータアクセス層詳細設計書　5.2.共通情報参照</para> </param>
-        /// <returns>結果 [0:成功(<see cref="CmnDefine.SUCCESS"/>)、1:失敗(<see cref="CmnDefine.FAILURE"/>)]  </returns>
+        /// <returns>結果 [0:成功(<see cref="Result.OK"/>)、1:失敗(<see cref="Result.NG"/>)]  </returns>
         private UInt16 AddToolGetters(DataHelper dataHelper, ref SortedList<UInt32, GetToolTableCallback> toolGetters, ref DataSet errorInfo)
         {
-            int result = CmnDefine.SUCCESS;
+            int result = Result.OK;
             // Diagnosis use writes a fixed, smaller set of tables. Other use writes the full set
             // plus tables that depend on the data version.
             if (this.m_isDiagnosis)
@@ -420,7 +420,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 toolGetters[(UInt32)Tool.DBPrjKindEnum.PDTBL_VARSYS]            = dataHelper.GetToolSystemVariables;
                 toolGetters[(UInt32)Tool.DBPrjKindEnum.PDTBL_FIELD]             = dataHelper.GetToolFields;
                                                                         
-                result = CmnDefine.SUCCESS;
+                result = Result.OK;
             }
             else
             {
@@ -464,14 +464,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 
                 result = AddToolGettersByFuncVer(dataHelper, ref toolGetters, ref errorInfo);
             }
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780385, 65535, ERRSUP_PD.PDTO_CRHEAD_GETVER);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             else
             {
-                return CmnDefine.SUCCESS;
+                return Result.OK;
             }
         }
 
@@ -481,14 +481,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// <param name="dataHelper">ヘルパーデータセットクラスの参照</param>
         /// <param name="toolGetters">取得メソッドの一覧</param>
         /// <param name="errorInfo"> エラー情報(VB6の<b>PDFromFile.errorInfo</b>に相当)<para>エラー情報格納DataSet</para><para>詳細な説明は仕様書0010のデータアクセス層詳細設計書　5.2.共通情報参照</para> </param>
-        /// <returns>結果 [0:成功(<see cref="CmnDefine.SUCCESS"/>)、1:失敗(<see cref="CmnDefine.FAILURE"/>)]</returns>
+        /// <returns>結果 [0:成功(<see cref="Result.OK"/>)、1:失敗(<see cref="Result.NG"/>)]</returns>
         private UInt16 AddToolGettersByFuncVer(DataHelper dataHelper, ref SortedList<UInt32, GetToolTableCallback> toolGetters, ref DataSet errorInfo)
         {
             byte majorVer, minorVer;
             UInt16 result = dataHelper.GetProjectDataVersion(out majorVer, out minorVer, ref errorInfo);
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // データ管理モニタ連動機能
@@ -505,7 +505,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 toolGetters[(UInt32)Tool.DBPrjKindEnum.PDTBL_ADDIN_DATAADDR]    = dataHelper.GetToolAddinDataAddress;
             }
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// </summary>
         /// <param name="toolTable">設定するデータテーブル</param>
         /// <param name="errorInfo"> エラー情報(VB6の<b>PDFromFile.errorInfo</b>に相当)<para>エラー情報格納DataSet</para><para>詳細な説明は仕様書0010のデータアクセス層詳細設計書　5.2.共通情報参照</para> </param>
-        /// <returns>結果 [0:成功(<see cref="CmnDefine.SUCCESS"/>)、1:失敗(<see cref="CmnDefine.FAILURE"/>)]  </returns>
+        /// <returns>結果 [0:成功(<see cref="Result.OK"/>)、1:失敗(<see cref="Result.NG"/>)]  </returns>
         private delegate UInt16 SetToolTableCallback(DataTable toolTable, ref DataSet errorInfo);
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 bool rIsEnable = Amn::AMInterface.AMAddinDataIF.ValidateSettings(ref errorInfo, Amn::Common.TAUse.BOTH);
                 if (!rIsEnable)
                 {
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
             }
 
@@ -553,12 +553,12 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // type regardless of the order the getters were added.
             SortedList<UInt32, GetToolTableCallback> toolGetters = new SortedList<UInt32, GetToolTableCallback>();
             result = AddToolGetters(dataHelper, ref toolGetters, ref errorInfo);
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
                 // A failure from AddToolGetters adds this error entry on top of the one it already
                 // recorded.
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780385, 65535, ERRSUP_PD.PDTO_CRHEAD_GETVER);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // The header area reserves 63 table-header slots beyond the number of getters, and the
@@ -581,10 +581,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 UInt32 tableType = item.Key;
                 List<DataTable> toolTables;
                 result = item.Value(out toolTables, ref errorInfo);
-                if (CmnDefine.FAILURE == result)
+                if (Result.NG == result)
                 {
                     DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780320, 65535, ERRSUP_PD.PDTO_CRDATA_GETDAT);
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
                 foreach (DataTable toolTable in toolTables)
                 {
@@ -607,10 +607,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                     byte[] buffer;
                     // 構造体をbyte配列に格納
                     result = Marshaller.StructToBytes(typeof(ToolHeaderTable), tableHeader, out buffer);
-                    if (CmnDefine.FAILURE == result)
+                    if (Result.NG == result)
                     {
                         DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780321, 65535, ERRSUP_PD.PDTO_CRDATA_MARSHA);
-                        return CmnDefine.FAILURE;
+                        return Result.NG;
                     }
 
                     // 管理情報のヘッダをバッファに書き込み
@@ -638,10 +638,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
                         // binのCRCを計算する
                         result = CalcCRC32(plainStream.GetBuffer(), (UInt32)plainStream.Length, ref crcForBin);
-                        if (CmnDefine.FAILURE == result)
+                        if (Result.NG == result)
                         {
                             DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780323, 65535, ERRSUP_PD.PDTO_CRDATA_CRCBIN);
-                            return CmnDefine.FAILURE;
+                            return Result.NG;
                         }
                     }
 
@@ -660,10 +660,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
             // プロジェクトヘッダを作成
             result = CreateProjectHeader(dataHelper, toolTableNumber, ref projectStream, ref crcStream, ref crcForBin, ref errorInfo);
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // 複数回の書き込みが行われているので、この時点のストリームがbinのCRC対象
@@ -675,10 +675,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
             // CRCを算出し、格納
             result = CalcCRC32(crcCalcTarget, (UInt32)crcCalcTarget.Length, ref crcForMu2);
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780324, 65535, ERRSUP_PD.PDTO_CRDATA_CRCMU2);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // CRC用ストリームを閉じる
@@ -696,7 +696,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
             projectStream.Close();
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -708,7 +708,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// <param name="crcForMu2Stream">CRC算出用ストリーム</param>
         /// <param name="crcForBin">bin のCRC</param>
         /// <param name="errorInfo">エラー情報(VB6の<b>PDFromFile.errorInfo</b>に相当)<para>エラー情報格納DataSet</para><para>詳細な説明は仕様書0010のデータアクセス層詳細設計書　5.2.共通情報参照</para></param>
-        /// <returns>処理結果 [0:成功(<see cref="CmnDefine.SUCCESS"/>)、1:失敗(<see cref="CmnDefine.FAILURE"/>)]</returns>
+        /// <returns>処理結果 [0:成功(<see cref="Result.OK"/>)、1:失敗(<see cref="Result.NG"/>)]</returns>
         private UInt16 CreateProjectHeader(DataHelper dataHelper, UInt16 tableNumber, ref MemoryStream projectStream, ref MemoryStream crcForMu2Stream, ref UInt32 crcForBin, ref DataSet errorInfo)
         {
             UInt32 toolHeaderSize = (UInt32)Marshal.SizeOf(typeof(ToolHeaderProject));
@@ -725,10 +725,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 
             // プロジェクトバージョン情報取得
             UInt16 result = dataHelper.GetProjectDataVersion(out toolHeaderProject.majorVersion, out toolHeaderProject.minorVersion, ref errorInfo);
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780385, 65535, ERRSUP_PD.PDTO_CRHEAD_GETVER);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // autoconvert2でscfreadできるようプロジェクトのバージョンのメジャーにより
@@ -745,10 +745,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // 最終保存日時取得
             DateTime dateTime;
             result = dataHelper.GetLastUpdate(out dateTime, ref errorInfo);
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780386, 65535, ERRSUP_PD.PDTO_CRHEAD_GETDAY);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
             else
             {
@@ -777,10 +777,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             byte[] buffer;
 
             result = Marshaller.StructToBytes(typeof(ToolHeaderProject), toolHeaderProject, out buffer);
-            if (CmnDefine.FAILURE == result)
+            if (Result.NG == result)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x410F, 0x30780387, 65535, ERRSUP_PD.PDTO_CRHEAD_MARSHA);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // ヘッダ情報書き込み
@@ -791,7 +791,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             crcForMu2Stream.Seek(0, SeekOrigin.Begin);
             crcForMu2Stream.Write(buffer, 0, (Int32)toolHeaderSize);
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -809,7 +809,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (Marshal.SizeOf(typeof(ToolHeaderProject)) > buffer.Length)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // プロジェクトファイルヘッダをデコード
@@ -823,7 +823,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (rIsEnable1 == false && rIsEnable2 == false)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E9);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // ヘッダに記載された位置がbufferの範囲内にない場合は処理を実行できないため、エラーとする
@@ -834,7 +834,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 || !IsInBuffer(buffer, 0, headerProject.projectHeaderSize))
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // 最終テーブルからCRCを抽出
@@ -853,7 +853,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (!IsInBuffer(buffer, crcOffset, sizeof(UInt32)))
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // 最終テーブルのデータの後ろに格納されたCRCを取得
@@ -871,7 +871,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 if (!IsInBuffer(buffer, offset, Math.Max(tableHeaderStructSize, (Int32)headerProject.tableHeaderSize)))
                 {
                     DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
 
                 Marshaller.BytesToStruct(typeof(ToolHeaderTable), buffer, offset, out decodeObject);
@@ -883,7 +883,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                     if (!IsInBuffer(buffer, (Int64)headerProject.toolHeaderSize + tableHeader.dataOffset, tableHeader.dataSize))
                     {
                         DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                        return CmnDefine.FAILURE;
+                        return Result.NG;
                     }
 
                     {
@@ -920,7 +920,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             if (originalCRC != crcCalculated)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803EA);
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // ヘッダのバージョンをMu2が読み込むことができるかどうかを確認する
@@ -933,7 +933,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 {
                     DataAccessError.CreateErrorInfo(ref errorInfo, 0x411B, 0x307803EB);
                     
-                    return CmnDefine.FAILURE;
+                    return Result.NG;
                 }
             }
 
@@ -994,7 +994,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                     if (!IsInBuffer(buffer, (Int64)headerProject.toolHeaderSize + tableHeader.dataOffset, tableHeader.dataSize))
                     {
                         DataAccessError.CreateErrorInfo(ref errorInfo, 0x411A, 0x307803E8);
-                        return CmnDefine.FAILURE;
+                        return Result.NG;
                     }
                     MemoryStream compressed = new MemoryStream();
                     // The table data position is toolHeaderSize plus the table's dataOffset, which
@@ -1021,7 +1021,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 }
             }
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -1046,12 +1046,12 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// <param name="targetSize">CRC計算データのサイズ</param>
         /// <param name="crc32">CRC計算結果</param>
         /// <returns>処理終了情報[0:成功、1:失敗]</returns>
-        private UInt16 CalcCRC32(byte[] target, UInt32 targetSize, ref UInt32 crc32)
+        internal static UInt16 CalcCRC32(byte[] target, UInt32 targetSize, ref UInt32 crc32)
         {
             // プログラムとしてターゲットがnullになることはない
             if (target == null)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
             // CRC計算用変数
@@ -1081,7 +1081,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // ビット逆転処理
             crc32 = ~crc32;
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -1090,7 +1090,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         /// <param name="crcPoly">生成多項式</param>
         /// <param name="crcTable">CRC算出用のテーブル</param>
         /// <returns>処理終了情報[0:成功、1:失敗]</returns>
-        private UInt16 CreateCRC32Table(UInt32 crcPoly, out UInt32[] crcTable)
+        private static UInt16 CreateCRC32Table(UInt32 crcPoly, out UInt32[] crcTable)
         {
             // There is one entry for each possible byte value, 0 to 255.
             crcTable = new UInt32[Tool.CRC32_TABLE_COUNT]; // crcテーブルは1バイトあたり8ビットのため、1バイト分であれば256通り(0から255)
@@ -1124,7 +1124,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 crcTable[shiftLeg] = calcData;
             }
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
 
         /// <summary>
@@ -1198,12 +1198,12 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
         {
             // データを設定したDataSetを作成するため、戻り値とする
             UInt16 result = DecodeReadData(dataHelper, buffer, ref errorInfo);
-            if (result == CmnDefine.FAILURE)
+            if (result == Result.NG)
             {
-                return CmnDefine.FAILURE;
+                return Result.NG;
             }
 
-            return CmnDefine.SUCCESS;
+            return Result.OK;
         }
         #endregion
     }

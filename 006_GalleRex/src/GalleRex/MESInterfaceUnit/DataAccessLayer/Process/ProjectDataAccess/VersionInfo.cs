@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using System.Data;
-using GalleRex.MESInterfaceUnit.MESInterfaceUnitAccess.DataAccess;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess;
-using Properties = global::DataAccessLayer.Properties;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
 {
@@ -107,28 +105,28 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             // dictionary.
             m_funcErrMessage = new Dictionary<DataVersion.FunctionNo, string>()
             {       
-                { DataVersion.FunctionNo.ff,       Properties.Resources.VerUpErrMessage_1_5_QCPULCPU },                     // Ver1.5 QCPU／LCPU 専用に拡張
-                { DataVersion.FunctionNo.f0,        Properties.Resources.VerUpErrMessage_1_5_HighSpeedAccess },              // Ver1.5 高速アクセス対応(共通対応0)
-                { DataVersion.FunctionNo.f4,        Properties.Resources.VerUpErrMessage_1_6_OpenSourceDB },                // Ver1.6 SQLite3(オープンソース)対応(共通対応4)
-                { DataVersion.FunctionNo.f1,        Properties.Resources.VerUpErrMessage_1_6_EventValueChange },             // Ver1.6 事象ログ(値更新)(共通対応1)
-                { DataVersion.FunctionNo.f2,        Properties.Resources.VerUpErrMessage_1_6_PeriodOfTimeSameStartEnd },     // Ver1.6 稼働期間指定(開始>=終了)(共通対応2)
-                { DataVersion.FunctionNo.f5,        Properties.Resources.VerUpErrMessage_1_6_TriggerConditionMonitoringTime },  // Ver1.6 トリガ条件監視時間(共通対応5)
-                { DataVersion.FunctionNo.f6,        Properties.Resources.VerUpErrMessage_1_6_NETH },                         // Ver1.6 NETH対応(共通対応6)
-                { DataVersion.FunctionNo.f7,        Properties.Resources.VerUpErrMessage_1_7_DBType2016 },                  // Ver1.7 DBType「SQL Server 2016」を追加(共通対応7)
-                { DataVersion.FunctionNo.f8,        Properties.Resources.VerUpErrMessage_1_7_DBDataTypeCode_UnicodeCHAR },  // Ver1.7 DBデータ型のUnicode文字列(NCHAR/NVARCHAR)対応（共通対応8）
-                { DataVersion.FunctionNo.fA,        Properties.Resources.VerUpErrMessage_1_9_DBType2017 },                  // Ver1.9 DBType「SQL Server 2017」を追加(共通対応A)
-                { DataVersion.FunctionNo.fC,        Properties.Resources.VerUpErrMessage_2_0_DirectDB },                     // Ver2.0 DBダイレクトインタフェースの対応(共通対応C)
-                { DataVersion.FunctionNo.fB,        Properties.Resources.VerUpErrMessage_2_0_DeviceType_F },                // Ver2.0 デバイスタイプ「F」を追加対応(共通対応B)
-                { DataVersion.FunctionNo.fD,        Properties.Resources.VerUpErrMessage_2_0_AccessTargetDeviceExpanded },  // Ver2.0 装置管理高速対応(共通対応D)
-                { DataVersion.FunctionNo.fE,        Properties.Resources.VerUpErrMessage_2_0_DeviceTag_addDevice  },        // Ver2.0 デVイスタグ追加対応(共通対応E)
-                { DataVersion.FunctionNo.fF,        Properties.Resources.VerUpErrMessage_2_0_OptionDriver  },               // Ver2.0 オプションドライバ対応(共通対応F)
-                { DataVersion.FunctionNo.f10,       Properties.Resources.VerUpErrMessage_2_0_OperationArraytag  },          // Ver2.0 稼動状態を配列タグに出力(共通対応10)
-                { DataVersion.FunctionNo.f11,       Properties.Resources.VerUpErrMessage_2_0_TriggerMultipleHandshake  },   // Ver2.0 トリガ条件による複数ハンドシェイクに対応(共通対応11)
-                { DataVersion.FunctionNo.f12,       Properties.Resources.VerUpErrMessage_2_0_DBDataTypeCode_RealFixed  },   // Ver2.0 DBデータ型DATETIME/MONEY対応(共通対応12)
-                { DataVersion.FunctionNo.f13,       Properties.Resources.VerUpErrMessage_2_0_DBTypeOracle18c  },            // Ver2.0 DBType「Oracle 18c」を追加(共通対応13)
-                { DataVersion.FunctionNo.f14,       Properties.Resources.VerUpErrMessage_2_0_ComTypeCode_MultipleInsert_Add  },         // Ver2.0 MESIF機能識別子「複数挿入(一括)」を追加対応(共通対応14)
-                { DataVersion.FunctionNo.f15,       Properties.Resources.VerUpErrMessage_2_0_HighspeedComponentScore_32k  },         // 高速コンポーネント上限拡張(共通対応15)
-                { DataVersion.FunctionNo.f16,       Properties.Resources.VerUpErrMessage_2_0_Job_StringLength_90k },         // MESIF5.07 Job文字列長90k文字化(共通対応16)
+                { DataVersion.FunctionNo.ff,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_5_QCPULCPU },                     // Ver1.5 QCPU／LCPU 専用に拡張
+                { DataVersion.FunctionNo.f0,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_5_HighSpeedAccess },              // Ver1.5 高速アクセス対応(共通対応0)
+                { DataVersion.FunctionNo.f4,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_6_OpenSourceDB },                // Ver1.6 SQLite3(オープンソース)対応(共通対応4)
+                { DataVersion.FunctionNo.f1,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_6_EventValueChange },             // Ver1.6 事象ログ(値更新)(共通対応1)
+                { DataVersion.FunctionNo.f2,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_6_PeriodOfTimeSameStartEnd },     // Ver1.6 稼働期間指定(開始>=終了)(共通対応2)
+                { DataVersion.FunctionNo.f5,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_6_TriggerConditionMonitoringTime },  // Ver1.6 トリガ条件監視時間(共通対応5)
+                { DataVersion.FunctionNo.f6,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_6_NETH },                         // Ver1.6 NETH対応(共通対応6)
+                { DataVersion.FunctionNo.f7,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_7_DBType2016 },                  // Ver1.7 DBType「SQL Server 2016」を追加(共通対応7)
+                { DataVersion.FunctionNo.f8,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_7_DBDataTypeCode_UnicodeCHAR },  // Ver1.7 DBデータ型のUnicode文字列(NCHAR/NVARCHAR)対応（共通対応8）
+                { DataVersion.FunctionNo.fA,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_1_9_DBType2017 },                  // Ver1.9 DBType「SQL Server 2017」を追加(共通対応A)
+                { DataVersion.FunctionNo.fC,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_DirectDB },                     // Ver2.0 DBダイレクトインタフェースの対応(共通対応C)
+                { DataVersion.FunctionNo.fB,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_DeviceType_F },                // Ver2.0 デバイスタイプ「F」を追加対応(共通対応B)
+                { DataVersion.FunctionNo.fD,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_AccessTargetDeviceExpanded },  // Ver2.0 装置管理高速対応(共通対応D)
+                { DataVersion.FunctionNo.fE,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_DeviceTag_addDevice  },        // Ver2.0 デVイスタグ追加対応(共通対応E)
+                { DataVersion.FunctionNo.fF,        global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_OptionDriver  },               // Ver2.0 オプションドライバ対応(共通対応F)
+                { DataVersion.FunctionNo.f10,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_OperationArraytag  },          // Ver2.0 稼動状態を配列タグに出力(共通対応10)
+                { DataVersion.FunctionNo.f11,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_TriggerMultipleHandshake  },   // Ver2.0 トリガ条件による複数ハンドシェイクに対応(共通対応11)
+                { DataVersion.FunctionNo.f12,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_DBDataTypeCode_RealFixed  },   // Ver2.0 DBデータ型DATETIME/MONEY対応(共通対応12)
+                { DataVersion.FunctionNo.f13,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_DBTypeOracle18c  },            // Ver2.0 DBType「Oracle 18c」を追加(共通対応13)
+                { DataVersion.FunctionNo.f14,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_ComTypeCode_MultipleInsert_Add  },         // Ver2.0 MESIF機能識別子「複数挿入(一括)」を追加対応(共通対応14)
+                { DataVersion.FunctionNo.f15,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_HighspeedComponentScore_32k  },         // 高速コンポーネント上限拡張(共通対応15)
+                { DataVersion.FunctionNo.f16,       global::DataAccessLayer.Properties.Resources.VerUpErrMessage_2_0_Job_StringLength_90k },         // MESIF5.07 Job文字列長90k文字化(共通対応16)
             };
         }
 

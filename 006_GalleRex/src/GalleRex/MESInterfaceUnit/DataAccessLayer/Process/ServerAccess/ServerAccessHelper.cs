@@ -5,8 +5,6 @@ using System.Net;
 using System.Text;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.ApplicationValues;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.ApplicationValues.EnumDef;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
 {

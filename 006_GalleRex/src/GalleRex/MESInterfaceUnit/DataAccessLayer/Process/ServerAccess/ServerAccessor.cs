@@ -1,4 +1,5 @@
 using System;
+using CLRWrapperMESIFLIB;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -7,7 +8,7 @@ using System.Text;
 using System.Threading;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
+using static GalleRex.MESInterfaceUnit.DataAccessLayer.Values.CM;
 
 namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
 {

@@ -216,13 +216,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility
         /// <returns>ディレクトリパス</returns>
         internal static string CheckDirPath(string dirPath)
         {
-            // Null or empty gives an empty string, not a lone backslash.
+            // Null or empty gives an empty string, not a lone separator.
             if (dirPath == null || string.Empty == dirPath)
             {
                 return string.Empty;
             }
             String tmp = dirPath.Substring(dirPath.Length - 1);
-            return (tmp.Equals("\\")) ? (dirPath) : (dirPath + "\\");
+            String separator = System.IO.Path.DirectorySeparatorChar.ToString();
+            return (tmp.Equals(separator)) ? (dirPath) : (dirPath + separator);
 
         }
     }

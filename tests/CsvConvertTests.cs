@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using Xunit;
+
+namespace MESInterfaceUnit.Tests
+{
+    /// <summary>
+    /// CSV export and import of a project (file type 48, a CSV folder) and the CSV log (file type 80),
+    /// called through ProjectDataAccessIf as the business logic calls them.
+    /// </summary>
+    public class CsvConvertTests : IDisposable
+    {
+        private const ushort CsvFolder = 48;
+        private const ushort CsvLog = 80;
+
+        private readonly string m_work = Path.Combine(Path.GetTempPath(), "CsvConvertTests-" + Guid.NewGuid().ToString("N"));
+
+        public CsvConvertTests()
+        {
+            // The item rules the import checks against come from the common layer.
+            Assert.True(CommonLayerController.InitObjects());
+            Directory.CreateDirectory(m_work);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_work, true);
+        }
+
+        /// <summary>The test data folder (tests/Data/CsvConvert) next to this source file.</summary>
+        private static string DataDir([CallerFilePath] string source = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(source), "Data", "CsvConvert");
+        }
+
+        /// <summary>An empty project data set with the tables the business logic hands in.</summary>
+        private static DataSet NewProjectData()
+        {
+            DataSet projectData = new DataSet();
+            projectData.ReadXmlSchema(Path.Combine(DataDir(), "ProjectTables.xsd"));
+            return projectData;
+        }
+
+        private static int ErrorCount(DataSet errorInfo)
+        {
+            return errorInfo.Tables.Contains("ERROR_INFO") ? errorInfo.Tables["ERROR_INFO"].Rows.Count : 0;
+        }
+
+        private static DataSet ImportCsv(string folder)
+        {
+            DataSet projectData = NewProjectData();
+            DataSet errorInfo = new DataSet();
+            Assert.Equal(0, ProjectDataAccessIf.ReadFile(CsvFolder, string.Empty, folder, ref projectData, ref errorInfo, 0));
+            Assert.Equal(0, ErrorCount(errorInfo));
+            return projectData;
+        }
+
+        private static void CopyFolder(string source, string target)
+        {
+            foreach (string dir in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(dir.Replace(source, target));
+            }
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                File.Copy(file, file.Replace(source, target));
+            }
+        }
+
+        [Fact]
+        public void CsvExportOfAProjectIsImportedBackAsTheSameData()
+        {
+            DataSet project = ImportCsv(Path.Combine(DataDir(), "Project"));
+            // Files without a byte order mark are read as Shift-JIS; the export writes UTF-8.
+            Assert.Equal("\u5F80\u5FA9\u30C6\u30B9\u30C8", project.Tables["PRJ_INFO"].Rows[0]["CMMNT"]);
+            Assert.Single(project.Tables["JOB"].Rows);
+            Assert.Equal(2, project.Tables["CMPNT"].Rows.Count);
+
+            string exported = Path.Combine(m_work, "export");
+            Directory.CreateDirectory(exported);
+            DataSet errorInfo = new DataSet();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(CsvFolder, string.Empty, exported, project, ref errorInfo));
+            Assert.Equal(0, ErrorCount(errorInfo));
+            Assert.True(File.Exists(Path.Combine(exported, "PROJECT.CSV")));
+            Assert.True(File.Exists(Path.Combine(exported, "export_info.txt")));
+            Assert.True(File.Exists(Path.Combine(exported, "JOB01", "TRIGGER_CONDITION.CSV")));
+            Assert.True(File.Exists(Path.Combine(exported, "JOB01", "ACTION101", "DB_ASSIGNMENT.CSV")));
+
+            DataSet imported = ImportCsv(exported);
+            foreach (DataTable table in project.Tables)
+            {
+                DataTable other = imported.Tables[table.TableName];
+                Assert.Equal(table.Rows.Count, other.Rows.Count);
+                for (int i = 0; i < table.Rows.Count; i++)
+                {
+                    foreach (DataColumn column in table.Columns)
+                    {
+                        // The import stamps the project with the time it ran.
+                        if ("LST_UPDT_DT" != column.ColumnName)
+                        {
+                            Assert.Equal(table.Rows[i][column], other.Rows[i][column.ColumnName]);
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportOfABadValueFailsWithTheErrorTheCsvLogLists()
+        {
+            string folder = Path.Combine(m_work, "bad");
+            CopyFolder(Path.Combine(DataDir(), "Project"), folder);
+            string devices = Path.Combine(folder, "TARGET_DEVICE.CSV");
+            File.WriteAllText(devices, File.ReadAllText(devices).Replace(",RCPU,", ",XCPU,"));
+
+            DataSet project = NewProjectData();
+            DataSet errorInfo = new DataSet();
+            Assert.NotEqual(0, ProjectDataAccessIf.ReadFile(CsvFolder, string.Empty, folder, ref project, ref errorInfo, 0));
+            Assert.NotEqual(0, ErrorCount(errorInfo));
+            Assert.Empty(project.Tables["DEV"].Rows);
+
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(CsvLog, string.Empty, folder, project, ref errorInfo));
+            string log = File.ReadAllText(Directory.GetFiles(folder, "csv_open_*.log").Single());
+            Assert.Contains(devices + " line 2: The value \"XCPU\" of the item \"DEVICE TYPE\" is not correct.", log);
+        }
+    }
+}

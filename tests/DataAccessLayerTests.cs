@@ -1,0 +1,198 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using GalleRex.MESInterfaceUnit.CommonLayer.Common;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using Microsoft.Win32;
+using UnitStandIn;
+using Xunit;
+
+namespace MESInterfaceUnit.Tests
+{
+    /// <summary>
+    /// The data access layer (006) through ProjectDataAccessIf, called as the business logic calls it.
+    /// </summary>
+    public class DataAccessLayerTests : IDisposable
+    {
+        /// <summary>File type of the tool's project file (.mu2).</summary>
+        private const ushort Mu2File = 16;
+
+        /// <summary>The tables of a project with their key columns, as the business logic creates them.</summary>
+        private static readonly string[] ProjectTables =
+        {
+            "DEV:DEV_ID", "DEV_TAG:TG_ID", "CMPNT:TG_ID,CMPNT_ID", "SRV:SRV_ID", "ACS_TBL:TBL_ID", "FLD:TBL_ID,FLD_ID",
+            "JOB:JB_ID", "JOB_NTC:JB_ID,JB_NTC_CD,NTC_ID", "TRG_CND:JB_ID,CND_ID", "TRG_MNTR:JB_ID,CND_ID",
+            "TRG_VLCG:JB_ID,CND_ID", "TRG_HNDSHK:JB_ID,CND_ID", "TRG_APPNT:JB_ID,CND_ID", "TRG_CYCL:JB_ID,CND_ID",
+            "TRG_UNT:JB_ID,CND_ID", "ACT:JB_ID,RTN_TYP_CD,ACT_ID", "DB_COM:JB_ID,RTN_TYP_CD,ACT_ID",
+            "ALLOC:JB_ID,RTN_TYP_CD,ACT_ID,ALLOC_ID", "WHR_CND:JB_ID,RTN_TYP_CD,ACT_ID,WHR_ID",
+            "ODR_BY_CND:JB_ID,RTN_TYP_CD,ACT_ID,ODR_BY_ID", "DB_NTC_DAT:JB_ID,RTN_TYP_CD,ACT_ID,DB_NTC_CD,NTC_ID",
+            "OP:JB_ID,RTN_TYP_CD,ACT_ID,OP_ID", "EXT_COM:JB_ID,RTN_TYP_CD,ACT_ID",
+            "EXT_NTC_DAT:JB_ID,RTN_TYP_CD,ACT_ID,EXT_NTC_CD,NTC_ID", "NET:HST_NM", "NET_CH:CH_ID", "LCL_VAR:LCL_VAR_ID",
+            "GLBL_VAR:GLBL_VAR_ID", "SYS_VAR:SYS_VAR_ID", "DB_BUF:DB_BUF_ID", "DB_BUF_REQ:DB_BUF_ID,REQ_CD",
+            "DB_BUF_NTC:DB_BUF_ID,DB_BUF_NTC_CD", "SCRTY:", "USR:USR_ID", "CNCT:CNCT_ID", "MTRX_LED:",
+            "PRJ_INFO:PRJ_NM,MJR_VER,MNR_VER,LST_UPDT_DT",
+        };
+
+        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "DataAccessLayerTests-" + Guid.NewGuid().ToString("N"));
+
+        public DataAccessLayerTests()
+        {
+            Directory.CreateDirectory(m_Folder);
+
+            // The program starts the common layer (which reads the installed version) before the data access layer.
+            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
+            {
+                if (null == key.GetValue(CommonLayerConst.RegVersion1))
+                {
+                    key.SetValue(CommonLayerConst.RegVersion1, 1);
+                    key.SetValue(CommonLayerConst.RegVersion2, "00");
+                }
+            }
+            Assert.True(CommonLayerController.InitObjects());
+            DataAccessControlIf.Initialize();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_Folder, true);
+        }
+
+        /// <summary>
+        /// An empty project: every table with its key columns (ushort, text for PRJ_INFO and NET) and JOB with its name.
+        /// </summary>
+        private static DataSet NewProject()
+        {
+            DataSet project = new DataSet();
+            foreach (string spec in ProjectTables)
+            {
+                string[] parts = spec.Split(':');
+                DataTable table = project.Tables.Add(parts[0]);
+                Type type = ("PRJ_INFO" == parts[0] || "NET" == parts[0]) ? typeof(string) : typeof(ushort);
+                foreach (string column in parts[1].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    table.Columns.Add(column, type);
+                }
+            }
+            project.Tables["JOB"].Columns.Add("JB_NM", typeof(string));
+            return project;
+        }
+
+        /// <summary>
+        /// The error table the business logic hands to every call.
+        /// </summary>
+        private static DataSet NewErrorInfo()
+        {
+            DataSet errorInfo = new DataSet();
+            DataTable table = errorInfo.Tables.Add("ERROR_INFO");
+            table.Columns.Add("ERROR_CODE", typeof(decimal));
+            table.Columns.Add("ERROR_CODE_SUB", typeof(decimal));
+            table.Columns.Add("ERROR_NOTE1", typeof(decimal));
+            table.Columns.Add("ERROR_NOTE2", typeof(string));
+            table.Columns.Add("ERROR_NOTE3", typeof(string));
+            return errorInfo;
+        }
+
+        /// <summary>
+        /// The connection to a unit over the network at 127.0.0.1, without the unit's authentication.
+        /// </summary>
+        private static DataSet NewConnection()
+        {
+            DataSet connection = new DataSet();
+            DataTable table = connection.Tables.Add("UNIT_CONNECT_INFO");
+            table.Columns.Add("CONNECT_TYPE", typeof(ushort));
+            table.Columns.Add("IP_ADDR", typeof(IPAddress));
+            table.Columns.Add("USR_NM", typeof(string));
+            table.Columns.Add("PSW", typeof(string));
+            table.Columns.Add("AUTH_FG", typeof(ushort));
+            table.Rows.Add((ushort)1, IPAddress.Loopback, string.Empty, string.Empty, (ushort)0);
+            return connection;
+        }
+
+        private static DataSet ProjectWithJobs()
+        {
+            DataSet project = NewProject();
+            for (ushort id = 1; id <= 3; id++)
+            {
+                project.Tables["JOB"].Rows.Add(id, "Job " + id);
+            }
+            project.Tables["DEV"].Rows.Add((ushort)1);
+            project.Tables["PRJ_INFO"].Rows.Add("Line A", "100", "0", "2024030112345678");
+            return project;
+        }
+
+        [Fact]
+        public void ProjectWrittenToMu2IsReadBackEqual()
+        {
+            DataSet project = ProjectWithJobs();
+            DataSet errorInfo = NewErrorInfo();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(Mu2File, "line.mu2", m_Folder, project, ref errorInfo));
+
+            DataSet read = NewProject();
+            Assert.Equal(0, ProjectDataAccessIf.ReadFile(Mu2File, "line.mu2", m_Folder, ref read, ref errorInfo));
+
+            Assert.Equal(new[] { "Job 1", "Job 2", "Job 3" }, read.Tables["JOB"].Rows.Cast<DataRow>().Select(r => r.Field<string>("JB_NM")));
+            Assert.Equal(1, read.Tables["DEV"].Rows.Count);
+            Assert.Equal("Line A", read.Tables["PRJ_INFO"].Rows[0].Field<string>("PRJ_NM"));
+        }
+    
+        [Fact]
+        public void Mu2WithBadCrcIsRefused()
+        {
+            DataSet errorInfo = NewErrorInfo();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(Mu2File, "line.mu2", m_Folder, ProjectWithJobs(), ref errorInfo));
+            string file = Path.Combine(m_Folder, "line.mu2");
+            byte[] bytes = File.ReadAllBytes(file);
+            bytes[bytes.Length - 1] ^= 0x5A;
+            File.WriteAllBytes(file, bytes);
+
+            DataSet read = NewProject();
+            Assert.Equal(1, ProjectDataAccessIf.ReadFile(Mu2File, "line.mu2", m_Folder, ref read, ref errorInfo));
+            DataRow error = errorInfo.Tables["ERROR_INFO"].Rows[0];
+            Assert.Equal(0x411A, error.Field<decimal>("ERROR_CODE"));
+            Assert.Equal(0x307803EA, error.Field<decimal>("ERROR_CODE_SUB"));
+            Assert.Equal(0, read.Tables["JOB"].Rows.Count);
+        }
+
+        [Fact]
+        public void Mu2OfANewerDataVersionIsRefused()
+        {
+            DataSet project = ProjectWithJobs();
+            project.Tables["PRJ_INFO"].Rows[0]["MJR_VER"] = "103";
+            DataSet errorInfo = NewErrorInfo();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(Mu2File, "new.mu2", m_Folder, project, ref errorInfo));
+
+            DataSet read = NewProject();
+            Assert.Equal(1, ProjectDataAccessIf.ReadFile(Mu2File, "new.mu2", m_Folder, ref read, ref errorInfo));
+            Assert.Equal(0x411B, errorInfo.Tables["ERROR_INFO"].Rows[0].Field<decimal>("ERROR_CODE"));
+        }
+
+        [Fact]
+        public void ConnectingWithoutAUnitFails()
+        {
+            DataSet connection = NewConnection();
+            DataSet errorInfo = NewErrorInfo();
+            Assert.Equal(1, MESIFUnitAccessIf.ConnectUnit(ref connection, ref errorInfo));
+            Assert.Contains(errorInfo.Tables["ERROR_INFO"].Rows.Cast<DataRow>(), r => 0x32 == (int)r.Field<decimal>("ERROR_CODE") / 0x100);
+        }
+
+        [Fact]
+        public void ProjectFileIsWrittenToTheUnit()
+        {
+            byte[] mu2 = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            using (UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = m_Folder })
+            {
+                unit.Start();
+                DataSet connection = NewConnection();
+                DataSet errorInfo = NewErrorInfo();
+                Assert.Equal(0, MESIFUnitAccessIf.ConnectUnit(ref connection, ref errorInfo));
+                Assert.Equal(0, MESIFUnitAccessIf.WriteUnitProject(0, "/SD/PROJECT_7/tool_config.mu2", mu2, (ulong)mu2.Length, ref errorInfo));
+                Assert.Equal(0, MESIFUnitAccessIf.DisconnectUnit(ref connection, ref errorInfo));
+            }
+            Assert.Equal(mu2, File.ReadAllBytes(Path.Combine(m_Folder, "SD", "PROJECT_7", "tool_config.mu2")));
+        }
+    }
+}
