@@ -1,16 +1,15 @@
-using System;
-using System.Collections.Generic;
-using System.Runtime.InteropServices;
-using System.Text;
-using CLRWrapperExportDLLOP;
-using CLRWrapperMESIFLIB;
+using System.Data;
+using System.Linq;
+using System.Net;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 using Xunit;
 
 namespace MESInterfaceUnit.Tests
 {
     /// <summary>
-    /// 004 MESIFLib, called the way 006's ServerAccessor calls it, over the ODBC stand-in of the
-    /// DB-server library. Needs the database that stubs/MESIFLIB/setup-test-db.sh makes.
+    /// The database browse lists as the BusinessLogicLayer's Server class asks for them: through 006's
+    /// ServerAccessIf, its ServerAccessor and 004's MESIFLib, over the ODBC stand-in of the DB-server
+    /// library. Needs the database that stubs/MESIFLIB/setup-test-db.sh makes (DSN MESIFTEST).
     /// </summary>
     public class CLRWrapperMESIFLIBTests
     {
@@ -18,65 +17,54 @@ namespace MESInterfaceUnit.Tests
         private const string User = "mesif_test";
         private const string Password = "mesif_test_pw";
 
-        // Column type bytes of each list, as 006's MESIF.ACCESSTYPE2DATATYPE sends them.
-        private static readonly byte[] TableTypes = { 0x20, 0x20, 0x3f };
-        private static readonly byte[] FieldTypes = { 0x20, 0x20, 0x20, 0x3f, 0x01, 0x3f, 0x01, 0x01, 0x01 };
-        private static readonly byte[] ProcTypes = { 0x20, 0x20, 0x3f, 0x01 };
-        private static readonly byte[] ParamTypes = { 0x20, 0x20, 0x20, 0x3f, 0x01, 0x01, 0x3f, 0x01, 0x01, 0x01, 0x01 };
-
         [Fact]
-        public void ConnectsAndListsTheTablesOfTheDatabase()
+        public void ListsTheTablesOfTheDatabase()
         {
-            using (var db = new Connection())
-            {
-                ConnectInfoODBC info;
-                Assert.Equal((uint)MESIF_ERR.GF_NORMAL, db.Connect(Dsn, User, Password, out info));
-                Assert.Equal(5, info.lDBTimeout);
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
 
-                List<byte[]> tables = db.List(db.Lib.SendGetTableListRequest, null, TableTypes, 136, 85);
-                var names = tables.ConvertAll(r => Text(r, 8, 128));
-                Assert.Contains("work_order", names);
-                Assert.Contains("production_result", names);
-                Assert.Equal((uint)MESIF_ERR.GF_NORMAL, db.Lib.DisconnectServer());
-            }
+            Assert.Equal(0, ServerAccessIf.GetTableList(Server(Dsn, Password), out total, ref results, ref errors));
+            Assert.Equal(new[] { "production_result", "work_order" }, Column(results, "DB_TABLE_INFO", "DB_TBL_NM").OrderBy(n => n));
+            Assert.Equal(2, total);
         }
 
         [Fact]
-        public void ListsTheFieldsOfATableInBatchesWithTypeNameLengthAndPrecision()
+        public void ListsTheFieldsOfATableWithTheirDataTypes()
         {
-            using (var db = new Connection())
-            {
-                Assert.Equal((uint)MESIF_ERR.GF_NORMAL, db.Connect(Dsn, User, Password, out _));
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
 
-                // Four fields fetched three at a time, as the caller's loop does with a smaller batch.
-                List<byte[]> fields = db.List(db.Lib.SendGetFieldListRequest, "work_order", FieldTypes, 284, 3);
-                Assert.Equal(new[] { "order_id", "item_code", "quantity", "due_at" }, fields.ConvertAll(r => Text(r, 12, 128)));
-                Assert.Equal(new[] { "integer", "character varying", "numeric", "timestamp without time zone" },
-                    fields.ConvertAll(r => Text(r, 144, 128)));
-                Assert.Equal(32, Int(fields[1], 272));
-                Assert.Equal(10, Int(fields[2], 276));
-                Assert.Equal(0, Int(fields[2], 280));
-            }
+            Assert.Equal(0, ServerAccessIf.GetFieldList(Server(Dsn, Password), "work_order", out total, ref results, ref errors));
+            Assert.Equal(new[] { "order_id", "item_code", "quantity", "due_at" }, Column(results, "DB_FIELD_INFO", "DB_FLD_NM"));
+            // MesIfType: integer and numeric(10,0) INT (1), varchar UNI_CHAR (6), timestamp DATE (4).
+            Assert.Equal(new[] { "1", "6", "1", "4" }, Column(results, "DB_FIELD_INFO", "DB_FIELD_DATA_TYPE"));
         }
 
         [Fact]
-        public void ListsTheProceduresAndTheParametersOfOne()
+        public void ListsTheProceduresOfTheDatabase()
         {
-            using (var db = new Connection())
-            {
-                Assert.Equal((uint)MESIF_ERR.GF_NORMAL, db.Connect(Dsn, User, Password, out _));
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
 
-                List<byte[]> procs = db.List(db.Lib.SendGetProcListRequest, null, ProcTypes, 140, 64);
-                byte[] proc = procs.Find(r => Text(r, 8, 128) == "register_result");
-                Assert.NotNull(proc);
-                Assert.Equal(3, Int(proc, 136));
+            Assert.Equal(0, ServerAccessIf.GetProcList(Server(Dsn, Password), out total, ref results, ref errors));
+            Assert.Equal(new[] { "register_result" }, Column(results, "DB_PROC_INFO", "DB_PROC_NAME"));
+        }
 
-                List<byte[]> parameters = db.List(db.Lib.SendGetParamListRequest, "register_result", ParamTypes, 292, 23);
-                Assert.Equal(new[] { "p_line_no", "p_good_count", "p_result_id" }, parameters.ConvertAll(r => Text(r, 12, 128)));
-                Assert.Equal(new[] { "integer", "integer", "integer" }, parameters.ConvertAll(r => Text(r, 148, 128)));
-                // Directions 1 in, 2 out: the caller stores them less one.
-                Assert.Equal(new[] { 1, 1, 2 }, parameters.ConvertAll(r => Int(r, 276)));
-            }
+        [Fact]
+        public void ListsTheParametersOfAProcedureWithTheirDirections()
+        {
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
+
+            Assert.Equal(0, ServerAccessIf.GetProcParamList(Server(Dsn, Password), "register_result", out total, ref results, ref errors));
+            Assert.Equal(new[] { "1", "2", "3" }, Column(results, "DB_PARAM_INFO", "POSITION_NO"));
+            Assert.Equal(new[] { "p_line_no", "p_good_count", "p_result_id" }, Column(results, "DB_PARAM_INFO", "PARAM_NAME"));
+            // 0 input, 1 output.
+            Assert.Equal(new[] { "0", "0", "1" }, Column(results, "DB_PARAM_INFO", "PARAM_IO"));
         }
 
         [Theory]
@@ -84,145 +72,86 @@ namespace MESInterfaceUnit.Tests
         [InlineData("NO_SUCH_DSN", Password)]
         public void RefusesAWrongPasswordOrAnUnknownDataSource(string dsn, string password)
         {
-            using (var db = new Connection())
-            {
-                Assert.NotEqual((uint)MESIF_ERR.GF_NORMAL, db.Connect(dsn, User, password, out _));
-                // The caller's failure path disconnects; with no connection that is refused too.
-                Assert.NotEqual((uint)MESIF_ERR.GF_NORMAL, db.Lib.DisconnectServer());
-            }
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
+
+            Assert.Equal(1, ServerAccessIf.GetTableList(Server(dsn, password), out total, ref results, ref errors));
+            Assert.Equal(0, total);
+            // DB_CONNECT_FAILED_DENY, the code the error messages are looked up by.
+            Assert.Equal(0x6101UL, errors.Tables["ERROR_INFO"].Rows[0].Field<ulong>("ERROR_CODE"));
         }
 
-        private static string Text(byte[] record, int offset, int size)
+        [Fact]
+        public void AnUnknownTableGivesTheNoFieldsError()
         {
-            return Encoding.Unicode.GetString(record, offset, size).TrimEnd('\0');
-        }
+            DataSet results = Results();
+            DataSet errors = Errors();
+            int total;
 
-        private static int Int(byte[] record, int offset)
-        {
-            return BitConverter.ToInt32(record, offset);
+            Assert.Equal(1, ServerAccessIf.GetFieldList(Server(Dsn, Password), "no_such_table", out total, ref results, ref errors));
+            // DB_GETFIELD_FAILED_NO_RECORD
+            Assert.Equal(0x6303UL, errors.Tables["ERROR_INFO"].Rows[0].Field<ulong>("ERROR_CODE"));
         }
 
         /// <summary>
-        /// One MESIFLib over caller-owned unmanaged blocks, as ServerAccessor holds it.
+        /// DB_SERVER_INFO as Server.cs fills it from a server setting (PostgreSQL, timeout 3).
         /// </summary>
-        private sealed class Connection : IDisposable
+        private static DataSet Server(string dsn, string password)
         {
-            private readonly List<IntPtr> m_blocks = new List<IntPtr>();
-            internal readonly MESIFLib Lib;
-
-            internal Connection()
-            {
-                Lib = new MESIFLib(Alloc(64));
-            }
-
-            internal uint Connect(string dsn, string user, string password, out ConnectInfoODBC info)
-            {
-                info = new ConnectInfoODBC
-                {
-                    lSrvType = 1, pchIpaddr = "127.0.0.1", pwchUser = user, pwchPass = password,
-                    pwchDSN = dsn, lTimeout = 5, lDBType = 4, uchClientPrdctType = 2, usClientSWVer = 1
-                };
-                IntPtr ptr = Alloc(Marshal.SizeOf(typeof(ConnectInfoODBC)));
-                Marshal.StructureToPtr(info, ptr, false);
-                uint ret = Lib.ConnectServer(ptr);
-                info = (ConnectInfoODBC)Marshal.PtrToStructure(ptr, typeof(ConnectInfoODBC));
-                return ret;
-            }
-
-            /// <summary>
-            /// Sends a list request (with a table or procedure name when given), then fetches its
-            /// records batch by batch and returns each record's bytes.
-            /// </summary>
-            internal List<byte[]> List(Func<IntPtr, uint> request, string name, byte[] types, int recordSize, int batch)
-            {
-                IntPtr recSize = Alloc(4);
-                IntPtr arg;
-                if (null == name)
-                {
-                    arg = Alloc(Marshal.SizeOf(typeof(ListArg)));
-                    Marshal.StructureToPtr(new ListArg { plRecSize = recSize, plDBVersion = Alloc(4) }, arg, false);
-                }
-                else
-                {
-                    arg = Alloc(Marshal.SizeOf(typeof(NamedListArg)));
-                    Marshal.StructureToPtr(new NamedListArg
-                    {
-                        pwchName = name + '\0', lNameLen = Encoding.Unicode.GetByteCount(name) + 2,
-                        plRecSize = recSize, plDBVersion = Alloc(4)
-                    }, arg, false);
-                }
-                Assert.Equal((uint)MESIF_ERR.GF_NORMAL, request(arg));
-
-                var records = new List<byte[]>();
-                IntPtr typesPtr = Alloc(types.Length);
-                Marshal.Copy(types, 0, typesPtr, types.Length);
-                IntPtr recordsArg = Alloc(Marshal.SizeOf(typeof(RecordsArg)));
-                Marshal.StructureToPtr(new RecordsArg
-                {
-                    lRecordSize = batch, lColumSize = types.Length, puchDataType = typesPtr,
-                    pvDataBuf = Alloc(65536), lDataBufLen = 65536
-                }, recordsArg, false);
-                for (int left = Marshal.ReadInt32(recSize); 0 < left; left -= batch)
-                {
-                    Assert.Equal((uint)MESIF_ERR.GF_NORMAL, Lib.GetRecords(recordsArg));
-                    var result = (RecordsArg)Marshal.PtrToStructure(recordsArg, typeof(RecordsArg));
-                    Assert.Equal(Math.Min(left, batch) * recordSize, result.lRecordDataSize);
-                    for (int offset = 0; offset < result.lRecordDataSize; offset += recordSize)
-                    {
-                        var record = new byte[recordSize];
-                        Marshal.Copy(result.pvDataBuf + offset, record, 0, recordSize);
-                        records.Add(record);
-                    }
-                }
-                return records;
-            }
-
-            private IntPtr Alloc(int size)
-            {
-                IntPtr ptr = Marshal.AllocCoTaskMem(size);
-                m_blocks.Add(ptr);
-                return ptr;
-            }
-
-            public void Dispose()
-            {
-                Lib.DisconnectServer();
-                Lib.Dispose();
-                m_blocks.ForEach(Marshal.FreeCoTaskMem);
-            }
+            var ds = new DataSet();
+            DataTable table = ds.Tables.Add("DB_SERVER_INFO");
+            table.Columns.Add("SERVER_TYPE", typeof(ushort));
+            table.Columns.Add("IP_ADDR", typeof(IPAddress));
+            table.Columns.Add("PORT_NO", typeof(ushort));
+            table.Columns.Add("USR_NM", typeof(string));
+            table.Columns.Add("PSW", typeof(string));
+            table.Columns.Add("DATA_SOURCE", typeof(string));
+            table.Columns.Add("DB_TYPE", typeof(ulong));
+            table.Columns.Add("SERVER_TIMEOUT", typeof(ulong));
+            table.Rows.Add((ushort)1, IPAddress.Loopback, (ushort)5432, User, password, dsn, 50000UL, 3UL);
+            return ds;
         }
 
-        [StructLayout(LayoutKind.Sequential)]
-        private struct ListArg
+        /// <summary>
+        /// The result tables the calls fill (each takes its own one) and DB_ERROR_INFO.
+        /// </summary>
+        private static DataSet Results()
         {
-            public IntPtr plRecSize;
-            public IntPtr plDBVersion;
+            var ds = new DataSet();
+            ds.Tables.Add("DB_TABLE_INFO").Columns.Add("DB_TBL_NM", typeof(string));
+            DataTable fields = ds.Tables.Add("DB_FIELD_INFO");
+            fields.Columns.Add("DB_FLD_NM", typeof(string));
+            fields.Columns.Add("DB_FIELD_DATA_TYPE", typeof(ushort));
+            ds.Tables.Add("DB_PROC_INFO").Columns.Add("DB_PROC_NAME", typeof(string));
+            DataTable parameters = ds.Tables.Add("DB_PARAM_INFO");
+            parameters.Columns.Add("POSITION_NO", typeof(int));
+            parameters.Columns.Add("PARAM_NAME", typeof(string));
+            parameters.Columns.Add("PARAM_TYPE", typeof(ushort));
+            parameters.Columns.Add("PARAM_IO", typeof(ushort));
+            DataTable dbErrors = ds.Tables.Add("DB_ERROR_INFO");
+            foreach (string column in new[] { "IS_OVER_RECORD_NUM", "IS_OVER_STRING_LENGTH", "IS_UNSUPPORT_FORMAT", "IS_UNSUPPORT_DB_TYPE", "IS_UNSUPPORT_DATA_TYPE" })
+            {
+                dbErrors.Columns.Add(column, typeof(ushort));
+            }
+            return ds;
         }
 
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        private struct NamedListArg
+        private static DataSet Errors()
         {
-            [MarshalAs(UnmanagedType.LPWStr)]
-            public string pwchName;
-            public int lNameLen;
-            public IntPtr plRecSize;
-            public IntPtr plDBVersion;
+            var ds = new DataSet();
+            DataTable table = ds.Tables.Add("ERROR_INFO");
+            table.Columns.Add("ERROR_CODE", typeof(ulong));
+            table.Columns.Add("ERROR_CODE_SUB", typeof(ulong));
+            table.Columns.Add("ERROR_NOTE1", typeof(object));
+            table.Columns.Add("ERROR_NOTE2", typeof(object));
+            table.Columns.Add("ERROR_NOTE3", typeof(object));
+            return ds;
         }
 
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        private struct RecordsArg
+        private static string[] Column(DataSet results, string table, string column)
         {
-            public int lRecordNum;
-            public int lRecordSize;
-            public int lColumSize;
-            public int lRecordSizeResult;
-            public int lRecordDataSize;
-            public int lNullChkDataSize;
-            public int lErrRecordNum;
-            public int lErrColumNum;
-            public IntPtr puchDataType;
-            public IntPtr pvDataBuf;
-            public int lDataBufLen;
+            return results.Tables[table].Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
         }
     }
 }

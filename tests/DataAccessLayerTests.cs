@@ -194,5 +194,28 @@ namespace MESInterfaceUnit.Tests
             }
             Assert.Equal(mu2, File.ReadAllBytes(Path.Combine(m_Folder, "SD", "PROJECT_7", "tool_config.mu2")));
         }
+
+        [Fact]
+        public void ProjectWrittenToTheUnitIsReadBackEqual()
+        {
+            DataSet errorInfo = NewErrorInfo();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(Mu2File, "line.mu2", m_Folder, ProjectWithJobs(), ref errorInfo));
+            byte[] mu2 = File.ReadAllBytes(Path.Combine(m_Folder, "line.mu2"));
+
+            DataSet read = NewProject();
+            using (UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = Path.Combine(m_Folder, "unit") })
+            {
+                unit.Start();
+                DataSet connection = NewConnection();
+                Assert.Equal(0, MESIFUnitAccessIf.ConnectUnit(ref connection, ref errorInfo));
+                Assert.Equal(0, MESIFUnitAccessIf.WriteUnitProject(0, "/SD/PROJECT_7/tool_config.mu2", mu2, (ulong)mu2.Length, ref errorInfo));
+                Assert.Equal(0, ProjectDataAccessIf.ReadUnitData(Mu2File, ref read, ref errorInfo));
+                Assert.Equal(0, MESIFUnitAccessIf.DisconnectUnit(ref connection, ref errorInfo));
+            }
+
+            Assert.Equal(new[] { "Job 1", "Job 2", "Job 3" }, read.Tables["JOB"].Rows.Cast<DataRow>().Select(r => r.Field<string>("JB_NM")));
+            Assert.Equal(1, read.Tables["DEV"].Rows.Count);
+            Assert.Equal("Line A", read.Tables["PRJ_INFO"].Rows[0].Field<string>("PRJ_NM"));
+        }
     }
 }

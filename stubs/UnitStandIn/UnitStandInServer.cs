@@ -34,7 +34,6 @@ namespace UnitStandIn
         private const byte COMPLETE_COMMAND = 0x03;
         private const byte PROCESS_COMPLETE = 0x02;
         private const int FILE_NAME_INFO_SIZE = 132;    // uint type, ushort sizeOfName, byte[126] name
-        private const int FILE_NAME_SIZE = 126;
         private const int NAME_RESPONSE_SIZE = 40;      // ushort result, 2 reserved, int code page, byte[32] name
         private const int CODE_PAGE_ASCII = 20127;
 
@@ -50,6 +49,19 @@ namespace UnitStandIn
             0x030009,   // GetFailLog
             0x0C0001,   // GetDisplayInfo
             0x0C0004,   // GetOneshotLog
+        };
+        private static readonly uint[] FROM_UNIT_PROJECT_LISTS = { 0x010000, 0x0C0001 };
+
+        // The unit's project folder, and the list type of each of its files (data access layer,
+        // FileNameOnUnit and FileType).
+        private const string PROJECT_FOLDER = "/SD/PROJECT_7/";
+        private static readonly Dictionary<string, uint> PROJECT_FILE_TYPES = new Dictionary<string, uint>
+        {
+            { "unit_config.bin", 0x00 },    // UnitProject
+            { "unit_config2.bin", 0x00 },
+            { "oneshot_config.bin", 0x01 }, // OneshotProject
+            { "tool_config.mu2", 0x10 },    // ToolProject
+            { "id_define.mu2", 0x11 },      // DiagnosisProject
         };
 
         // Licence registration is always refused: "licence file invalid" and "temporary licence failed".
@@ -349,7 +361,7 @@ namespace UnitStandIn
                 }
                 else if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
                 {
-                    body = MakeFileNameList();
+                    body = MakeFileNameList(fromUnit);
                 }
                 Buffer.BlockCopy(req, HEADER_PROCESS_MODE, s.LastMode, 0, 8);
                 s.LastResult = result;
@@ -365,13 +377,14 @@ namespace UnitStandIn
         }
 
         /// <summary>
-        /// The files at the top of the folder: count, reserved, major and minor version, then one
-        /// name entry (type 0) per file.
+        /// The listing of a read request: count, reserved, major and minor version, then one name
+        /// entry (type, full unit path) per file. ReadProject and GetDisplayInfo list the project
+        /// files kept in the folder; the stand-in keeps no logs, so the log listings are empty.
         /// </summary>
-        private byte[] MakeFileNameList()
+        private byte[] MakeFileNameList(uint fromUnit)
         {
-            string[] names = Directory.GetFiles(Folder).Select(Path.GetFileName)
-                .Where(n => Encoding.ASCII.GetByteCount(n) <= FILE_NAME_SIZE).Take(255).ToArray();
+            string[] names = PROJECT_FILE_TYPES.Keys.Where(n => FROM_UNIT_PROJECT_LISTS.Contains(fromUnit)
+                && File.Exists(ToLocalPath(PROJECT_FOLDER + n))).ToArray();
 
             byte[] list = new byte[4 + names.Length * FILE_NAME_INFO_SIZE];
             list[0] = (byte)names.Length;
@@ -379,8 +392,10 @@ namespace UnitStandIn
             for (int i = 0; i < names.Length; i++)
             {
                 int it = 4 + i * FILE_NAME_INFO_SIZE;
-                UnitPacket.PutUShort(list, it + 4, (ushort)names[i].Length);
-                Encoding.ASCII.GetBytes(names[i], 0, names[i].Length, list, it + 6);
+                string path = PROJECT_FOLDER + names[i];
+                UnitPacket.PutUInt(list, it, PROJECT_FILE_TYPES[names[i]]);
+                UnitPacket.PutUShort(list, it + 4, (ushort)path.Length);
+                Encoding.ASCII.GetBytes(path, 0, path.Length, list, it + 6);
             }
             return list;
         }
