@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using GalleRex.MESInterfaceUnit.CommonLayer.CommonFramework;
-using GalleRex.MESInterfaceUnit.CommonLayer.Resources;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.AddinLayer.DataAccess;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData.DBClass;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using TABinding = GalleRex.MESInterfaceUnit.AddinLayer.Common;

@@ -4,8 +4,6 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process;
 
-using GalleRex.MESInterfaceUnit.CommonLayer.Utility;
-using GalleRex.MESInterfaceUnit.CommonLayer.Exceptions;
 
 using System.Data.OleDb;
 

@@ -280,12 +280,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             return CommonCheckIF.IsPostProcessDefault(jobID);
         }
 
-        public static bool CheckTriggerAccessTypeCode(ushort jobID, out DataSet ds)
+        public static bool CheckTriggerAccessTypeCode(ushort jobID, ref DataSet ds)
         {
             return CommonCheckIF.CheckTriggerAccessTypeCode(jobID, out ds);
         }
 
-        public static bool CheckValidTriggerBuffering(ushort jobID, out DataSet ds)
+        public static bool CheckValidTriggerBuffering(ushort jobID, ref DataSet ds)
         {
             return CommonCheckIF.CheckValidTriggerBuffering(jobID, out ds);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using GalleRex.MESInterfaceUnit.CommonLayer.AddInInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;

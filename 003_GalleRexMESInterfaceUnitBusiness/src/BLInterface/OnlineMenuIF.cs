@@ -315,6 +315,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
                     /// </summary>
                     Device = 1,  // デバイス通信
                     Server = 2,   // サーバ通信
+                    /// <summary>画面側の名前（Device と同じ）</summary>
+                    device = Device,
+                    /// <summary>画面側の名前（Server と同じ）</summary>
+                    server = Server,
                 }
 
                 /// <summary>

@@ -12,7 +12,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
         /// EXTERNAL_RESULT, EXTERNAL_BASELINE, SERVER_NAME_LIST and TABLE_NAME_LIST, each added as
         /// a copy so later reuse of dv leaves the stored table untouched.
         /// </summary>
-        public static bool GetData(ushort jobID, out DataSet ds)
+        public static bool GetData(ushort jobID, ref DataSet ds)
         {
             ds = new DataSet();
 
@@ -265,12 +265,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             return CommonCheckIF.CheckJobNameDuplicate(out ds);
         }
 
-        public static bool CheckValidTriggerBuffering(ushort jobID, out DataSet ds)
+        public static bool CheckValidTriggerBuffering(ushort jobID, ref DataSet ds)
         {
             return CommonCheckIF.CheckValidTriggerBuffering(jobID, out ds);
         }
 
-        public static bool CheckTriggerAccessTypeCode(ushort jobID, out DataSet ds)
+        public static bool CheckTriggerAccessTypeCode(ushort jobID, ref DataSet ds)
         {
             return CommonCheckIF.CheckTriggerAccessTypeCode(jobID, out ds);
         }

@@ -1,6 +1,5 @@
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Interface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface

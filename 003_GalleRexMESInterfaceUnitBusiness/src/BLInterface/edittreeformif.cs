@@ -28,6 +28,36 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
         /// </summary>
         private const int ERRORCODE_JOB_DELETED = 9777;
 
+        /// <summary>
+        /// GetData が返すテーブルの定義
+        /// </summary>
+        public static class DB
+        {
+            /// <summary>
+            /// アクセス先機器一覧
+            /// </summary>
+            public static class DeviceTable
+            {
+                /// <summary>テーブル名</summary>
+                public const string Name = "EDITTREE_DEVICES";
+
+                /// <summary>
+                /// 列名
+                /// </summary>
+                public static class Column
+                {
+                    /// <summary>アクセス先機器ID</summary>
+                    public const string Device_ID = "DEV_ID";
+                    /// <summary>アクセス先機器名</summary>
+                    public const string Name = "DEV_NM";
+                    /// <summary>表示順</summary>
+                    public const string Order = "ODR";
+                    /// <summary>削除フラグ</summary>
+                    public const string Delete_Flag = "DLT_FG";
+                }
+            }
+        }
+
         #region メソッド
         /// <summary>
         /// 編集ツリーIFクラス取得処理

@@ -13,6 +13,15 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
     /// </summary>
     public static class AttributeHelper
     {
+        /// <summary>
+        /// 属性情報のキー
+        /// </summary>
+        public static class AttributeCollection
+        {
+            public const string ACCESS_FIELD_DATA_TYPE = "ACCESS_FIELD_DATA_TYPE";
+            public const string ACCESS_FIELD_DATA_TYPE_PROC = "ACCESS_FIELD_DATA_TYPE_PROC";
+        }
+
         #region データタイプ定数
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.EncodingData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Logger;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 
@@ -17,6 +15,87 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
     /// IPアドレス未入力文字列
     /// </summary>
     public static readonly string IP_ADDRESS_EMPTY = "...";
+
+    /// <summary>DB種別コード（値は ServersColumnsData の注記のとおり）</summary>
+    public const ushort DB_TYP_SQLSERVER_ADONET = ConstCode.DB_TYPE_CODE_SQLSERVER_2008R2;
+    public const ushort DB_TYP_SQLSERVER_BULKCOPY_ADONET = ConstCode.DB_TYPE_CODE_SQLSERVER_2012;
+    public const ushort DB_TYP_SQLSERVER_BULKCOPY_ODBC = ConstCode.DB_TYPE_CODE_SQLSERVER_2014;
+    public const ushort DB_TYP_SQLSERVER_BULKCOPY = ConstCode.DB_TYPE_CODE_SQLSERVER_2016;
+    public const ushort DB_TYP_PROTHEUS = ConstCode.DB_TYPE_CODE_SQLSERVER_2017;
+    public const ushort DB_TYP_ORACLE_ADONET = ConstCode.DB_TYPE_CODE_ACCESS_2010;
+    public const ushort DB_TYP_ORACLE_ODP = ConstCode.DB_TYPE_CODE_ACCESS_2013;
+    public const ushort DB_TYP_ORACLE_MANAGED = ConstCode.DB_TYPE_CODE_ACCESS_2016;
+    public const ushort DB_TYP_MYSQL_ADONET = ConstCode.DB_TYPE_CODE_MYSQL;
+    public const ushort DB_TYP_POSTGRESQL_NPGSQL = ConstCode.DB_TYPE_CODE_POSTGRESQL;
+
+    /// <summary>データタイプコード</summary>
+    internal enum CODE : ushort
+    {
+      WORD = ConstCode.DATA_TYPE_CODE_WORD,
+      STRING = ConstCode.DATA_TYPE_CODE_STR_UNICODE,
+      DATE_TIME = ConstCode.DATA_TYPE_CODE_DATE,
+    }
+
+    /// <summary>
+    /// フィールド既定値の分類コード（101～107、201、202、301、303 はデータタイプとしても使う）
+    /// </summary>
+    internal enum DataClassCode : ushort
+    {
+      CtrlInput = 1,
+      CtrlOutput = 2,
+      CtrlBuffer = 4,
+      ValueConst = 101,
+      StringConst = 102,
+      Input = 103,
+      CtrlMonitor = 104,
+      Register = 105,
+      Internal = 106,
+      Value = 107,
+      Buffer = 201,
+      Alias = 202,
+      DeviceComp = 301,
+      Device = 303,
+    }
+
+    /// <summary>
+    /// サーバー状態通知先の分類コード（デバイスタグ、グローバル変数）とデータタイプ（101～107）
+    /// </summary>
+    internal enum DedinitionIdChnageKind : ushort
+    {
+      ConstDefinitionNonAccess = 0,
+      DefinitionNumberNetwork = 1,
+      DefinitionNumberComputerName = 2,
+      DefinitionNumberIpAddress = 101,
+      DefinitionNumberUserName = 102,
+      DefinitionNumberInterfaceVersion = 103,
+      DefinitionNumberServerOsVersion = 104,
+      DefinitionNumberMuVersion = 105,
+      DefinitionNumberCpuOperationStatus = 106,
+      DefinitionNumberMemOperationStatus = 107,
+    }
+
+    /// <summary>フィールドの入出力方向</summary>
+    internal enum InputOutputDirectionCode : ushort
+    {
+      UnKnown = ConstCode.DIRECTION_CODE_NON,
+      Output = ConstCode.DIRECTION_CODE_OUTPUT,
+      Input = ConstCode.DIRECTION_CODE_INPUT,
+      InputOutput = ConstCode.DIRECTION_CODE_INOUT,
+    }
+
+    /// <summary>サーバーのアクセス種別</summary>
+    internal enum ServersConnectDiv : ushort
+    {
+      SERVER_CONNECT_ALWAYS = ConstCode.ACCESS_TYPE_CODE_SERVICE,
+      SERVER_CONNECT_ANYTIME = ConstCode.ACCESS_TYPE_CODE_DIRECT,
+    }
+
+    /// <summary>サーバー種別</summary>
+    internal enum ServersSrvDiv : ushort
+    {
+      SERVER_DIV_DATABASE = ConstCode.SERVER_TYPE_CODE_DB,
+      SERVER_DIV_APPLIC = ConstCode.SERVER_TYPE_CODE_APP,
+    }
 
     /// <summary>
     /// 定義文字列からデータタイプコードリストを取得する

@@ -13,6 +13,29 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
     /// </summary>
     class ErrorInfo
     {
+        /// <summary>
+        /// エラーコード（デバイスタグのコンポーネント）
+        /// </summary>
+        public enum ErrorCode
+        {
+            ERROR_CODE_15552 = 15552,
+            ERROR_CODE_15555 = 15555,
+            ERROR_CODE_15560 = 15560,
+            ERROR_CODE_15561 = 15561,
+            ERROR_CODE_15562 = 15562,
+            ERROR_CODE_15563 = 15563,
+            ERROR_CODE_15565 = 15565,
+        }
+
+        /// <summary>
+        /// エラーコード
+        /// </summary>
+        public static class ERROR_CODE
+        {
+            public const int E_009473 = 9473;
+            public const int E_009474 = 9474;
+        }
+
         #region 定数
 
         /// <summary>
@@ -157,7 +180,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
         /// </summary>
         /// <param name="errorCode">エラーコード</param>
         /// <param name="errorFieldName">フィールド名称</param>
-        public void Add(int errorCode, ColumnsData columnsData ,string errorFieldName)
+        public void Add(int errorCode, ColumnsData columnsData ,string errorFieldName = null)
         {
             m_errorDatas.Add(new ErrorData(errorCode, columnsData, errorFieldName));
         }

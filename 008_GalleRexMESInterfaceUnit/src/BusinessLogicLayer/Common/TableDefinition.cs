@@ -11,6 +11,45 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
     /// </summary>
     internal static class TableDefinition
     {
+        /// <summary>画面用テーブルの種別（テーブル種別 2）</summary>
+        internal const ushort MODE_OUT = 2;
+
+        /// <summary>アクセスエラー設定のテーブル名</summary>
+        internal const string TABLE_NAME_ACCESSERROR = "ACCESSERROR";
+        /// <summary>デバイスタグ コンポーネント一覧のテーブル名</summary>
+        internal const string TABLE_NAME_COMPONENTS_DEVICE_TAGS_LIST = "COMPONENTS_DEVICE_TAGS_LIST";
+        /// <summary>アクセス先機器名一覧のテーブル名</summary>
+        internal const string TABLE_NAME_DEVICE_NAME_LIST = "DEVICE_NAME_LIST";
+        /// <summary>デバイスタグ配列のテーブル名</summary>
+        internal const string TABLE_NAME_DEVICE_TAGS_ARRAY = "DEVICE_TAGS_ARRAY";
+
+        /// <summary>画面用テーブルの種別</summary>
+        internal enum Enum_Number : ushort
+        {
+            w_DT05 = 2,
+        }
+
+        /// <summary>プロジェクトデータのテーブル種別</summary>
+        internal enum SheetEnum : ushort
+        {
+            DbCommunications = 1,
+        }
+
+        /// <summary>画面用テーブルの種別</summary>
+        internal static class TableID
+        {
+            internal const ushort JOBS_INFO = 2;
+        }
+
+        /// <summary>発生元（DB通知コード、アクション種別として渡す）</summary>
+        internal enum OccurrenceSourceCode : ushort
+        {
+            /// <summary>強制上書き通知</summary>
+            Trigger = 1,
+            /// <summary>他アプリ通信アクション</summary>
+            Action = 2,
+        }
+
         /// <summary>
         /// テーブルの作成を行う。
         /// </summary>

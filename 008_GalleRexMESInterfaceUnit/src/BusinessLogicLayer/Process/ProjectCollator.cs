@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Define;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;

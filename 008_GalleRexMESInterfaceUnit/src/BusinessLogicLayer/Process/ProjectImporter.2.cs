@@ -8,7 +8,6 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 
-using GalleRex.MESInterfaceUnit.AddinLayer.AddinInterface;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 {

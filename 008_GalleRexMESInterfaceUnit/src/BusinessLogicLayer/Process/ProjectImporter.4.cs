@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using GalleRex.MESInterfaceUnit.CommonLayer.Message;
-using GalleRex.MESInterfaceUnit.CommonLayer.Misc;
-using GalleRex.MESInterfaceUnit.AddinLayer.Exceptions;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process

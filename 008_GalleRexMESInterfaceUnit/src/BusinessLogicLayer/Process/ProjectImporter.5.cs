@@ -2,11 +2,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using GalleRex.MESInterfaceUnit.AddinInterface;
-using GalleRex.MESInterfaceUnit.CommonLayer.MessageCore;
-using GalleRex.MESInterfaceUnit.CommonLayer.LibraryCore;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ContractData;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 {

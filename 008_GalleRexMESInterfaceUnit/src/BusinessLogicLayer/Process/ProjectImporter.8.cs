@@ -4,15 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using GalleRex.Automation.ApplicationInterface;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.AddinData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.EncodingData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Project;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Logger;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Dialog;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process

@@ -5,7 +5,6 @@ using System.Net;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Define;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process

@@ -21,6 +21,19 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     class UnitDiagnosis
     {
         /// <summary>
+        /// 制御装置操作の種別（OperationUnit の opeType）と通信テストの接続ID
+        /// </summary>
+        internal static class JobCategory
+        {
+            /// <summary>制御装置情報読出</summary>
+            internal const ushort Read = 1;
+            /// <summary>制御装置情報書込</summary>
+            internal const ushort Write = 2;
+            /// <summary>通信テスト（接続設定の接続ID）</summary>
+            internal const ushort TestCommu = 1;
+        }
+
+        /// <summary>
         /// 取得範囲（制御装置メモリ上管理日数）
         /// </summary>
         private const int MaxHistoryAge = 2;

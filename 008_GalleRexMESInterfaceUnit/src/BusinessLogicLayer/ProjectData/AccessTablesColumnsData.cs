@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessor;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 
 
@@ -14,6 +13,15 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
     /// </summary>
     internal class AccessTablesColumnsData : ColumnsData
     {
+        /// <summary>
+        /// テーブル種別
+        /// </summary>
+        public enum TableTypeEnum : ushort
+        {
+            TombstoneTable = ConstCode.TABLE_TYPE_CODE_TABLE,
+            ProcedureTable = ConstCode.TABLE_TYPE_CODE_PROCEDURE,
+        }
+
         /// <summary>
         /// サーバ情報
         /// </summary>
@@ -140,7 +148,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// </summary>
         /// <param name="dt">行レコードを格納したデータテーブル</param>
         /// <returns>行レコードを格納したカラムデータリスト</returns>
-        public static List<AccessTablesColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<AccessTablesColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<AccessTablesColumnsData> columnsDatas = new List<AccessTablesColumnsData>();
             foreach (DataRow row in dt.Rows)

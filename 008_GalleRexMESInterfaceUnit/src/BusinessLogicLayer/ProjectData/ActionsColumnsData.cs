@@ -9,6 +9,15 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
     /// </summary>
     internal class ActionsColumnsData : ColumnsData
     {
+        /// <summary>
+        /// アクション種別
+        /// </summary>
+        public enum ActionType : ushort
+        {
+            DBConnection = Common.ConstCode.ACTION_TYPE_CODE_DB_COMMUNICATION,
+            ExternalConnection = Common.ConstCode.ACTION_TYPE_CODE_EXTERNAL_COMMUNICATION,
+            Operation = Common.ConstCode.ACTION_TYPE_CODE_OPERATION,
+        }
 
         private JobsColumnsData m_jobsData;
 

@@ -1,5 +1,4 @@
 using System.Data;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.ProjectData;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -6,11 +6,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.AddinInterface.BussinessLogic;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.CommonLayer.Log;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

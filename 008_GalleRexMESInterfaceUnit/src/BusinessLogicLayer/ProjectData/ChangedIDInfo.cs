@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.MUPData;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

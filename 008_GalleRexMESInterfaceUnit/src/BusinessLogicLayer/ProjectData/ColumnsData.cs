@@ -32,6 +32,16 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             All = 0,
 
             /// <summary>
+            /// 指定なし（All と同じ）
+            /// </summary>
+            Both = All,
+
+            /// <summary>
+            /// 指定なし（All と同じ）
+            /// </summary>
+            Nothing = All,
+
+            /// <summary>
             /// データ必須あり
             /// </summary>
             Valid = 1,

@@ -10,6 +10,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 	/// </summary>
 	class CompornentsColumnsData : ColumnsData
 	{
+		/// <summary>アクセス対象機器IDの列名</summary>
+		public const string COLUMN_NAME_DEV_ID = "DEV_ID";
+		/// <summary>先頭アドレスの列名</summary>
+		public const string COLUMN_NAME_TP_ADDR = "TP_ADDR";
+
 		/// <summary>
 		/// コンポーネントの解析機能を保持します。
 		/// </summary>

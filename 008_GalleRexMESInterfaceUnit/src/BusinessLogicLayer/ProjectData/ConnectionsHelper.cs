@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using GalleRex.MESInterfaceUnit.CommonLayer.Collections;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

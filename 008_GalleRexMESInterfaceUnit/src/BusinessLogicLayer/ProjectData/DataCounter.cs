@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common = GalleRex.MESInterfaceUnit.Common;
 using BusinessLogicLayerCommon = GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using DataAccessLayerCommon = GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.AddIn.Common.Resources;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -92,6 +92,27 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             return dclSize;
         }
 
+        /// <summary>通知データの分類コード（0～2）</summary>
+        public enum IdAttr : ushort
+        {
+            ValueIsNon = 0,
+            ValueIsEnabled = 1,
+            ValueIsDisabled = 2,
+        }
+
+        /// <summary>通知データのデータタイプ（0、101～107）</summary>
+        public enum TagIndex : ushort
+        {
+            Non = 0,
+            DeviceTags = 101,
+            FlagRelayTags = 102,
+            NetworkRelayTags = 103,
+            RegisterTags = 104,
+            DeviceVariable = 105,
+            GlobalVariable = 106,
+            LocalVariable = 107,
+        }
+
         public enum DataAttr
         {
             Input,                      // 入力

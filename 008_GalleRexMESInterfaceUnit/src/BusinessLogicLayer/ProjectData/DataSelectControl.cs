@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GalleRex.MESInterfaceUnit.CommonLayer.Collections;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using System.Data;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using CommonLayer;
-using CommonLayer.Status;
-using CommonLayer.EventLog;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

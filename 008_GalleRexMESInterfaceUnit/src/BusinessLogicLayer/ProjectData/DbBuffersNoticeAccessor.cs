@@ -1,5 +1,4 @@
 using System.Data;
-using CommonLayer.ProjectDataset;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -46,7 +46,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <returns>ORDER BY句</returns>
         protected override string GetOrderString()
         {
-            string strOrder = string.Format("{0}, {1}, {2}", "JB_ID", "RTN_TYP_CD", "ODR");
+            string strOrder = string.Format("{0}, {1}, {2}", "JB_ID", "RTN_TYP_CD", "ACT_ID");
             return strOrder;
         }
 

@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Database.MUDataSetTableAdapters;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

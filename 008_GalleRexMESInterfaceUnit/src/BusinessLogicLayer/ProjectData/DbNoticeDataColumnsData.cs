@@ -4,11 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.CommonLayer.Utility;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData.DataList;
-using MDalTools = GalleRex.MESInterfaceUnit.DataAccessLayer.Common.Tools;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Accessor;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -2,7 +2,6 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {
     using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
     using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-    using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData.AccessLayer;
     using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
     using System;
     using System.Collections.Generic;

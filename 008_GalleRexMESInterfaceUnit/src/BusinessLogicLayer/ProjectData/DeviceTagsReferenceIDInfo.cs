@@ -9,6 +9,14 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
     /// </summary>
     class DeviceTagsReferenceIDInfo : ReferenceIDInfo
     {
+        /// <summary>
+        /// 参照ID配列の添字
+        /// </summary>
+        private enum Index
+        {
+            DeviceTagsID = 0,
+        }
+
         #region プロパティ
 
         /// <summary>

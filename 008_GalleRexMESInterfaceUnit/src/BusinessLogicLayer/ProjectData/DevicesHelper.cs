@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.CommonLayer.Language;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 
 using CommonLayer;
-using CommonLayer.EventLog;
-using CommonLayer.Status;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -212,7 +212,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <param name="dt">変換元のテーブル</param>
         /// <param name="dataLinkHelper">データ間で関連しているものを扱うクラス</param>
         /// <returns>作成された一覧データ</returns>
-        public static List<FieldsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<FieldsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<FieldsColumnsData> datas = new List<FieldsColumnsData>();
 

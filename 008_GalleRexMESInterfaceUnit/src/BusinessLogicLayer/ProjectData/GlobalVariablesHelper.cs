@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
-using GalleRex.MESInterfaceUnit.CommonLayer.Logger;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.Accessor;
-using MDalTools = GalleRex.MESInterfaceUnit.DataAccessLayer.Common.Tools;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ExtendInterface.QualityInformation;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData

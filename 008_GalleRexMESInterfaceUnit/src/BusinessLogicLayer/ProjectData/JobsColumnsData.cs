@@ -2,13 +2,32 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using GalleRex.MESInterfaceUnit.ApplicationLayer.Common;
 
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {
     class JobsColumnsData : ColumnsData
     {
+        /// <summary>
+        /// ジョブ通知の種類
+        /// </summary>
+        public enum CatgeoryKind : ushort
+        {
+            PreRoutine = ConstCode.JOB_NOTICE_CODE_FIELD_PRE,
+            MainRoutine = ConstCode.JOB_NOTICE_CODE_FIELD_MAIN,
+            PostRoutine = ConstCode.JOB_NOTICE_CODE_FIELD_POST,
+            Buffering = ConstCode.JOB_NOTICE_CODE_FIELD_DBBUFFERING,
+        }
+
+        /// <summary>
+        /// DBバッファリング
+        /// </summary>
+        public enum DbBufferingValue : ushort
+        {
+            NotUse = ConstCode.DB_BUFFERING_CODE_NON,
+            Use = ConstCode.DB_BUFFERING_CODE_BUFFER1,
+        }
+
         #region プロパティ設定
 
         /// <summary>ジョブID</summary>
@@ -275,7 +294,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// </summary>
         /// <param name="row"></param>
         /// <param name="dataLinkHelper"></param>
-        public JobsColumnsData(DataRow row, DataLinkHelper dataLinkHelper)
+        public JobsColumnsData(DataRow row, DataLinkHelper dataLinkHelper = null)
         {
             // This constructor wraps an existing row in place, so property setters write straight
             // into the caller's table.
@@ -287,7 +306,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             m_dataLinkHelper = dataLinkHelper;
         }
 
-        public static List<JobsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkhelper)
+        public static List<JobsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkhelper = null)
         {
             List<JobsColumnsData> lists = new List<JobsColumnsData>();
             foreach (DataRow r in dt.Rows)

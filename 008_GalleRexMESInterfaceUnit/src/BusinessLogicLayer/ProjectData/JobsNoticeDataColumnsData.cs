@@ -1,8 +1,6 @@
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {
     using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-    using GalleRex.MESInterfaceUnit.BusinessLogicLayer.DataAccessService;
-    using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProductionPlanData;
     using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
     using System;
     using System.Collections.Generic;
@@ -200,7 +198,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <param name="dt"> 取得対象のデータテーブル </param>
         /// <param name="dataLinkHelper"> データリンク情報のヘルパークラス </param>
         /// <returns> データ列(全件) </returns>
-        public static List<JobsNoticeDataColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<JobsNoticeDataColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<JobsNoticeDataColumnsData> ret = new List<JobsNoticeDataColumnsData>();
 

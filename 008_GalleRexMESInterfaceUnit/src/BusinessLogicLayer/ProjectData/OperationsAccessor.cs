@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using CommonLayer;
-using CommonLayer.EventLog;
-using CommonLayer.Status;
-using GalleRex.MESInterfaceUnit.AddinLayer.AddInMessage;
 
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData

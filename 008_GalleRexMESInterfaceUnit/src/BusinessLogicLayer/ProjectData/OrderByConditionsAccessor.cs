@@ -1,5 +1,4 @@
 using System.Data;
-using DataAccessLayer.DataManager;
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {
 	internal class OrderByConditionsAccessor : ProjectDataAccessor

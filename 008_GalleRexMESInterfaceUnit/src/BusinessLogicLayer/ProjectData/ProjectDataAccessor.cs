@@ -226,7 +226,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <param name="filter">フィルター文字列</param>
         /// <param name="order">ソート順</param>
         /// <returns>取得したデータテーブル</returns>
-        protected DataTable SelectData(string filter, string order)
+        protected DataTable SelectData(string filter, string order = null)
         {
             DataTable dt;
             // A null order falls back to the subclass's GetOrderString; an empty string is passed
@@ -240,7 +240,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// </summary>
         /// <param name="keys">主キー</param>
         /// <returns>取得したデータテーブル</returns>
-        protected DataTable SelectData(ushort[] keys)
+        protected DataTable SelectData(params ushort[] keys)
         {
             DataTable dt;
             m_projectDataBase.Select(m_tableName, keys, out dt);

@@ -1,6 +1,5 @@
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
-using AddinLayer;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.ProjectDataAccess;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

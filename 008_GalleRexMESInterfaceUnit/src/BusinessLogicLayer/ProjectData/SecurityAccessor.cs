@@ -1,5 +1,3 @@
-using GalleRex.MESInterfaceUnit.CommonLayer.Log;
-using ExceptionHandler = GalleRex.MESInterfaceUnit.CommonLayer.MessageBox.ExceptionHandlerSingle;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using CommonLayer.DataAccess;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

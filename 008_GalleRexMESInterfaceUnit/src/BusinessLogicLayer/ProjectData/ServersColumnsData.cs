@@ -246,7 +246,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// 　データテーブルから一行一行列挙する。
         /// </summary>
         /// <param name="dt">　情報データテーブル　</param>
-        public static List<ServersColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<ServersColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<ServersColumnsData> serverColumnsDatas = new List<ServersColumnsData>();
 

@@ -405,7 +405,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                 if (!method(serverData))
                 {
                     ret = false;
-                    CategoryErrorInfo errInfo = serverData.GetErrorInfo();
+                    ErrorInfo errInfo = serverData.GetErrorInfo();
                     m_errorInfo.Add(errInfo);
                 }
             }

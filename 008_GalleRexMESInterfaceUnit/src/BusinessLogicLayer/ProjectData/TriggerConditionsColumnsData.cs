@@ -100,7 +100,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <param name="dt">テーブルデータ</param>
         /// <param name="dataLinkHelper">データリンクヘルパーインスタンス</param>
         /// <returns>変換後のTriggerConditionsColumnsDataクラスのリスト</returns>
-        public static List<TriggerConditionsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<TriggerConditionsColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             var lists = new List<TriggerConditionsColumnsData>();
             foreach (DataRow row in dt.Rows)

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
-using GalleRex.MESInterfaceUnit.CommonLayer.CommonDataClass;
 
 namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 {

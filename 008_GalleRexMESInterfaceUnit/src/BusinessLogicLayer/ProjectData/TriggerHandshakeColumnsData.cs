@@ -203,7 +203,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 		/// <param name="dt">データテーブル</param>
 		/// <param name="dataLinkHelper"></param>
 		/// <returns>データリスト</returns>
-		public static List<TriggerHandshakeColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+		public static List<TriggerHandshakeColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
 		{
 			List<TriggerHandshakeColumnsData> retList = new List<TriggerHandshakeColumnsData>();
 

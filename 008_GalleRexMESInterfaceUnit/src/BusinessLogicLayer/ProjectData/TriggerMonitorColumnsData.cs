@@ -160,7 +160,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        public static List<TriggerMonitorColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<TriggerMonitorColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<TriggerMonitorColumnsData> dataList = new List<TriggerMonitorColumnsData>();
             // One wrapper per row, in table order; an empty table gives an empty list.

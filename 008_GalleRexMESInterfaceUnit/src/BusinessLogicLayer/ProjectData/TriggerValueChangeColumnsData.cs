@@ -166,7 +166,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <param name="dt">DataTable</param>
         /// <param name="dataLinkHelper">データリンクヘルパ</param>
         /// <returns>TriggerValueChangeColumnsDataのリスト</returns>
-        public static List<TriggerValueChangeColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper)
+        public static List<TriggerValueChangeColumnsData> GetLists(DataTable dt, DataLinkHelper dataLinkHelper = null)
         {
             List<TriggerValueChangeColumnsData> result = new List<TriggerValueChangeColumnsData>();
             foreach (DataRow row in dt.Rows)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using GalleRex.MESInterfaceUnit.CommonLayer.ErrorLogInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonClass;
 

@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
+using GalleRex.MESInterfaceUnit.CommonLayer.Common;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MESInterfaceUnit.Tests
+{
+    /// <summary>
+    /// The business logic layer (008 + 003's BLInterface) through the BLInterface calls as the screens make them.
+    /// </summary>
+    public class BusinessLogicLayerTests : IDisposable
+    {
+        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "BusinessLogicLayerTests-" + Guid.NewGuid().ToString("N"));
+
+        public BusinessLogicLayerTests()
+        {
+            Directory.CreateDirectory(m_Folder);
+
+            // The program's start: common layer (reads the installed version), data access, add-ins, business logic.
+            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
+            {
+                if (null == key.GetValue(CommonLayerConst.RegVersion1))
+                {
+                    key.SetValue(CommonLayerConst.RegVersion1, 1);
+                    key.SetValue(CommonLayerConst.RegVersion2, "00");
+                }
+            }
+            Assert.True(CommonLayerController.InitObjects());
+            DataAccessControlIf.Initialize();
+            AMAddinLayerStartIF.Initialize();
+            Assert.True(BusinessLayerStartIF.Initialize());
+            Assert.True(ProjectMenuIF.NewProjectFile());
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_Folder, true);
+        }
+
+        /// <summary>A job is added on the job screen and committed, as the edit tree's "add job" does.</summary>
+        private static ushort AddJob(string name, ushort order)
+        {
+            DataSet ds;
+            Assert.True(JobCompositionFormIF.Init(0, out ds, name, order));
+            ushort jobID = ds.Tables["JOBS_INFO"].Rows[0].Field<ushort>("JB_ID");
+            Assert.True(JobCompositionFormIF.Commit(jobID, ds));
+            return jobID;
+        }
+
+        /// <summary>An access device is added on the device screen and committed.</summary>
+        private static ushort AddDevice(string name, ushort order)
+        {
+            DataSet ds;
+            Assert.True(DeviceFormIF.Init(0, out ds, name, order));
+            ushort deviceID = ds.Tables["ACCESS_DEVICES"].Rows[0].Field<ushort>("DEV_ID");
+            Assert.True(DeviceFormIF.Commit(deviceID, ds));
+            return deviceID;
+        }
+
+        [Fact]
+        public void ProjectWithJobAndDeviceIsWrittenAndReadBack()
+        {
+            ushort jobID = AddJob("Job1", 1);
+            // A new project already holds the control CPU as access device 1 at order 1.
+            ushort deviceID = AddDevice("Device1", 2);
+
+            string file = Path.Combine(m_Folder, "project.mu2");
+            DataSet es;
+            Assert.True(ProjectMenuIF.WriteProjectFile(file, out es));
+            Assert.True(File.Exists(file));
+
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            DataSet tree;
+            Assert.True(EditTreeFormIF.GetData(out tree));
+            Assert.Equal(0, tree.Tables["EDITTREE_JOBS"].Rows.Count);
+
+            Assert.True(ProjectMenuIF.ReadProjectFile(file, out es));
+            Assert.True(EditTreeFormIF.GetData(out tree));
+            DataRow job = tree.Tables["EDITTREE_JOBS"].AsEnumerable().Single(r => 0 == r.Field<ushort>("DLT_FG"));
+            Assert.Equal(jobID, job.Field<ushort>("JB_ID"));
+            Assert.Equal("Job1", job.Field<string>("JB_NM"));
+            DataRow[] devices = tree.Tables[EditTreeFormIF.DB.DeviceTable.Name].Select(EditTreeFormIF.DB.DeviceTable.Column.Delete_Flag + " = 0", EditTreeFormIF.DB.DeviceTable.Column.Order);
+            Assert.Equal(new[] { "ControlCPU", "Device1" }, devices.Select(r => r.Field<string>(EditTreeFormIF.DB.DeviceTable.Column.Name)));
+            Assert.Equal(deviceID, devices[1].Field<ushort>(EditTreeFormIF.DB.DeviceTable.Column.Device_ID));
+        }
+
+        [Fact]
+        public void JobScreenRefusesADuplicateJobNameUntilTheEditIsCancelled()
+        {
+            AddJob("Job1", 1);
+
+            // The job screen checks the name before it commits; a second job of the same name is refused.
+            DataSet ds;
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 2));
+            DataSet errors;
+            Assert.False(JobCompositionFormIF.CheckJobNameDuplicate(out errors));
+            DataTable error = errors.Tables["ERROR"];
+            Assert.Equal(2, error.Rows.Count);
+            Assert.All(error.AsEnumerable(), r => Assert.Equal(9585m, r.Field<decimal>("ERROR_CODE")));
+
+            Assert.True(JobCompositionFormIF.Cancel());
+            Assert.True(JobCompositionFormIF.CheckJobNameDuplicate(out errors));
+            Assert.Equal(0, errors.Tables.Count);
+        }
+    }
+}
