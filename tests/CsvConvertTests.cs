@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 using Xunit;
@@ -38,11 +39,12 @@ namespace MESInterfaceUnit.Tests
             return Path.Combine(Path.GetDirectoryName(source), "Data", "CsvConvert");
         }
 
-        /// <summary>An empty project data set with the tables the business logic hands in.</summary>
+        /// <summary>An empty project data set, made by the business logic from its table catalogue.</summary>
         private static DataSet NewProjectData()
         {
-            DataSet projectData = new DataSet();
-            projectData.ReadXmlSchema(Path.Combine(DataDir(), "ProjectTables.xsd"));
+            BusinessManager.Instance().Initialize();
+            DataSet projectData;
+            TableDefinition.CreateDataTable(1, out projectData);
             return projectData;
         }
 

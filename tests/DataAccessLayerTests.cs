@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
@@ -19,22 +20,6 @@ namespace MESInterfaceUnit.Tests
     {
         /// <summary>File type of the tool's project file (.mu2).</summary>
         private const ushort Mu2File = 16;
-
-        /// <summary>The tables of a project with their key columns, as the business logic creates them.</summary>
-        private static readonly string[] ProjectTables =
-        {
-            "DEV:DEV_ID", "DEV_TAG:TG_ID", "CMPNT:TG_ID,CMPNT_ID", "SRV:SRV_ID", "ACS_TBL:TBL_ID", "FLD:TBL_ID,FLD_ID",
-            "JOB:JB_ID", "JOB_NTC:JB_ID,JB_NTC_CD,NTC_ID", "TRG_CND:JB_ID,CND_ID", "TRG_MNTR:JB_ID,CND_ID",
-            "TRG_VLCG:JB_ID,CND_ID", "TRG_HNDSHK:JB_ID,CND_ID", "TRG_APPNT:JB_ID,CND_ID", "TRG_CYCL:JB_ID,CND_ID",
-            "TRG_UNT:JB_ID,CND_ID", "ACT:JB_ID,RTN_TYP_CD,ACT_ID", "DB_COM:JB_ID,RTN_TYP_CD,ACT_ID",
-            "ALLOC:JB_ID,RTN_TYP_CD,ACT_ID,ALLOC_ID", "WHR_CND:JB_ID,RTN_TYP_CD,ACT_ID,WHR_ID",
-            "ODR_BY_CND:JB_ID,RTN_TYP_CD,ACT_ID,ODR_BY_ID", "DB_NTC_DAT:JB_ID,RTN_TYP_CD,ACT_ID,DB_NTC_CD,NTC_ID",
-            "OP:JB_ID,RTN_TYP_CD,ACT_ID,OP_ID", "EXT_COM:JB_ID,RTN_TYP_CD,ACT_ID",
-            "EXT_NTC_DAT:JB_ID,RTN_TYP_CD,ACT_ID,EXT_NTC_CD,NTC_ID", "NET:HST_NM", "NET_CH:CH_ID", "LCL_VAR:LCL_VAR_ID",
-            "GLBL_VAR:GLBL_VAR_ID", "SYS_VAR:SYS_VAR_ID", "DB_BUF:DB_BUF_ID", "DB_BUF_REQ:DB_BUF_ID,REQ_CD",
-            "DB_BUF_NTC:DB_BUF_ID,DB_BUF_NTC_CD", "SCRTY:", "USR:USR_ID", "CNCT:CNCT_ID", "MTRX_LED:",
-            "PRJ_INFO:PRJ_NM,MJR_VER,MNR_VER,LST_UPDT_DT",
-        };
 
         private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "DataAccessLayerTests-" + Guid.NewGuid().ToString("N"));
 
@@ -54,6 +39,7 @@ namespace MESInterfaceUnit.Tests
             }
             Assert.True(CommonLayerController.InitObjects());
             DataAccessControlIf.Initialize();
+            BusinessManager.Instance().Initialize();
         }
 
         public void Dispose()
@@ -62,22 +48,12 @@ namespace MESInterfaceUnit.Tests
         }
 
         /// <summary>
-        /// An empty project: every table with its key columns (ushort, text for PRJ_INFO and NET) and JOB with its name.
+        /// An empty project, made by the business logic from its table catalogue.
         /// </summary>
         private static DataSet NewProject()
         {
-            DataSet project = new DataSet();
-            foreach (string spec in ProjectTables)
-            {
-                string[] parts = spec.Split(':');
-                DataTable table = project.Tables.Add(parts[0]);
-                Type type = ("PRJ_INFO" == parts[0] || "NET" == parts[0]) ? typeof(string) : typeof(ushort);
-                foreach (string column in parts[1].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    table.Columns.Add(column, type);
-                }
-            }
-            project.Tables["JOB"].Columns.Add("JB_NM", typeof(string));
+            DataSet project;
+            TableDefinition.CreateDataTable(1, out project);
             return project;
         }
 
@@ -86,13 +62,10 @@ namespace MESInterfaceUnit.Tests
         /// </summary>
         private static DataSet NewErrorInfo()
         {
+            DataTable table;
+            TableDefinition.CreateDataTable(3, "ERROR_INFO", out table);
             DataSet errorInfo = new DataSet();
-            DataTable table = errorInfo.Tables.Add("ERROR_INFO");
-            table.Columns.Add("ERROR_CODE", typeof(decimal));
-            table.Columns.Add("ERROR_CODE_SUB", typeof(decimal));
-            table.Columns.Add("ERROR_NOTE1", typeof(decimal));
-            table.Columns.Add("ERROR_NOTE2", typeof(string));
-            table.Columns.Add("ERROR_NOTE3", typeof(string));
+            errorInfo.Tables.Add(table);
             return errorInfo;
         }
 
@@ -117,10 +90,20 @@ namespace MESInterfaceUnit.Tests
             DataSet project = NewProject();
             for (ushort id = 1; id <= 3; id++)
             {
-                project.Tables["JOB"].Rows.Add(id, "Job " + id);
+                DataRow job = project.Tables["JOB"].NewRow();
+                job["JB_ID"] = id;
+                job["JB_NM"] = "Job " + id;
+                project.Tables["JOB"].Rows.Add(job);
             }
-            project.Tables["DEV"].Rows.Add((ushort)1);
-            project.Tables["PRJ_INFO"].Rows.Add("Line A", "100", "0", "2024030112345678");
+            DataRow device = project.Tables["DEV"].NewRow();
+            device["DEV_ID"] = (ushort)1;
+            project.Tables["DEV"].Rows.Add(device);
+            DataRow info = project.Tables["PRJ_INFO"].NewRow();
+            info["PRJ_NM"] = "Line A";
+            info["MJR_VER"] = "100";
+            info["MNR_VER"] = "0";
+            info["LST_UPDT_DT"] = "2024030112345678";
+            project.Tables["PRJ_INFO"].Rows.Add(info);
             return project;
         }
 
