@@ -41,7 +41,7 @@ namespace MESInterfaceUnit.Tests
             // 10000 bytes take several packets each way.
             byte[] data = Enumerable.Range(0, 10000).Select(i => (byte)(i * 7)).ToArray();
             string hostFile = Path.Combine(m_Folder, "host.bin");
-            File.WriteAllBytes(hostFile, data.Reverse().ToArray());
+            File.WriteAllBytes(hostFile, Enumerable.Reverse(data).ToArray());
 
             using (UnitManageClient client = NewClient(m_Unit.Port))
             {

@@ -6,7 +6,7 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.AddIn;
+using ConstErrorCode = GalleRex.MESInterfaceUnit.MUPtoMU2.Common.ConstErrorCode;
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
 {

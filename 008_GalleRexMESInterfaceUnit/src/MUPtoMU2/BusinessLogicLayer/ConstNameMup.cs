@@ -1,5 +1,4 @@
 using System;
-using GalleRex.MESInterfaceUnit.MUPtoMU2.CommonLayer;
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
 {

@@ -4,10 +4,8 @@ using System.Text;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
-using GalleRex.MESInterfaceUnit.CommonLayer.Message;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.DataAccessLayer.MUPData;
 
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer

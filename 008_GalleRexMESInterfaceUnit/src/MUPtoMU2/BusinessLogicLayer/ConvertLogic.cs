@@ -4,10 +4,8 @@ using System.Collections.Generic;
 
 using CommonLayer;
 
-using GalleRex.MESInterfaceUnit.AddIn;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.MUPtoMU2.Manager;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer;
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer

@@ -2,17 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using BaseLayer;
-using CommonUtility;
-using DataAccessLayer.DataInfo;
-using DataAccessLayer.DataInfo.DBStatusTable;
-using DataAccessLayer.DataInfo.DBControlTable;
-using DataAccessLayer.ColumnsID;
-using DataAccessLayer.AccessInfo;
-using CommonUtility.DataSetUtility;
-using CommonUtility.FileUtility;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.AddinLayer.ExportUtility;
 
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;

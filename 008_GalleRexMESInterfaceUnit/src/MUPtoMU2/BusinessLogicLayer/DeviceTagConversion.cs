@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
+using ConstErrorCode = GalleRex.MESInterfaceUnit.MUPtoMU2.Common.ConstErrorCode;
 using System.Data;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using ProjectData = GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;

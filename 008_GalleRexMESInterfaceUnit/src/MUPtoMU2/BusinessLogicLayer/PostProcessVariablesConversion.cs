@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.MUPtoMU2.Common.EnumTypeDefinitions;
 
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer

@@ -241,7 +241,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
 
             //前処理項目型テーブルから　Dictionary　で　テーブル名+項目名をキーに項目型のリストを核として作成しておく
             // ユニーク名参照のためServerを付加
-            var same = from tbl in m_DtAccessFieldType.AsEnumerable().Select(fieldType => new j<string, DataRow>(string.Format("{0}_{1}_{2}", fieldType[VariablesJudgeUtility.ColumnServerId].ToString(), fieldType[VariablesJudgeUtility.ColumnAccessFieldTableName].ToString(), fieldType[VariablesJudgeUtility.ColumnAccessFieldName].ToString()), fieldType))
+            var same = from tbl in m_DtAccessFieldType.AsEnumerable().Select(fieldType => new KeyDataPair<string, DataRow>(string.Format("{0}_{1}_{2}", fieldType[VariablesJudgeUtility.ColumnServerId].ToString(), fieldType[VariablesJudgeUtility.ColumnAccessFieldTableName].ToString(), fieldType[VariablesJudgeUtility.ColumnAccessFieldName].ToString()), fieldType))
                        group tbl by tbl.keyName into g
                        select g;
             foreach (var sameTbl in same)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Data;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
-using GalleRex.MESInterfaceUnit.CommonLayer.DataAccessInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;

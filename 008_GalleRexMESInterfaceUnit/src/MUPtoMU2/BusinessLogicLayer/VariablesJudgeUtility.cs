@@ -1,4 +1,3 @@
-using GalleRex.Automation.DiagnosisCommon.UserInterface.Components;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -100,7 +100,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.Common
         /// <param name="errCode">エラーコード</param>
         /// <param name="occurParams">エラー発生パラメータ</param>
         /// <returns>エラー情報格納クラスのインスタンス</returns>
-        public static CTErrInfo CreateErrorInfo(decimal errCode, string[] occurParams = null)
+        public static CTErrInfo CreateErrorInfo(decimal errCode, params string[] occurParams)
         {
             try
             {
@@ -160,9 +160,8 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.Common
                 obj.ErrCode = errCode.ToString();
                 obj.MsgType = msgName;
                 obj.Occur = occur;
-                // For dialog messages the first parameter doubles as the log file name. An empty
-                // non-null array throws here and also returns null.
-                if (MESSAGE_TYPE_DIALOG == soolID && occurParams != null)
+                // For dialog messages the first parameter doubles as the log file name.
+                if (MESSAGE_TYPE_DIALOG == soolID && occurParams != null && 0 < occurParams.Length)
                 {
                     obj.LogFile = occurParams[0];
                 }

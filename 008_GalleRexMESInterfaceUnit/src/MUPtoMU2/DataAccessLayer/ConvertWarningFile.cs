@@ -1,7 +1,6 @@
 using System.Collections;
 
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.MUPtoMU2.Manager;
 
 using CommonLayer;
 using System.IO;

@@ -1,6 +1,6 @@
 using System;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.Common;
-using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using CommonInterface = GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using System.ComponentModel;
 using GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer;
 
 namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
 {

@@ -281,6 +281,12 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
         /// </summary>
         public void DisableCloseButton()
         {
+            // The system menu belongs to Windows (user32); elsewhere, e.g. Mono on X11, the close
+            // button stays as it is.
+            if (PlatformID.Win32NT != Environment.OSVersion.Platform)
+            {
+                return;
+            }
             // Passing false gets the window's live system menu rather than resetting it. Graying
             // SC_CLOSE disables the title-bar X and the Close menu entry.
             IntPtr hMenu = GetSystemMenu(this.Handle, Win32False);
@@ -292,6 +298,10 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
         /// </summary>
         public void EnableCloseButton()
         {
+            if (PlatformID.Win32NT != Environment.OSVersion.Platform)
+            {
+                return;
+            }
             IntPtr hMenu = GetSystemMenu(this.Handle, Win32False);
             EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
         }
