@@ -455,4 +455,53 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
             CPU4,
         }
     }
+
+    /// <summary>
+    /// 伝送元・経由局のユニット形式（SetSettingComboSrcUnitType などのコード）
+    /// </summary>
+    internal enum AccessDeviceUnitType : ushort
+    {
+        /// <summary>CC-Link IE コントロール</summary>
+        LCPU = 1,
+        /// <summary>CC-Link IE フィールド</summary>
+        MESEthernet = 2,
+        /// <summary>MELSECNET/H</summary>
+        M80Routing = 3,
+        /// <summary>CC-Link</summary>
+        CCLink = 4,
+        /// <summary>Ethernet</summary>
+        Ethernet = 5,
+        /// <summary>MESユニット（経由方式を選ぶ）</summary>
+        Routing = 6,
+    }
+
+    /// <summary>
+    /// 伝送元の経由方式（SetSettingComboSrcViaMethod のコード）
+    /// </summary>
+    internal enum AccessDeviceViaMethod : ushort
+    {
+        /// <summary>ダイレクトEthernet</summary>
+        IP = 1,
+        /// <summary>ダイレクトCPU</summary>
+        Other = 2,
+        /// <summary>経由Ethernet（経由局の局番・ネットワーク番号）</summary>
+        Station = 3,
+        /// <summary>経由CPU（経由局のユニット形式）</summary>
+        Unit = 4,
+    }
+
+    /// <summary>
+    /// デバイス設定（SetSettingComboDeviceType のコード）
+    /// </summary>
+    internal enum AccessDeviceDeviceType : ushort
+    {
+        /// <summary>RCPU</summary>
+        CPU = 1,
+        /// <summary>LCPU</summary>
+        LabelWrite = 3,
+        /// <summary>FX5CPU</summary>
+        LabelRead = 4,
+        /// <summary>FXCPU（MESユニットからダイレクトEthernetのみ）</summary>
+        CC = 5,
+    }
 }

@@ -122,7 +122,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
             using (DataTable tbl = ds.Tables[EditTreeFormIF.DB.DeviceTable.Name])
             {
                 // 重複登録済の表示順を格納する配列
-                bool[] flgs = new bool[UniversalParameter.MaxAccessDataKinds];
+                bool[] flgs = new bool[AccessDeviceCommon.AccessDeviceMaxCount];
                 foreach (DataRow row in tbl.Rows)
                 {
                     // 削除フラグ
@@ -214,7 +214,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
 
                 if (!result)
                 {
-                    MessageHelper.ShowError(m_owner,msgDs, MessageBoxIcon.Error, string.Empty);
+                    MessageHelper.ShowError(m_owner,msgDs, (int)MessageBoxIcon.Error, string.Empty);
                     return result;
                 }
 
@@ -667,10 +667,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
             }
 
             String name = String.Empty;
-            // This tries the default name with numbers 1 up to MaxAccessDataKinds and stops at the
+            // This tries the default name with numbers 1 up to AccessDeviceMaxCount and stops at the
             // first one not used by a live device. If every name is taken, the last candidate is
             // returned anyway.
-            for (int i = 0; i < UniversalParameter.MaxAccessDataKinds; ++i)
+            for (int i = 0; i < AccessDeviceCommon.AccessDeviceMaxCount; ++i)
             {
                 name = string.Format(
                     Properties.Resources.AccessDeviceSettingControl_DefaultAccessDeviceName,

@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Resources;
-using GalleRex.MESInterfaceUnit.AddinInterface;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;

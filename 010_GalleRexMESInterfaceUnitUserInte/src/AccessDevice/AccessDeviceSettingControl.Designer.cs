@@ -2,11 +2,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
 {
     partial class AccessDeviceSettingControl
     {
-        /// <summary> 
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region コンポーネント デザイナで生成されたコード
 
         /// <summary> 

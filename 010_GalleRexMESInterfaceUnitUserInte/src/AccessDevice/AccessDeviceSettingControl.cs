@@ -2,11 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.DataAccessLayer;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice.CpuMonitor;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.AddinInterface;
 using GalleRex.MESInterfaceUnit.AddinLayer;
-using GalleRex.MESInterfaceUnit.BusinessLayer.BusinessLogic;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
 {

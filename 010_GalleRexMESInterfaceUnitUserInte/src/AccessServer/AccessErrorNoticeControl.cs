@@ -9,6 +9,7 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
 {

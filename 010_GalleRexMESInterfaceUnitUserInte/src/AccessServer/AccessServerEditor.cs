@@ -173,7 +173,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
 
                     // キーリスト（コントロール）
                     // キー項目のコントロールが入っているページを取得する
-                    PageControl[] pageList = dialog.GetPageControlList();
+                    List<PageControl> pageList = dialog.GetPageControlList();
                     foreach (PageControl page in pageList)
                     {
                         // キー項目のチェック前に、データ領域のチェックを実施して、
@@ -223,7 +223,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 result = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface.EditTreeFormIF.CopyServer((UInt16)blTargetRow["SRV_ID"], GetPreferredAccessServerName(), order, out blErrorSet);
                 if (!result)
                 {
-                    MessageHelper.ShowError(this.m_owner, blErrorSet, MessageKind.AddOperationFailure, string.Empty);
+                    MessageHelper.ShowError(this.m_owner, blErrorSet, 16, string.Empty);
                 }
             }
 
@@ -541,7 +541,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
 
                     // キーリスト（コントロール）
                     // キー項目のコントロールが入っているページを取得する
-                    PageControl[] pageList = dialog.GetPageControlList();
+                    List<PageControl> pageList = dialog.GetPageControlList();
                     foreach (PageControl page in pageList)
                     {
                         // キー項目のチェック前に、データ領域のチェックを実施して、

@@ -121,31 +121,31 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             m_pictureApp.Visible = false;
 
             // 文字数制限
-            m_textAccessServerName.MaxLength = ItemHelper.GetMaxLength(AccessServerDefine.Column.SRV_NM);
+            m_textAccessServerName.MaxLength = ItemHelper.GetMaxLength(BLColumn.AccessServer.ColumnAccessServerName);
             // Maximum lengths come from the same item definitions that CheckEditing and
             // CheckEdited use, so the box limit and the validation limit match.
             m_textComment.MaxLength = ItemHelper.GetMaxLength("SERVER_COMMENT");
             m_numericUpDownPortNo.MaxLength = ItemHelper.GetMaxLength("SERVER_PORT_NUMBER");
             m_numericUpDownTimeout.MaxLength = ItemHelper.GetMaxLength("SERVER_TIMEOUT");
             m_numericUpDownDBTimeout.MaxLength = ItemHelper.GetMaxLength("DB_TIMEOUT");
-            m_textDataSourceName.MaxLength = ItemHelper.GetMaxLength(AccessServerDefine.Column.DT_SRC_NM);
-            m_textUserName.MaxLength = ItemHelper.GetMaxLength(AccessServerDefine.Column.USR_NM);
-            m_textPassword.MaxLength = ItemHelper.GetMaxLength(AccessServerDefine.Column.PSW);
+            m_textDataSourceName.MaxLength = ItemHelper.GetMaxLength(BLColumn.AccessServer.ColumnDataSourceName);
+            m_textUserName.MaxLength = ItemHelper.GetMaxLength(BLColumn.AccessServer.ColumnUserName);
+            m_textPassword.MaxLength = ItemHelper.GetMaxLength(BLColumn.AccessServer.ColumnPassword);
 
             // ページコントロール情報の初期化
             m_control = new List<ControlField>() {
-                new ControlField(AccessServerDefine.Column.SRV_NM, m_textAccessServerName),
-                new ControlField(AccessServerDefine.Column.CMMNT, m_textComment),
-                new ControlField(AccessServerDefine.Column.SRV_TYP_CD, m_comboServerType),
-                new ControlField(AccessServerDefine.Column.ACS_TYP_CD, m_comboAccessType),
-                new ControlField(AccessServerDefine.Column.IP_ADDR, m_ipAddress),
-                new ControlField(AccessServerDefine.Column.PRT_NO, m_numericUpDownPortNo),
-                new ControlField(AccessServerDefine.Column.TMOUT, m_numericUpDownTimeout),
-                new ControlField(AccessServerDefine.Column.DB_TMOUT, m_numericUpDownDBTimeout),
-                new ControlField(AccessServerDefine.Column.DT_SRC_NM, m_textDataSourceName),
-                new ControlField(AccessServerDefine.Column.USR_NM, m_textUserName),
-                new ControlField(AccessServerDefine.Column.PSW, m_textPassword),
-                new ControlField(AccessServerDefine.Column.DB_TYP_CD, m_comboDBType),
+                new ControlField(BLColumn.AccessServer.ColumnAccessServerName, m_textAccessServerName),
+                new ControlField(BLColumn.AccessServer.ColumnComment, m_textComment),
+                new ControlField(BLColumn.AccessServer.ColumnServerType, m_comboServerType),
+                new ControlField(BLColumn.AccessServer.ColumnAccessType, m_comboAccessType),
+                new ControlField(BLColumn.AccessServer.ColumnIPAddress, m_ipAddress),
+                new ControlField(BLColumn.AccessServer.ColumnPortNo, m_numericUpDownPortNo),
+                new ControlField(BLColumn.AccessServer.ColumnTimeout, m_numericUpDownTimeout),
+                new ControlField(BLColumn.AccessServer.ColumnDBTimeout, m_numericUpDownDBTimeout),
+                new ControlField(BLColumn.AccessServer.ColumnDataSourceName, m_textDataSourceName),
+                new ControlField(BLColumn.AccessServer.ColumnUserName, m_textUserName),
+                new ControlField(BLColumn.AccessServer.ColumnPassword, m_textPassword),
+                new ControlField(BLColumn.AccessServer.ColumnDBType, m_comboDBType),
             };
         }
 
@@ -177,7 +177,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             // サーバ名称を初期化する。
             string accessServerName = string.Empty;
             ushort order = 0;
-            ushort serverType = AccessServerDefine.SERVER_TYPE_DB;
+            ushort serverType = Common.CommonDefine.ServerType.DB;
             // ID 0 means a new server. A name, an order and, for a new server, the server type
             // from the dialog are prepared so that Init can create the row.
             if (ID == 0)
@@ -202,14 +202,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             // 新規の場合は取得したデータセットからIDを取得する
             if (ID == 0)
             {
-                using (DataTable blSrvTable = blDataSet.Tables[AccessServerDefine.Table.SRV])
+                using (DataTable blSrvTable = blDataSet.Tables[BLColumn.AccessServer.TableAccessServer])
                 {
                     // 先頭行が取得できればOK
                     foreach (DataRow blSrvRow in blSrvTable.Rows)
                     {
                         // The loop keeps the ID of the last row. If the table has no rows, ID
                         // stays 0.
-                        ID = (ushort)blSrvRow[AccessServerDefine.Column.SRV_ID];
+                        ID = (ushort)blSrvRow[BLColumn.AccessServer.ColumnAccessServerID];
                     }
                 }
             }
@@ -230,18 +230,18 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             ServerFormIF.GetData(ID, out m_dataSet);
 
             // 編集対象テーブルの行数分はループ
-            DataTable blServerTable = m_dataSet.Tables[AccessServerDefine.Table.SRV];
+            DataTable blServerTable = m_dataSet.Tables[BLColumn.AccessServer.TableAccessServer];
             foreach (DataRow blRow in blServerTable.Rows)
             {
-                m_textAccessServerName.Text = (string)blRow[AccessServerDefine.Column.SRV_NM];
+                m_textAccessServerName.Text = (string)blRow[BLColumn.AccessServer.ColumnAccessServerName];
 
-                m_textComment.Text = (string)blRow[AccessServerDefine.Column.CMMNT];
+                m_textComment.Text = (string)blRow[BLColumn.AccessServer.ColumnComment];
 
                 // システムサーバ編集フラグダイアログから渡ってきた情報を設定
                 if (EditAddWindow == false)
                 {
                     // 既存なら既存のデータからサーバ種別を設定
-                    this.SetServerType((ushort)blRow[AccessServerDefine.Column.SRV_TYP_CD]);
+                    this.SetServerType((ushort)blRow[BLColumn.AccessServer.ColumnServerType]);
                 }
                 else
                 {
@@ -251,23 +251,23 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
 
                 // ChangeView runs again after each of the three setters. Only the call after
                 // SetDBType sees the loaded server type, access type and DB type all together.
-                this.SetAccessType((ushort)blRow[AccessServerDefine.Column.ACS_TYP_CD]);
+                this.SetAccessType((ushort)blRow[BLColumn.AccessServer.ColumnAccessType]);
 
-                m_ipAddress.IPText = (string)blRow[AccessServerDefine.Column.IP_ADDR];
+                m_ipAddress.IPText = (string)blRow[BLColumn.AccessServer.ColumnIPAddress];
 
-                m_numericUpDownPortNo.Text = ((ushort)blRow[AccessServerDefine.Column.PRT_NO]).ToString();
+                m_numericUpDownPortNo.Text = ((ushort)blRow[BLColumn.AccessServer.ColumnPortNo]).ToString();
 
-                m_numericUpDownTimeout.Text = ((ushort)blRow[AccessServerDefine.Column.TMOUT]).ToString();
+                m_numericUpDownTimeout.Text = ((ushort)blRow[BLColumn.AccessServer.ColumnTimeout]).ToString();
 
-                m_numericUpDownDBTimeout.Text = ((ushort)blRow[AccessServerDefine.Column.DB_TMOUT]).ToString();
+                m_numericUpDownDBTimeout.Text = ((ushort)blRow[BLColumn.AccessServer.ColumnDBTimeout]).ToString();
 
-                m_textDataSourceName.Text = (string)blRow[AccessServerDefine.Column.DT_SRC_NM];
+                m_textDataSourceName.Text = (string)blRow[BLColumn.AccessServer.ColumnDataSourceName];
 
-                m_textUserName.Text = (string)blRow[AccessServerDefine.Column.USR_NM];
+                m_textUserName.Text = (string)blRow[BLColumn.AccessServer.ColumnUserName];
 
-                m_textPassword.Text = (string)blRow[AccessServerDefine.Column.PSW];
+                m_textPassword.Text = (string)blRow[BLColumn.AccessServer.ColumnPassword];
 
-                this.SetDBType((decimal)blRow[AccessServerDefine.Column.DB_TYP_CD]);
+                this.SetDBType((decimal)blRow[BLColumn.AccessServer.ColumnDBType]);
 
                 m_textNotice.Text = this.MakeNoticeText(blRow);
             }
@@ -283,14 +283,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         private void ViewToData()
         {
             // 編集対象テーブルの行数分はループ
-            DataTable blServerTable = m_dataSet.Tables[AccessServerDefine.Table.SRV];
+            DataTable blServerTable = m_dataSet.Tables[BLColumn.AccessServer.TableAccessServer];
             foreach (DataRow blRow in blServerTable.Rows)
             {
-                blRow[AccessServerDefine.Column.SRV_NM] = m_textAccessServerName.Text;
-                blRow[AccessServerDefine.Column.CMMNT] = m_textComment.Text;
-                blRow[AccessServerDefine.Column.SRV_TYP_CD] = (ushort)m_comboServerType.SelectedValue;
-                blRow[AccessServerDefine.Column.ACS_TYP_CD] = (ushort)m_comboAccessType.SelectedValue;
-                blRow[AccessServerDefine.Column.IP_ADDR] = m_ipAddress.IPText;
+                blRow[BLColumn.AccessServer.ColumnAccessServerName] = m_textAccessServerName.Text;
+                blRow[BLColumn.AccessServer.ColumnComment] = m_textComment.Text;
+                blRow[BLColumn.AccessServer.ColumnServerType] = (ushort)m_comboServerType.SelectedValue;
+                blRow[BLColumn.AccessServer.ColumnAccessType] = (ushort)m_comboAccessType.SelectedValue;
+                blRow[BLColumn.AccessServer.ColumnIPAddress] = m_ipAddress.IPText;
                 // Empty text leaves the stored port unchanged. Text that does not fit a ushort,
                 // such as "70000", is also skipped by TryParse, and the row keeps its previous
                 // port.
@@ -299,25 +299,25 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                     ushort result = 0;
                     if (ushort.TryParse(m_numericUpDownPortNo.Text, out result))
                     {
-                        blRow[AccessServerDefine.Column.PRT_NO] = result;
+                        blRow[BLColumn.AccessServer.ColumnPortNo] = result;
                     }
                 }
                 // Empty text leaves the stored timeout unchanged. Non-empty text must be a whole
                 // number from 0 to 65535, or ushort.Parse throws.
                 if (!string.IsNullOrEmpty(m_numericUpDownTimeout.Text))
                 {
-                    blRow[AccessServerDefine.Column.TMOUT] = ushort.Parse(m_numericUpDownTimeout.Text);
+                    blRow[BLColumn.AccessServer.ColumnTimeout] = ushort.Parse(m_numericUpDownTimeout.Text);
                 }
                 if (!string.IsNullOrEmpty(m_numericUpDownDBTimeout.Text))
                 {
-                    blRow[AccessServerDefine.Column.DB_TMOUT] = ushort.Parse(m_numericUpDownDBTimeout.Text);
+                    blRow[BLColumn.AccessServer.ColumnDBTimeout] = ushort.Parse(m_numericUpDownDBTimeout.Text);
                 }
-                blRow[AccessServerDefine.Column.DT_SRC_NM] = m_textDataSourceName.Text;
-                blRow[AccessServerDefine.Column.USR_NM] = m_textUserName.Text;
-                blRow[AccessServerDefine.Column.PSW] = m_textPassword.Text;
+                blRow[BLColumn.AccessServer.ColumnDataSourceName] = m_textDataSourceName.Text;
+                blRow[BLColumn.AccessServer.ColumnUserName] = m_textUserName.Text;
+                blRow[BLColumn.AccessServer.ColumnPassword] = m_textPassword.Text;
                 // The DB type code is stored as decimal, while server and access types are stored
                 // as ushort. The casts must match the combo values.
-                blRow[AccessServerDefine.Column.DB_TYP_CD] = (decimal)m_comboDBType.SelectedValue;
+                blRow[BLColumn.AccessServer.ColumnDBType] = (decimal)m_comboDBType.SelectedValue;
             }
 
             // 編集対象データ保持
@@ -379,7 +379,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             ushort serverType = (ushort)m_comboServerType.SelectedValue;
 
             // サーバ種別が「アプリ」なら
-            if (serverType == AccessServerDefine.SERVER_TYPE_APP)
+            if (serverType == Common.CommonDefine.ServerType.App)
             {
                 m_labelAccessType.Enabled = false;
                 m_comboAccessType.Enabled = false;
@@ -390,7 +390,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 m_labelCaptionDetailApp.Visible = true;
 
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     m_labelDataSourceName.Visible = true;
                     m_labelDataSourceName.Enabled = false;
@@ -420,7 +420,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 m_comboAccessType.Enabled = true;
 
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     m_labelDBTimeout.Enabled = false;
                     m_numericUpDownDBTimeout.Enabled = false;
@@ -436,7 +436,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 m_labelCaptionDetailDB.Visible = true;
                 m_labelCaptionDetailApp.Visible = false;
 
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     m_labelDataSourceName.Visible = true;
                     m_labelDataSourceName.Enabled = true;
@@ -484,7 +484,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         {
             string noticeText = string.Empty;
             // Only 1 counts as in use. Any other value shows the not-in-use text.
-            ushort blErrNtcFg = (ushort)blRow[AccessServerDefine.Column.ERR_NTC_FG];
+            ushort blErrNtcFg = (ushort)blRow[BLColumn.AccessServer.ColumnNotice];
 
             if (1 == blErrNtcFg)
             {
@@ -570,7 +570,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             // The checks form an else-if chain. Only the first failing item is reported and
             // focused, in this order: name, access/DB type pair, IP, port, timeout, DB timeout,
             // data source, server update, duplicate name.
-            if (!ItemHelper.CheckEdited(AccessServerDefine.Column.SRV_NM, m_textAccessServerName.Text))
+            if (!ItemHelper.CheckEdited(BLColumn.AccessServer.ColumnAccessServerName, m_textAccessServerName.Text))
             {
                 string itemName = MessageHelper.MakeErrorNote(m_labelAccessServerName.Text);
                 ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_21766, 0, 0, string.Empty, itemName);
@@ -633,7 +633,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             else if (!CheckDataSourceName())
             {
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     string warningName = MessageDefine.ERRCODE2DEFMSG[MessageDefine.ERRCODE_20802];
                     ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20802, 0);
@@ -684,7 +684,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             bool canLeave = true;
 
             ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-            if (AccessServerDefine.ACS_TYP_CD_DIRECT == accessType)
+            if (Common.CommonDefine.AccessType.DirectDB == accessType)
             {
                 // Only direct access requires a DB timeout. Every other access method passes this
                 // check whatever the field holds.
@@ -704,10 +704,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             // An application server always passes. A DB server using ODBC needs a non-empty name.
             // A DB server using direct access needs one only for Access or DB type 40000.
             ushort serverType = (ushort)m_comboServerType.SelectedValue;
-            if (AccessServerDefine.SERVER_TYPE_DB == serverType)
+            if (Common.CommonDefine.ServerType.DB == serverType)
             {
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     if (string.IsNullOrEmpty(m_textDataSourceName.Text))
                     {
@@ -824,7 +824,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextChangingTextBoxAccessServerName(object sender, CustomTextBoxTextChangingEventArgs e)
         {
-            bool isPosibleInput = ItemHelper.CheckEditing(AccessServerDefine.Column.SRV_NM, e.NextText);
+            bool isPosibleInput = ItemHelper.CheckEditing(BLColumn.AccessServer.ColumnAccessServerName, e.NextText);
             if (!isPosibleInput)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -838,7 +838,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextValidatingTextBoxAccessServerName(object sender, CustomTextBoxTextValidatingEventArgs e)
         {
-            bool correct = ItemHelper.CheckEdited(AccessServerDefine.Column.SRV_NM, e.NextText);
+            bool correct = ItemHelper.CheckEdited(BLColumn.AccessServer.ColumnAccessServerName, e.NextText);
             if (!correct)
             {
                 string itemName = MessageHelper.MakeErrorNote(m_labelAccessServerName.Text);
@@ -917,7 +917,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 this.SetServerType(serverType);
 
                 // アプリ用に変わるならDBタイムアウト値を整える
-                if (AccessServerDefine.SERVER_TYPE_APP == serverType)
+                if (Common.CommonDefine.ServerType.App == serverType)
                 {
                     // An application server disables the DB timeout. The field is set to its
                     // preferred value and its balloon is cleared, so no error is left on a control
@@ -985,7 +985,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 // The balloon belonging to the label set being left is cleared. Direct access
                 // drops the ODBC data source balloon, and any other method drops the
                 // service/database balloon.
-                if (AccessServerDefine.ACS_TYP_CD_DIRECT == accessType)
+                if (Common.CommonDefine.AccessType.DirectDB == accessType)
                 {
                     m_toolTipDataSourceName.SetToolTip(m_textDataSourceName, string.Empty);
                 }
@@ -1188,7 +1188,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextChangingTextBoxDataSourceName(object sender, CustomTextBoxTextChangingEventArgs e)
         {
-            bool isPosibleInput = ItemHelper.CheckEditing(AccessServerDefine.Column.DT_SRC_NM, e.NextText);
+            bool isPosibleInput = ItemHelper.CheckEditing(BLColumn.AccessServer.ColumnDataSourceName, e.NextText);
             if (!isPosibleInput)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -1207,7 +1207,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             if (!CheckDataSourceName())
             {
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     using (DataSet ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20802, 0))
                     {
@@ -1227,7 +1227,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             else
             {
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-                if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+                if (Common.CommonDefine.AccessType.Service == accessType)
                 {
                     m_toolTipDataSourceName.SetToolTip(m_textDataSourceName, string.Empty);
                 }
@@ -1248,7 +1248,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextChangingTextBoxUserName(object sender, CustomTextBoxTextChangingEventArgs e)
         {
-            bool isPosibleInput = ItemHelper.CheckEditing(AccessServerDefine.Column.USR_NM, e.NextText);
+            bool isPosibleInput = ItemHelper.CheckEditing(BLColumn.AccessServer.ColumnUserName, e.NextText);
             if (!isPosibleInput)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -1262,7 +1262,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextValidatingTextBoxUserName(object sender, CustomTextBoxTextValidatingEventArgs e)
         {
-            bool correct = ItemHelper.CheckEdited(AccessServerDefine.Column.USR_NM, e.NextText);
+            bool correct = ItemHelper.CheckEdited(BLColumn.AccessServer.ColumnUserName, e.NextText);
             if (!correct)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -1281,7 +1281,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextChangingTextBoxPassword(object sender, CustomTextBoxTextChangingEventArgs e)
         {
-            bool isPosibleInput = ItemHelper.CheckEditing(AccessServerDefine.Column.PSW, e.NextText);
+            bool isPosibleInput = ItemHelper.CheckEditing(BLColumn.AccessServer.ColumnPassword, e.NextText);
             if (!isPosibleInput)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -1295,7 +1295,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         /// <param name="e">イベント引数</param>
         private void TextValidatingTextBoxPassword(object sender, CustomTextBoxTextValidatingEventArgs e)
         {
-            bool correct = ItemHelper.CheckEdited(AccessServerDefine.Column.PSW, e.NextText);
+            bool correct = ItemHelper.CheckEdited(BLColumn.AccessServer.ColumnPassword, e.NextText);
             if (!correct)
             {
                 e.Cancel = true; // 再トライできるように、フォーカスは離さない
@@ -1335,7 +1335,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 // alone.
                 ushort accessType = (ushort)m_comboAccessType.SelectedValue;
                 // アクセス方式が直接接続なら
-                if (AccessServerDefine.ACS_TYP_CD_DIRECT == accessType)
+                if (Common.CommonDefine.AccessType.DirectDB == accessType)
                 {
                     // 取得してきた値を仮セット
                     m_numericUpDownPortNo.Text = GetRetainingPortNo();
@@ -1631,7 +1631,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             // ODBC shares one service slot. Under direct access, a DB type matched by none of the
             // four tests is not stored in any slot.
             ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-            if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+            if (Common.CommonDefine.AccessType.Service == accessType)
             {
                 m_portService = m_numericUpDownPortNo.Text;
             }
@@ -1666,7 +1666,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         {
             // Only the slot of the method or DB type being left is normalized. The slot for the
             // new selection keeps its value as stored.
-            if (AccessServerDefine.ACS_TYP_CD_ODBC == prevAccessType)
+            if (Common.CommonDefine.AccessType.Service == prevAccessType)
             {
                 m_portService = ItemHelper.GetPreferredValue("SERVER_PORT_NUMBER", m_portService);
             }
@@ -1701,7 +1701,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             string portNo = string.Empty;
 
             ushort accessType = (ushort)m_comboAccessType.SelectedValue;
-            if (AccessServerDefine.ACS_TYP_CD_ODBC == accessType)
+            if (Common.CommonDefine.AccessType.Service == accessType)
             {
                 portNo = m_portService;
             }
@@ -1748,7 +1748,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             decimal dbType = (decimal)m_comboDBType.SelectedValue;
             // 「接続方式」項目の選択値が「直接接続」
             // かつ 「DBの種類」項目の選択値が「Access」ならエラー
-            if (AccessServerDefine.ACS_TYP_CD_DIRECT == accessType)
+            if (Common.CommonDefine.AccessType.DirectDB == accessType)
             {
                 if (AccessServerCommon.IsAccess(dbType))
                 {

@@ -457,4 +457,17 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             internal const ushort AccessTableDBFieldNumValue = 1;
         }
     }
+
+    /// <summary>
+    /// エラー表示先のキー区分（ERROR_NOTE1 の上位：アクセステーブル、DB項目、プロシージャ引数）
+    /// </summary>
+    internal enum FormID : ushort
+    {
+        /// <summary>アクセステーブル</summary>
+        AccessTableSetting = 0x410,
+        /// <summary>DB項目（テーブル）</summary>
+        DBField = 0x420,
+        /// <summary>プロシージャ引数</summary>
+        ProcedureField = 0x430,
+    }
 }

@@ -233,7 +233,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 ret = EditTreeFormIF.CopyTable((UInt16)blRow["TBL_ID"], GetPreferredAccessTableName(), order, out errData);
                 if (!ret)
                 {
-                    MessageHelper.ShowError(m_owner, errData, MessageBoxIcon.Error, string.Empty);
+                    MessageHelper.ShowError(m_owner, errData, (int)MessageBoxIcon.Error, string.Empty);
                 }
             }
             return ret;

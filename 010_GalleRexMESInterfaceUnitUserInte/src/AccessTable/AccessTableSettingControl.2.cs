@@ -894,8 +894,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
         /// <returns>このオブジェクトを使用するフォームのキーリスト</returns>
         public override List<FormKeys> GetErrorFromData()
         {
-            // Keys start with the form ID in hex followed by this ID. A form ID of 26 with ID 5
-            // gives "1A_5". The field keys add a suffix such as "_3", which e_num captures as a
+            // Keys start with the form ID in hex followed by this ID. The access table key 0x410 with ID 5
+            // gives "410_5". The field keys add a suffix such as "_3", which e_num captures as a
             // row number.
             return new List<FormKeys>
             {

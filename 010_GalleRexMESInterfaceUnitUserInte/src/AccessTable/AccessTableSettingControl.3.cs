@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using GalleRex.MESInterfaceUnit.AddinLayer;
-using GalleRex.MESInterfaceUnit.AddinInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLDirectory;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
@@ -180,7 +177,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
 
             // A DB table name is required only for the fixed table type, and a procedure name only
             // for the procedure type.
-            if (AccessTableCommon.ATTYP_FIX == accessTableType
+            if (Common.CommonDefine.AccessTableType.Table == accessTableType
                 && string.Empty == m_textDBTableName.Text)
             {
                 isOK = false;
@@ -195,7 +192,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
 
             ushort accessTableType = this.GetAccessTableType();
 
-            if (AccessTableCommon.ATTYP_PROCEDURE == accessTableType
+            if (Common.CommonDefine.AccessTableType.Procedure == accessTableType
                 && string.Empty == m_textProcedureName.Text)
             {
                 isOK = false;
@@ -212,7 +209,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             //DBフィールドをチェック
             ushort accessTableType = this.GetAccessTableType();
 
-            if (AccessTableCommon.ATTYP_FIX == accessTableType)
+            if (Common.CommonDefine.AccessTableType.Table == accessTableType)
             {
                 // Grid rows and m_viewDBField are walked by the same index, so they must stay in
                 // step. Rows with no backing data row, or with DLT_FG set, are skipped.
@@ -293,7 +290,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             //SPフィールドをチェック
             ushort accessTableType = this.GetAccessTableType();
 
-            if (AccessTableCommon.ATTYP_PROCEDURE == accessTableType)
+            if (Common.CommonDefine.AccessTableType.Procedure == accessTableType)
             {
                 int rowCount = m_gridSPField.RowCount;
                 for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)

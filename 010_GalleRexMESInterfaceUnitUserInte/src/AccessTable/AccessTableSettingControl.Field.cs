@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
-using GalleRex.MESInterfaceUnit.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
@@ -111,7 +110,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 foreach (DataRow row in deletingRows)
                 {
                     DataRow blRow = (DataRow)row["ROW"];
-                    blRow["DLT_FG"] = Definition.DELETE_FG_DELETED;
+                    blRow["DLT_FG"] = Common.CommonDefine.DeleteType.Delete;
                 }
                 // 編集をビューのデータに反映
                 ViewToData();
@@ -398,7 +397,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 bool enabled = false;
                 // When the use-default flag is anything other than USE, the value is hidden. The
                 // background and borders are still drawn, but the content foreground is dropped.
-                if (Definition.USE_DEFAULT_VALUE_USE != used)
+                if (Common.CommonDefine.UseDefaultValue.Use != used)
                 {
                     enabled = true;
                 }
@@ -599,7 +598,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                         // The value is rejected only when the row uses the default and the value's
                         // type does not match the DB data type. With the default unused, any
                         // parsable value is kept.
-                        if (Definition.USE_DEFAULT_VALUE_USE == useDefault
+                        if (Common.CommonDefine.UseDefaultValue.Use == useDefault
                             && !isValid)
                         {
                             if (!isEdit)
@@ -692,7 +691,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 bool ret = DeleteParentError(FormKeyList, TableFormIF.CheckFieldUpdate(this.ID, deletingFldIds.ToArray(), out ds), ref ds);
                 if (!ret)
                 {
-                    if (AccessTableCommon.GetErrorCell(ds, (int)CommonValue.MSGID_FIELD_DUPLICATION_MSGID, deletingRows, m_gridDBField
+                    if (AccessTableCommon.GetErrorCell(ds, 0x420, deletingRows, m_gridDBField
                         , e.TargetColumnList[0], e.LastColumnIndex, ref lastColumnIndex, ref lastRow, ref checkFieldEmptyKey))
                     {
                         e.LastColumnIndex = lastColumnIndex;
@@ -707,7 +706,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 if (!ret)
                 {
                     ushort yCodeId = 0;
-                    if (AccessTableCommon.GetErrorCell(ds, (int)CommonValue.MSGID_FIELD_DUPLICATION_MSGID, deletingRows, m_gridDBField
+                    if (AccessTableCommon.GetErrorCell(ds, 0x420, deletingRows, m_gridDBField
                         , e.TargetColumnList[0], e.LastColumnIndex, ref lastColumnIndex, ref lastRow, ref yCodeId))
                     {
                         // When both checks fail, the delete-check error cell replaces the
@@ -732,7 +731,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                         DataRow emptyRow = blTable.NewRow();
 
                         emptyRow.SetField("FLD_ID", fldId);
-                        emptyRow.SetField("DLT_FG", Definition.DELETE_FG_DELETED);
+                        emptyRow.SetField("DLT_FG", Common.CommonDefine.DeleteType.Delete);
                     }
                     ViewToData();
                     DataToView();
@@ -996,17 +995,17 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             // the field is valid, without a type and with no default used.
             blRow["FLD_NM"] = GetPreferredDBFieldName();
             blRow["DB_FLD_NM"] = string.Empty;
-            blRow["DB_DT_TYP_CD"] = Definition.DB_DATA_TYPE_NONE;
-            blRow["ACRCY_KP_FG"] = Definition.ACCURACY_KEEP_NONE;
-            blRow["DFLT_VL_FG"] = Definition.USE_DEFAULT_VALUE_NONE;
-            blRow["DFLT_CLS_CD"] = Definition.DEFAULT_CLASS_INTEGER;
+            blRow["DB_DT_TYP_CD"] = Common.CommonDefine.DBDataType.NotSet;
+            blRow["ACRCY_KP_FG"] = Common.CommonDefine.Precision.NotUse;
+            blRow["DFLT_VL_FG"] = Common.CommonDefine.UseDefaultValue.NotUse;
+            blRow["DFLT_CLS_CD"] = DataCategory.NotSet;
             blRow["DFLT_CNST"] = string.Empty;
-            blRow["DFLT_DT_TYP_CD"] = Definition.CONST_DATA_TYPE_NULL;
-            blRow["FLD_DIRC_CD"] = Definition.INPUT_OUTPUT_APPEND;
+            blRow["DFLT_DT_TYP_CD"] = DataTypeConst.NotSet;
+            blRow["FLD_DIRC_CD"] = Common.CommonDefine.AssignDirection.NotSet;
             blRow["TBL_ID"] = this.ID;
             blRow["FLD_ID"] = (ushort)0;
             blRow["ODR"] = 0;
-            blRow["DLT_FG"] = Definition.DELETE_FG_VALID;
+            blRow["DLT_FG"] = Common.CommonDefine.DeleteType.NotDelete;
         }
 
         #region ProposeDBField
@@ -1025,7 +1024,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             foreach (DataRow blRow in blTable.Rows)
             {
                 ushort delFg = (ushort)blRow["DLT_FG"];
-                if (delFg == Definition.DELETE_FG_VALID)
+                if (delFg == Common.CommonDefine.DeleteType.NotDelete)
                 {
                     tableNames.Add((string)blRow["FLD_NM"]);
                 }
@@ -1055,7 +1054,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
         /// <returns></returns>
         private ushort GetPreferredPrecision(ushort dbDataType, ushort current)
         {
-            ushort result = Definition.ACCURACY_KEEP_NONE;
+            ushort result = Common.CommonDefine.Precision.NotUse;
             // For a type that takes no precision, the precision is reset to NONE instead of
             // keeping the current value.
             if (IsEnabledPrecision(dbDataType))
@@ -1073,7 +1072,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
         /// <returns></returns>
         private ushort GetPreferredUseDefaultValue(ushort dbDataType, ushort current)
         {
-            ushort result = Definition.USE_DEFAULT_VALUE_NONE;
+            ushort result = Common.CommonDefine.UseDefaultValue.NotUse;
             if (IsEnabledUseDefaultValue(dbDataType))
             {
                 result = current;
@@ -1095,12 +1094,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             // A default is only proposed when the type allows a default and the row uses it. In
             // every other case the current value is returned unchanged.
             if (IsEnabledUseDefaultValue(dbDataType)
-                && Definition.USE_DEFAULT_VALUE_USE == useDefaultValue)
+                && Common.CommonDefine.UseDefaultValue.Use == useDefaultValue)
             {
                 // DB項目データ型とデフォルト値データ型が不整合の場合は規定値
                 switch (dbDataType)
                 {
-                    case Definition.DB_DATA_TYPE_INTEGER:
+                    case Common.CommonDefine.DBDataType.Integer:
                         {
                             if (!DataType.IsInteger(current.ConstDataType))
                             {
@@ -1108,8 +1107,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                             }
                         }
                         break;
-                    case Definition.DB_DATA_TYPE_REAL:
-                    case Definition.DB_DATA_TYPE_FIXED:
+                    case Common.CommonDefine.DBDataType.Real:
+                    case Common.CommonDefine.DBDataType.RealFixed:
                         {
                             if (!DataType.IsReal(current.ConstDataType))
                             {
@@ -1117,8 +1116,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                             }
                         }
                         break;
-                    case Definition.DB_DATA_TYPE_STRING:
-                    case Definition.DB_DATA_TYPE_UNICODE_STRING:
+                    case Common.CommonDefine.DBDataType.String:
+                    case Common.CommonDefine.DBDataType.StringChar:
                         {
                             if (!DataType.IsString(current.ConstDataType))
                             {
@@ -1126,8 +1125,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                             }
                         }
                         break;
-                    case Definition.DB_DATA_TYPE_TIMESTAMP:
-                    case Definition.DB_DATA_TYPE_TIME:
+                    case Common.CommonDefine.DBDataType.DateTime:
+                    case Common.CommonDefine.DBDataType.TimeZone:
                         {
                             if (!DataType.IsDateTime(current.ConstDataType))
                             {
@@ -1146,24 +1145,24 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
             // field with a string default gets the integer constant 0.
             if (proposeDefault)
             {
-                if (Definition.DB_DATA_TYPE_INTEGER == dbDataType)
+                if (Common.CommonDefine.DBDataType.Integer == dbDataType)
                 {
-                    result = DataHelper.MakeConst(Definition.CONST_DATA_TYPE_INTEGER, "0");
+                    result = DataHelper.MakeConst(DataTypeConst.Integer, "0");
                 }
-                else if (Definition.DB_DATA_TYPE_REAL == dbDataType
-                    || Definition.DB_DATA_TYPE_FIXED == dbDataType)
+                else if (Common.CommonDefine.DBDataType.Real == dbDataType
+                    || Common.CommonDefine.DBDataType.RealFixed == dbDataType)
                 {
-                    result = DataHelper.MakeConst(Definition.CONST_DATA_TYPE_DOUBLE, "0");
+                    result = DataHelper.MakeConst(DataTypeConst.Real, "0");
                 }
-                else if (Definition.DB_DATA_TYPE_STRING == dbDataType
-                    || Definition.DB_DATA_TYPE_UNICODE_STRING == dbDataType)
+                else if (Common.CommonDefine.DBDataType.String == dbDataType
+                    || Common.CommonDefine.DBDataType.StringChar == dbDataType)
                 {
-                    result = DataHelper.MakeConst(Definition.CONST_DATA_TYPE_STRING, string.Empty);
+                    result = DataHelper.MakeConst(DataTypeConst.StringUNICODE, string.Empty);
                 }
-                else if (Definition.DB_DATA_TYPE_TIMESTAMP == dbDataType
-                    || Definition.DB_DATA_TYPE_TIME == dbDataType)
+                else if (Common.CommonDefine.DBDataType.DateTime == dbDataType
+                    || Common.CommonDefine.DBDataType.TimeZone == dbDataType)
                 {
-                    result = DataHelper.MakeMacro(Definition.CONST_DATA_TYPE_LOCALTIME_STRING, Definition.CONST_DATA_TYPE_STRING, string.Empty);
+                    result = DataHelper.MakeMacro(DataCategory.DateTimeString, DataTypeConst.StringUNICODE, string.Empty);
                 }
             }
 
@@ -1185,25 +1184,25 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
 
             // A null or typeless value falls back to CONST_DATA_TYPE_NULL, which matches none of
             // the checks below.
-            ushort constDataType = DataHelper.GetConstDataType(data, Definition.CONST_DATA_TYPE_NULL);
+            ushort constDataType = DataHelper.GetConstDataType(data, DataTypeConst.NotSet);
             switch (dbDataType)
             {
-                case Definition.DB_DATA_TYPE_INTEGER:
+                case Common.CommonDefine.DBDataType.Integer:
                     result = DataType.IsInteger(constDataType);
                     break;
-                case Definition.DB_DATA_TYPE_REAL:
-                case Definition.DB_DATA_TYPE_FIXED:
+                case Common.CommonDefine.DBDataType.Real:
+                case Common.CommonDefine.DBDataType.RealFixed:
                     result = DataType.IsReal(constDataType);
                     break;
-                case Definition.DB_DATA_TYPE_STRING:
-                case Definition.DB_DATA_TYPE_UNICODE_STRING:
+                case Common.CommonDefine.DBDataType.String:
+                case Common.CommonDefine.DBDataType.StringChar:
                     result = DataType.IsString(constDataType);
                     break;
                 // NONE, TIMESTAMP, TIME and unknown types always give false, so with the default
                 // in use a pasted default for these types is rejected.
-                case Definition.DB_DATA_TYPE_NONE:
-                case Definition.DB_DATA_TYPE_TIMESTAMP:
-                case Definition.DB_DATA_TYPE_TIME:
+                case Common.CommonDefine.DBDataType.NotSet:
+                case Common.CommonDefine.DBDataType.DateTime:
+                case Common.CommonDefine.DBDataType.TimeZone:
                 default:
                     result = false;
                     break;

@@ -4,7 +4,6 @@ using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using System.Windows.Forms;
 using System.Linq;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using GalleRex.MESInterfaceUnit.Common;
 using System.Data;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
@@ -152,7 +151,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 foreach (DataRow row in deletingRows)
                 {
                     DataRow blRow = (DataRow)row["ROW"];
-                    blRow["DLT_FG"] = Definition.DELETE_FG_DELETED;
+                    blRow["DLT_FG"] = Common.CommonDefine.DeleteType.Delete;
                 }
                 // 編集をビューのデータに反映
                 ViewToData();

@@ -4,11 +4,7 @@ using System.Data.Common;
 using System.ComponentModel;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
-using GalleRex.MESInterfaceUnit.CommonLayer.Constants;
-using GalleRex.MESInterfaceUnit.CommonLayer.Converter;
-using GalleRex.MESInterfaceUnit.CommonLayer.Utility;
 using GalleRex.MESInterfaceUnit.AddinLayer;
-using GalleRex.MESInterfaceUnit.CommonLayer.Var;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
 {

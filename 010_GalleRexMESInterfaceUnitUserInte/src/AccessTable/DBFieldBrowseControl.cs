@@ -7,6 +7,7 @@ using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
-using GalleRex.MESInterfaceUnit.CommonLayer.Commons;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 

@@ -9,6 +9,7 @@ using GalleRex.MESInterfaceUnit.AddinLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using CommonInterface = GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Addin
 {

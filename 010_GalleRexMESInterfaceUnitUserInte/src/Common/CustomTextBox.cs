@@ -11,65 +11,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
     #region CustomTextBox
 
     /// <summary>
-    /// TextBox の Text の変更前イベント情報を経由するためのイベントデータ
-    /// </summary>
-    public class CustomTextBoxTextChangingEventArgs : CancelEventArgs
-    {
-        /// <summary>
-        /// TextChangingイベント発生前の文字列を取得または設定
-        /// </summary>
-        public String PrevText
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// TextChangingイベント発生後の文字列を取得または設定
-        /// </summary>
-        public String NextText
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// 入力された文字列を取得または設定
-        /// </summary>
-        public char KeyChar
-        {
-            get;
-            set;
-        }
-    }
-
-    /// <summary>
-    /// TextBox の Text の確定前イベント情報を経由するためのイベントデータ
-    /// </summary>
-    public class CustomTextBoxTextValidatingEventArgs : CancelEventArgs
-    {
-        /// <summary>
-        /// TextValidatingイベント発生前の文字列を取得または設定
-        /// </summary>
-        public String PrevText
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// TextValidatingイベント発生後の文字列を取得または設定
-        /// </summary>
-        public String NextText
-        {
-            get;
-            set;
-        }
-
-    }
-
-
-    /// <summary>
     ///拡張されたTextBox
     /// </summary>
     public class CustomTextBox : TextBox

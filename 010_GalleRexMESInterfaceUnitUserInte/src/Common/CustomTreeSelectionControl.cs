@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using GalleRex.MESInterfaceUnit.BusinessLayer;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.TransactionEdit;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 {

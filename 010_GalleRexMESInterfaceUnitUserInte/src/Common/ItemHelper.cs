@@ -5,6 +5,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using CommonInterface = GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GalleRex.MESInterfaceUnit.CommonLayer.Define;
-using GalleRex.MESInterfaceUnit.CommonLayer.Log;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
@@ -11,6 +9,29 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
     /// </summary>
     class MessageDefine
     {
+        /// <summary>IPアドレスの設定が不正（0x5141）</summary>
+        internal const ulong ERRCODE_20801 = 20801;
+        /// <summary>データソース名が未設定（0x5142）</summary>
+        internal const ulong ERRCODE_20802 = 20802;
+        /// <summary>0x514A</summary>
+        internal const ulong ERRCODE_20810 = 20810;
+        /// <summary>0x5506</summary>
+        internal const ulong ERRCODE_21766 = 21766;
+        /// <summary>0x560E</summary>
+        internal const ulong ERRCODE_22030 = 22030;
+        /// <summary>0x560F</summary>
+        internal const ulong ERRCODE_22031 = 22031;
+        /// <summary>0x5618</summary>
+        internal const ulong ERRCODE_22040 = 22040;
+        /// <summary>0x5619</summary>
+        internal const ulong ERRCODE_22041 = 22041;
+        /// <summary>サービス名/データベース名が未設定（0x561A）</summary>
+        internal const ulong ERRCODE_22042 = 22042;
+        /// <summary>DBテーブル名が未設定（0x5151）</summary>
+        internal const ulong E_OT_AT_0001 = 0x5151;
+        /// <summary>DBプロシージャ名が未設定（0x5152）</summary>
+        internal const ulong E_OT_AT_0002 = 0x5152;
+
         /// <summary>
         /// エラーコードメッセージマップ（リソース参照タイプ）
         /// Key1:errorCode  Key2:subCode

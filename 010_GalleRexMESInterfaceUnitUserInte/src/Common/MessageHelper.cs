@@ -172,6 +172,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             MsgBox.Show(GetVisibleOwner(owner), message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>エラーを表示する（メッセージが作れない場合は空）</summary>
+        /// <param name="owner">オーナー</param>
+        /// <param name="es">DataSet</param>
+        public static void ShowError(ContainerControl owner, DataSet es)
+        {
+            ShowError(owner, es, string.Empty);
+        }
+
         /// <summary>
         /// 異なるスレッドから呼び出してエラーを表示する
         /// </summary>
@@ -290,6 +298,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             string message = GetMessage(es, defaultMessage);
             string title = Resources.MessageHelper_Title_Information;
             MsgBox.Show(GetVisibleOwner(owner), message, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>情報表示をする（メッセージが作れない場合は空）</summary>
+        /// <param name="owner">オーナー</param>
+        /// <param name="es">DataSet</param>
+        public static void ShowInformation(ContainerControl owner, DataSet es)
+        {
+            ShowInformation(owner, es, string.Empty);
         }
 
         /// <summary>情報表示をする</summary>
@@ -841,6 +857,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             }
 
             return es;
+        }
+
+        /// <summary>サブコード、エラーノートなしのエラー情報DataSetを作成する</summary>
+        /// <param name="errCode">エラーコード</param>
+        /// <returns>新規作成したDataSet</returns>
+        public static DataSet MakeErrorSet(ulong errCode)
+        {
+            return MakeErrorSet(errCode, 0);
         }
 
         /// <summary>エラーノートの要素をデリミタで連結する</summary>

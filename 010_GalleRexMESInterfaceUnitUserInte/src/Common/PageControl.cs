@@ -615,7 +615,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                     ChildControl.SetFocus(es);
                 }
                 // IFGの時は別のグリッドにフォーカスを合わせる必要がある
-                else if (item.FieldName.Equals(EnumToStringChange.Grid()))
+                else if (item.FieldName.Equals(string.Empty))
                 {
                     // 型変換で中途化と行う
                     DataGridView dataGridView = (DataGridView)item.Control;

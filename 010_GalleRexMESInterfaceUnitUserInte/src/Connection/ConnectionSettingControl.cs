@@ -9,6 +9,7 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.DataAccessLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
 {
@@ -162,7 +163,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
         private void DataToView()
         {            
             BLInterface.ConnectionsFormIF.GetData(this.ID, out this.m_dataSet);
-            DataTable connectionsInfoTable = this.m_dataSet.Tables[TableKind.CONNECTIONS_INFO.ToString()];
+            DataTable connectionsInfoTable = this.m_dataSet.Tables[BLColumn.Connection.TableConnection];
 
             foreach (DataRow connectionsInfoRow in connectionsInfoTable.Rows)
             {
@@ -183,7 +184,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
         /// </summary>
         private void ViewToData()
         {            
-            DataTable connectionsInfoTable = this.m_dataSet.Tables[TableKind.CONNECTIONS_INFO.ToString()];
+            DataTable connectionsInfoTable = this.m_dataSet.Tables[BLColumn.Connection.TableConnection];
 
             foreach (DataRow connectionsInfoRow in connectionsInfoTable.Rows)
             {
@@ -213,7 +214,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             this.m_ignoreChangedConnectionMethod = true;
             this.m_comboConnectionMethod.SelectedValue = connectionMethod;
             // Only Direct disables the hub group. Every other method enables it.
-            if ((ushort)ConnectionCommon.ConnectionMethod.Direct == connectionMethod)
+            if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
             {
                 this.m_groupHub.Enabled = false;
             }
@@ -360,20 +361,20 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             es = null;
             // The address is validated only in Hub mode. In Direct mode es stays null and the
             // check passes whatever the field holds.
-            if ((ushort)ConnectionCommon.ConnectionMethod.Hub == (ushort)this.m_comboConnectionMethod.SelectedValue)
+            if ((ushort)Common.CommonDefine.ConnectionMethod.Hub == (ushort)this.m_comboConnectionMethod.SelectedValue)
             {
                 string ipAddress = this.m_ipAddress.IPText;
                 // A blank address and a badly formed one produce different messages.
                 if (IPAddressControl.IsBlank(ipAddress))
                 {
                     // 未入力エラー
-                    es = MessageHelper.MakeErrorSet(MessageKind.E20810);
+                    es = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20810);
                     result = false;
                 }
                 else if (!ItemHelper.CheckEdited("CH1_IP_ADDRESS", ipAddress))
                 {
                     // 入力値エラー
-                    es = MessageHelper.MakeErrorSet(MessageKind.E20801);
+                    es = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20801);
                     result = false;
                 }
             }            
@@ -491,7 +492,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             {
                 // The message set is needed only while the balloon is built, so it is disposed
                 // right after.
-                using (DataSet ds = MessageHelper.MakeErrorSet(MessageKind.E20801, 0, string.Empty))
+                using (DataSet ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20801, 0, string.Empty))
                 {
                     string caption = Properties.Resources.AccessServerSettingControl_m_toolTipIpAddress_Title;
 
@@ -664,7 +665,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             {
                 // 接続成功
                 string message;
-                if ((ushort)ConnectionCommon.ConnectionMethod.Direct == connectionMethod)
+                if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
                 {
                     message = Properties.Messages.ConnectionSettingControl_TestSucceeded_Direct;                    
                     Common.MessageHelper.ShowInformation(this, message);
@@ -697,7 +698,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
                 else
                 {
                     // 接続失敗の場合
-                    if ((ushort)ConnectionCommon.ConnectionMethod.Direct == connectionMethod)
+                    if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
                     {
                         string gotoMessage = Properties.Messages.ConnectionSettingControl_TestFailed_Direct;
                         Common.MessageHelper.ShowError(this, es, gotoMessage);
@@ -733,7 +734,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
         /// </summary>
         private void CommitNoAuthentication()
         {
-            DataTable connectionsInfoTable = this.m_dataSet.Tables[TableKind.CONNECTIONS_INFO.ToString()];
+            DataTable connectionsInfoTable = this.m_dataSet.Tables[BLColumn.Connection.TableConnection];
 
             foreach (DataRow connectionsInfoRow in connectionsInfoTable.Rows)
             {
@@ -788,14 +789,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
         /// <param name="ds">ユニット情報</param>
         private void ImportUnit(DataSet ds)
         {
-            DataTable table = ds.Tables[TableKind.UNIT_LOOKUP_INFO.ToString()];
+            DataTable table = ds.Tables[BLColumn.Connection.TableUnitSearch];
             // Only the first row is imported. An empty table throws here.
             DataRow row = table.Rows[0];
             // IP_ADDR in the lookup table holds an IPAddress object, not a string.
             IPAddress ipAddress = (IPAddress)row["IP_ADDR"];
             // Hub is selected before the address is set, so the hub group is enabled when the
             // address appears.
-            SetConnectionMethod((ushort)ConnectionCommon.ConnectionMethod.Hub);
+            SetConnectionMethod((ushort)Common.CommonDefine.ConnectionMethod.Hub);
             this.m_ipAddress.IPText = ipAddress.ToString();
         }
 

@@ -1,7 +1,5 @@
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using RM = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.Resources;
-using RR = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourceRemarks;
-using RS = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourceList;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using System.Windows.Forms;
 using System;

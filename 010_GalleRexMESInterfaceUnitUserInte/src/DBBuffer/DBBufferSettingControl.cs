@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using RM = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.Resources;
-using RR = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourceRemarks;
-using RS = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourceList;
 using RW = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.Messages;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DBBuffer
 {

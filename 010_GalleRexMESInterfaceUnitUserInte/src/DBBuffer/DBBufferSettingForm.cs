@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.BusinessLayer.Common.Components;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DBBuffer
 {

@@ -1,7 +1,4 @@
-using GalleRex.MESInterfaceUnit.BusinessLayer.Data;
-using GalleRex.MESInterfaceUnit.BusinessLayer.Data.Interface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 using System;
 

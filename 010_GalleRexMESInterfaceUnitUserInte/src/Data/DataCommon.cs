@@ -88,23 +88,23 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
                     /// 空の Data の場合、判定全体に影響させない。
                     result = true;
                 }
-                else if ((int)DataCategory.DEVICETAG == data.Category)
+                else if ((int)DataCategory.Tag == data.Category)
                 {
                     result = column.ShowDeviceTag;
                 }
-                else if ((int)DataCategory.VARIABLE_LOCAL == data.Category)
+                else if ((int)DataCategory.Local == data.Category)
                 {
                     result = column.ShowVariableLocal;
                 }
-                else if ((int)DataCategory.VARIABLE_GLOBAL == data.Category)
+                else if ((int)DataCategory.Global == data.Category)
                 {
                     result = column.ShowVariableGlobal;
                 }
-                else if ((int)DataCategory.VARIABLE_SYSTEM == data.Category)
+                else if ((int)DataCategory.System == data.Category)
                 {
                     result = column.ShowVariableSystem;
                 }
-                else if ((int)DataCategory.CONSTANT == data.Category)
+                else if ((int)DataCategory.Const == data.Category)
                 {
                     /// 定数表示区分を確認
                     if (column.ShowConstMacro)
@@ -132,37 +132,37 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
                         // A macro category not listed here leaves result false.
                         switch (data.Category)
                         {
-                            case (int)DataCategory.MACRO_FAILURE_TYPE:
+                            case (int)DataCategory.FailActionNo:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.FAIL);
                                 break;
                             // This category is never allowed in any column, whatever the column
                             // type.
-                            case (int)DataCategory.MACRO_FAILURE_TYPE_COUNT:
+                            case (int)DataCategory.PreviousValue:
                                 result = false;
                                 break;
-                            case (int)DataCategory.MACRO_TRIGGER:
+                            case (int)DataCategory.TriggerDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.TRGR);
                                 break;
-                            case (int)DataCategory.MACRO_LOTNAME:
+                            case (int)DataCategory.JobDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.JOB_);
                                 break;
-                            case (int)DataCategory.MACRO_FAILURE_SEVERITY:
+                            case (int)DataCategory.ServerDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.SEVR);
                                 break;
-                            case (int)DataCategory.MACRO_DESIGNATION_ID:
+                            case (int)DataCategory.DateTimeString:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.DSTR);
                                 break;
-                            case (int)DataCategory.MACRO_TIMING:
+                            case (int)DataCategory.TriggerMonitoringTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.MNTR);
                                 break;
                         }
                     }
                 }
-                else if ((int)DataCategory.DATE_TIME_ELEMENT == data.Category)
+                else if ((int)DataCategory.OperationDateElem == data.Category)
                 {
                     result = column.ShowDateTime;
                 }
-                else if ((int)DataCategory.CALC_PRECISION == data.Category)
+                else if ((int)DataCategory.OperationReal2Str == data.Category)
                 {
                     result = column.ShowPrecision;
                 }
@@ -488,12 +488,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             /// </summary>
             private static boolDelegate alwaysEnabled = () => { return true; };
             private static boolDelegate alwaysDisabled = () => { return false; };
-            /// <summary>
-            /// The delegate reads the setting on every call, so a change to the setting takes
-            /// effect without rebuilding the tables.
-            /// </summary>
-            private static boolDelegate beforeNumberColumnEnabled = () => { return Settings.IsUsableBeforeNumberColumnOnDataDictionary; };
-            private static boolDelegate assignmentColumnEnabled = () => { return Settings.IsUsableAssignmentColumnOnDataDictionary; };
 
             //--------------------
             // static functions

@@ -4,6 +4,7 @@ using System.Linq;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using System.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.DataCommon;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data.DataCommon;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
 {

@@ -1,4 +1,3 @@
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data.Node;
 using System;
 using System.Windows.Forms;
 
@@ -120,10 +119,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             }
             set
             {
-                // Values that are not Data.Node.Data are ignored, so the previous value is kept.
-                if (value is Data.Node.Data)
+                // Values that are not Data are ignored, so the previous value is kept.
+                if (value is Data)
                 {
-                    Value = (Data.Node.Data)value;
+                    Value = (Data)value;
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using RS = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourceList;
 using RM = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.Resources;
 using RO = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.ResourcesForRALLEVIK;
 

@@ -11,8 +11,7 @@ using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using System.Collections.Generic;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common.Form;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.Form;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag

@@ -37,7 +37,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             this.m_deviceTagArraySettingControl.ID = ((ushort)(0));
             this.m_deviceTagArraySettingControl.Location = new System.Drawing.Point(0, 0);
             this.m_deviceTagArraySettingControl.Name = "m_deviceTagArraySettingControl";
-            this.m_deviceTagArraySettingControl.Order = ((uint)(0u));
+            this.m_deviceTagArraySettingControl.Order = ((ushort)(0));
             this.m_deviceTagArraySettingControl.Size = new System.Drawing.Size(400, 260);
             this.m_deviceTagArraySettingControl.TabIndex = 0;
             this.m_deviceTagArraySettingControl.PageClosed += new System.EventHandler(this.PageClosedDeviceTagArraySettingForm);

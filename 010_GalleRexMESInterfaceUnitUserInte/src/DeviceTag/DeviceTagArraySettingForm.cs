@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag

@@ -262,11 +262,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             {
                 if (errorInfo != null)
                 {
-                    MessageHelper.ShowError(m_owner, errorInfo, Resources.DefaultToolErrorMsg_0006);
+                    MessageHelper.ShowError(m_owner, errorInfo, Messages.DefaultToolErrorMsg_0006);
                 }
                 else
                 {
-                    MessageHelper.ShowError(m_owner, Resources.DefaultToolErrorMsg_0006);
+                    MessageHelper.ShowError(m_owner, Messages.DefaultToolErrorMsg_0006);
                 }
             }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLCommon;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;

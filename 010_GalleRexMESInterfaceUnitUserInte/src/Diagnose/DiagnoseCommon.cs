@@ -1284,6 +1284,27 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
 
         /// <summary>
+        /// 詳細ログのDB通信種別（COM_TYP_CD）
+        /// </summary>
+        internal enum CommunicationTypeCode : ushort
+        {
+            /// <summary>SELECT（該当件数・取得件数）</summary>
+            Hit = Common.CommonDefine.DBComType.DBSelect,
+            /// <summary>INSERT</summary>
+            Set = Common.CommonDefine.DBComType.DBInsert,
+            /// <summary>UPDATE</summary>
+            Update = Common.CommonDefine.DBComType.DBUpdate,
+            /// <summary>DELETE</summary>
+            Clr = Common.CommonDefine.DBComType.DBDelete,
+            /// <summary>複数行SELECT（要求件数・該当件数・取得件数）</summary>
+            ReqHit = Common.CommonDefine.DBComType.DBMultiSelect,
+            /// <summary>ストアドプロシージャ</summary>
+            DBCom = Common.CommonDefine.DBComType.StoredProcedure,
+            /// <summary>複数行INSERT</summary>
+            JournalShared = Common.CommonDefine.DBComType.DBMultiInsert,
+        }
+
+        /// <summary>
         /// 詳細ログ機器情報表示切替
         /// </summary>
         public enum ShowDetailLog : int

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.BusinessLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
@@ -1176,7 +1175,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                         $"{order,4}";
                 }
 
-                if ((ushort)Data.DataAttribute.BIT == category)
+                if (Data.DataCategory.Const == category)
                 {
                     // Index 4 is the AssignValue column, with the hidden Order column counted as
                     // 0. Moving the designer columns changes which cell is greyed. For BIT rows
@@ -1371,23 +1370,23 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             var text = string.Empty;
 
             // A category matching none of these checks, nor IsMacro, gives an empty string.
-            if ((ushort)Data.DataAttribute.DEVICE_tag == category)
+            if (Data.DataCategory.Tag == category)
             {
                 text = Data.Data.MakeTextDeviceTag(tagName, name);
             }
-            else if ((ushort)Data.DataAttribute.VARIABLE_LOCAL == category)
+            else if (Data.DataCategory.Local == category)
             {
                 text = Data.Data.MakeTextVariableLocal(name);
             }
-            else if ((ushort)Data.DataAttribute.VARIABLE_GLOBAL == category)
+            else if (Data.DataCategory.Global == category)
             {
                 text = Data.Data.MakeTextVariableGlobal(name);
             }
-            else if ((ushort)Data.DataAttribute.VARIABLE_SYSTEM == category)
+            else if (Data.DataCategory.System == category)
             {
                 text = Data.Data.MakeTextVariableSystem(name);
             }
-            else if ((ushort)Data.DataAttribute.CONST == category)
+            else if (Data.DataCategory.Const == category)
             {
                 text = Data.Data.MakeTextConst(dataType, name);
             }

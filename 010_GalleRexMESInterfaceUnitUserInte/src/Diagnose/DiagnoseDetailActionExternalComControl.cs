@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Setting;
-using GalleRex.MESInterfaceUnit.BusinessLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.AddinInterface;
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 {
     /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Spc;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Setting;
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 {
     /// <summary>

@@ -105,7 +105,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose {
         private bool BLInterfaceCall_GetJobDetailFailLogData(AsyncProcessControl e, out DataSet ds) {
             // Only fail-log detail is requested, keyed by the current ConnectionID and
             // DetailLogID, so DetailLogID must be set before EnterPage.
-            return DetailLogFormIF.GetJobDetailLogData(ConnectionID, this.DetailLogID, (ushort)ELogType.FailLog, out ds);
+            return DetailLogFormIF.GetJobDetailLogData(ConnectionID, this.DetailLogID, 2, out ds);
         }
 
         /// <summary>

@@ -280,7 +280,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             DataToView();
 
             // 直前貼付表示時
-            if (DiagnoseCommon.ShowDetailLog.BeforeReplace == ShowDetailLog)
+            if (DiagnoseCommon.ShowDetailLog.OneShot == ShowDetailLog)
             {
                 // エラーのボタン元にもどす
                 m_errorInformationButton.Visible = true;
@@ -343,7 +343,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                 GetJobDetailLogData();
             }
             // 種別が直前貼付のとき
-            else if (DiagnoseCommon.ShowDetailLog.BeforeReplace == ShowDetailLog)
+            else if (DiagnoseCommon.ShowDetailLog.OneShot == ShowDetailLog)
             {
                 // データセットの取得
                 m_dataSet = DetailLogDataSet;
@@ -662,7 +662,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         private bool BLInterfaceCall_GetJobDetailLogData(AsyncProcessControl control, out DataSet ds)
         {
             // 直前貼付からの起動の場合
-            if (DiagnoseCommon.ShowDetailLog.BeforeReplace == ShowDetailLog)
+            if (DiagnoseCommon.ShowDetailLog.OneShot == ShowDetailLog)
             {
                 // A log opened from the before-replace view is fetched with ID 0 instead of the
                 // stored DetailLogID, and the stored ID is overwritten with 0.

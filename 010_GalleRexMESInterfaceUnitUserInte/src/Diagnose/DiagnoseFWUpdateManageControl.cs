@@ -7,12 +7,9 @@ using System.Xml.Serialization;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Defines;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Show;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Toolbar;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.CommonLayer.BaseClasses;
-using GalleRex.MESInterfaceUnit.CommonLayer.Loggers;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.CommonLayer.BaseClasses;
-using GalleRex.MESInterfaceUnit.CommonLayer.Loggers;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;

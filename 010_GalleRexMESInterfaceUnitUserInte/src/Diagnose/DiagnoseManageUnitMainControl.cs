@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Section;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GalleRex.MESInterfaceUnit.BusinessLayer.Diagnose;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Section;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 {
@@ -13,7 +11,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 	/// 診断共通化対応
 	/// 診断画面用のベースクラス
 	/// </summary>
-	public class DiagnosePage : PageControl
+	public class DiagnosePage : PageControl, IPageControl
 	{
 		#region [メンバ変数]
 		/// <summary>共通コネクション再接続ありフラグ</summary>
@@ -99,6 +97,24 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			base.Dispose(disposing);
 		}
 		
+		#region IPageControl
+		/// <summary>
+		/// ページを抜けられるか判定します（呼び出し元がページデータでなければ null として扱います）。
+		/// </summary>
+		bool IPageControl.CanLeavePage(object sender)
+		{
+			return CanLeavePage(sender as PageData);
+		}
+
+		/// <summary>
+		/// ページを抜ける処理を行います。
+		/// </summary>
+		void IPageControl.LeavePage(object sender)
+		{
+			LeavePage(sender as PageData);
+		}
+		#endregion
+
 		#region 起動用画面移動関連の共通化
 		/// <summary>
 		/// 各画面情報の取得を行い、成功した場合 True を返します。

@@ -738,26 +738,4 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         }
     }
 
-    #region Delegate
-
-    /// <summary>
-    /// 非同期処理実行結果の処理後に実行するメソッド用デリゲート
-    /// </summary>
-    /// <param name="e">モニタータブ表示用画面情報</param>
-    /// <param name="ds">非同期処理に失敗した場合の確認用DataSet</param>
-    internal delegate bool DelegateAsyncFailureBeforeProcess(ref AsyncProcessControl e, DataSet ds);
-
-    /// <summary>
-    /// 非同期処理実行結果の成功時処理後に実行するメソッド用デリゲート
-    /// </summary>
-    /// <param name="e">モニタータブ表示用画面情報</param>
-    internal delegate void DelegateAsyncSuccessAfterProcess(AsyncProcessControl e);
-
-    /// <summary>
-    /// 非同期処理実行結果の失敗時通信後に実行するメソッド用デリゲート
-    /// </summary>
-    /// <param name="e">モニタータブ表示用画面情報</param>
-    internal delegate void DelegateAsyncFailureAfterProcess(AsyncProcessControl e);
-
-    #endregion
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using Properties = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using GalleRex.MESInterfaceUnit.SystemDefine;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
 using GalleRex.MESInterfaceUnit.AddinLayer.Common;
@@ -416,7 +415,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			bool ret = false;
 			DataSet normalInfo, errorInfo;
 			// m_rallevikNumOverLimit is written directly by the out argument, even when the call fails.
-			ret = OptionDriverIF.GetInformation((ushort)ConstValue.NetID.LocalStation, out normalInfo, out m_rallevikNumOverLimit, out errorInfo);
+			ret = OptionDriverIF.GetInformation(1, out normalInfo, out m_rallevikNumOverLimit, out errorInfo);
 			if (ret)
 			{
 				// On failure the error dataset is handed back in place of the data, so the caller
@@ -699,7 +698,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			ushort rallevikId = (ushort)param[0];
 			string rallevikKindName = param[1].ToString();
 
-			ret = OptionDriverIF.Uninstall((ushort)ConstValue.NetID.LocalStation, rallevikId, out ds);
+			ret = OptionDriverIF.Uninstall(1, rallevikId, out ds);
 			DataSet result = ds;
 
 			AddErrorInfo(result, rallevikKindName, out ds);
@@ -913,7 +912,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			// ushort, otherwise ret stays false.
 			if (ushort.TryParse(rallevikId, out rallevikIdValue))
 			{
-				ret = OptionDriverIF.Install((ushort)ConstValue.NetID.LocalStation, rallevikIdValue, rallevikFilePath, out result);
+				ret = OptionDriverIF.Install(1, rallevikIdValue, rallevikFilePath, out result);
 			}
 
 			AddErrorInfo(result, rallevikKindName, out ds);
@@ -1138,7 +1137,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
 			DataSet tempRegistResult = null;
 			DataSet errorInfo = null;
-			ret = OptionDriverIF.CertifyProvisionally((ushort)ConstValue.NetID.LocalStation, rallevikID, out tempRegistResult, out errorInfo);
+			ret = OptionDriverIF.CertifyProvisionally(1, rallevikID, out tempRegistResult, out errorInfo);
 
 			if (ret)
 			{
@@ -1331,7 +1330,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			// driver it applies to.
 			ushort rallevikId = 0;
 
-			return OptionDriverIF.RegistLicense((ushort)ConstValue.NetID.LocalStation,
+			return OptionDriverIF.RegistLicense(1,
 												rallevikId,
 												licFilePath,
 												out ds);
@@ -1480,7 +1479,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			string rallevikKindName = param[1].ToString();
 
 			DataSet result = null;
-			ret = OptionDriverIF.DeleteLicense((ushort)ConstValue.NetID.LocalStation,
+			ret = OptionDriverIF.DeleteLicense(1,
 																rallevikId,
 																out result);
 
@@ -1567,7 +1566,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			DataSet errorInfo;
 
 			Boolean ret = false;
-			ret = OptionDriverIF.GetUnitTime((ushort)ConstValue.NetID.LocalStation,
+			ret = OptionDriverIF.GetUnitTime(1,
 				out dtGMTTime,
 				out errorInfo);
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 {

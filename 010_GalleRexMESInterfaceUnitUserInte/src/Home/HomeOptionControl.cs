@@ -9,9 +9,6 @@
 #region Using
 using System;
 using System.Windows.Forms;
-using GalleRex.Foundation.LowerLayer;
-using BaseData = GalleRex.MESInterfaceUnit.CommonLayer.Common.Data; // [ComVariable.cs]
-using GalleRex.MESInterfaceUnit.BusinessLayer;
 using GalleRex.MESInterfaceUnit.DataAccessLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 #endregion

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using C1.Win.C1FlexGrid;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {

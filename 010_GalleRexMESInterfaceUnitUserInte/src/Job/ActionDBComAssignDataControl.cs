@@ -1777,7 +1777,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 //セルの更新カスタマイズ動作を設定する
                 ActionCellSettingInformation settingInfo = new ActionCellSettingInformation(
-                    withCheck: true, noCheck: true, lastCell: e.IsLast);
+                    withCheck: true, isLump: true, isLast: e.IsLast);
 
                 isOK = SetCellAssign(e.ColumnIndex, e.Row, value, settingInfo);
                 //!< 連続以外でも連続処理を使うため、最後のカラムだけはフォーカスを戻すイベントを流す
@@ -1935,7 +1935,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 //セルの更新カスタマイズ動作を設定する
                 ActionCellSettingInformation settingInfo = new ActionCellSettingInformation(
-                    withCheck: false, noCheck: true, lastCell: e.IsLast);
+                    withCheck: false, isLump: true, isLast: e.IsLast);
 
                 isOK = SetCellAssign(e.ColumnIndex, e.Row, Data.Data.Empty, settingInfo);
             }
@@ -2128,7 +2128,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
                 //セルの更新カスタマイズ動作を設定する
                 ActionCellSettingInformation settingInfo = new ActionCellSettingInformation(
-                    withCheck: true, noCheck: false, lastCell: false);
+                    withCheck: true, isLump: false, isLast: false);
                 // FormattedValue carries the edited value before it is committed to the cell.
                 bool isOK = SetCellAssign(e.ColumnIndex, row, e.FormattedValue, settingInfo);
 

@@ -9,8 +9,8 @@ using D = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using AccessTableEditor = GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable.AccessTableEditor;
 using MessageHelper = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.MessageHelper;
 using ResourceHelper = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.ResourceHelper;
+using DBComPage = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job.JobCommon.DBComPage;
 using ActionCommonI = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface.ActionCommonIF;
-using DBComPage = GalleRex.MESInterfaceUnit.UserInterfaceLayer.JobCommon.DBComPage;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {
@@ -42,13 +42,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// </summary>
         private Dictionary<ushort, string> m_dbComKind2Name = new Dictionary<ushort, string>
         {
-            {D.Data.DBComKind.DBSelect, Properties.Resources.CommonDefine_DBComType_DBSelect},
-            {D.Data.DBComKind.DBInsert, Properties.Resources.CommonDefine_DBComType_DBInsert},
-            {D.Data.DBComKind.DBUpdate, Properties.Resources.CommonDefine_DBComType_DBUpdate},
-            {D.Data.DBComKind.DBDelete, Properties.Resources.CommonDefine_DBComType_DBDelete},
-            {D.Data.DBComKind.DBMultiSelect, Properties.Resources.CommonDefine_DBComType_DBMultiSelect},
-            {D.Data.DBComKind.StoredProcedure, Properties.Resources.CommonDefine_DBComType_StoredProcedure},
-            {D.Data.DBComKind.DBMultiInsert, Properties.Resources.CommonDefine_DBComType_DBMultiInsert}
+            {C.CommonDefine.DBComType.DBSelect, Properties.Resources.CommonDefine_DBComType_DBSelect},
+            {C.CommonDefine.DBComType.DBInsert, Properties.Resources.CommonDefine_DBComType_DBInsert},
+            {C.CommonDefine.DBComType.DBUpdate, Properties.Resources.CommonDefine_DBComType_DBUpdate},
+            {C.CommonDefine.DBComType.DBDelete, Properties.Resources.CommonDefine_DBComType_DBDelete},
+            {C.CommonDefine.DBComType.DBMultiSelect, Properties.Resources.CommonDefine_DBComType_DBMultiSelect},
+            {C.CommonDefine.DBComType.StoredProcedure, Properties.Resources.CommonDefine_DBComType_StoredProcedure},
+            {C.CommonDefine.DBComType.DBMultiInsert, Properties.Resources.CommonDefine_DBComType_DBMultiInsert}
         };
 
         private bool m_loaded;
@@ -144,11 +144,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             DataTable dataTableAct = null;
             if (0 == this.ActionID)
             {
-                dataTableAct = resultData.Tables[D.DataId.ACT.Name];
+                dataTableAct = resultData.Tables[C.BLColumn.Action.TableAction];
                 if ((null != dataTableAct) && (1 == dataTableAct.Rows.Count))
                 {
                     DataRow dataRow = dataTableAct.Rows[0];
-                    this.ActionID = (ushort)dataRow[D.DataId.ACT.ACT_ID];
+                    this.ActionID = (ushort)dataRow[C.BLColumn.Action.ColumnActionID];
                 }
             }
 
@@ -156,16 +156,16 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             this.m_tabDBComType = (ushort)0;
             BL.GetData(this.JobID, this.RoutineType, this.ActionID, out this.m_dataSet);
 
-            DataTable dataTable = this.m_dataSet.Tables[D.DataId.DB_COM.Name];
+            DataTable dataTable = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom];
             if ((null != dataTable) && (1 == dataTable.Rows.Count))
             {
                 DataRow dataRow = dataTable.Rows[0];
-                ushort comTypeCode = dataRow.Field<ushort>(D.DataId.DB_COM.COM_TYP_CD);
+                ushort comTypeCode = dataRow.Field<ushort>(C.BLColumn.Action.ColumnComType);
                 // Field rows are reconciled before DataToView so the tabs load the current set; a
                 // stored procedure has none.
                 if ((ushort)ActionCommonI.CommonDefineIF.DBComType.StoredProcedure != comTypeCode)
                 {
-                    ushort tableID = dataRow.Field<ushort>(D.DataId.DB_COM.TBL_ID);
+                    ushort tableID = dataRow.Field<ushort>(C.BLColumn.Action.ColumnTableID);
                     this.CreateFieldData(tableID, comTypeCode);
                 }
             }
@@ -224,12 +224,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // MakeMap follows each reload so table lookups see the current list.
             this.MakeMap();
 
-            DataTable dataTable = this.m_dataSet.Tables[D.DataId.DB_COM.Name];
+            DataTable dataTable = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom];
             if ((null != dataTable) && (1 == dataTable.Rows.Count))
             {
                 DataRow dataRow = dataTable.Rows[0];
-                this.SetDBComKind((ushort)dataRow[D.DataId.DB_COM.COM_TYP_CD]);
-                this.SetTableID(0, (ushort)dataRow[D.DataId.DB_COM.TBL_ID], false, false, false);
+                this.SetDBComKind((ushort)dataRow[C.BLColumn.Action.ColumnComType]);
+                this.SetTableID(0, (ushort)dataRow[C.BLColumn.Action.ColumnTableID], false, false, false);
             }
 
             this.UpdateSQLCode();
@@ -237,8 +237,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         private void SetAccessTableCombo()
         {
-            DataTable tableNameData = this.m_dataSet.Tables[D.DataId.TABLE_NAME_LIST.Name];
-            DataTable serverNameData = this.m_dataSet.Tables[D.DataId.SERVER_NAME_LIST.Name];
+            DataTable tableNameData = this.m_dataSet.Tables[C.BLColumn.Action.TableTableNameList];
+            DataTable serverNameData = this.m_dataSet.Tables[C.BLColumn.Action.TableServerNameList];
             ActionCommon.SetSettingComboDBComTable(this.m_accessTableComboBox, tableNameData, serverNameData, this.m_tabDBComType);
             if (null != tableNameData)
             {
@@ -313,7 +313,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     if (17 == statusCode)
                     {
                         string contentString = "-";
-                        if (D.Data.DBComKind.DBMultiInsert == (ushort)this.m_dbComKindComboBox.SelectedValue)
+                        if (C.CommonDefine.DBComType.DBMultiInsert == (ushort)this.m_dbComKindComboBox.SelectedValue)
                         {
                             contentString = string.Format(Properties.Resources.ActionDBComControl_StatusBar_Text2, getContentNum);
                         }
@@ -343,17 +343,17 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // Rebuilds the table-ID lookup used by CanChangeAccessTable. It must follow every
             // reload of m_dataSet so a newly added table is found.
             this.m_mapTable.Clear();
-            DataTable tableNameData = this.m_dataSet.Tables[D.DataId.TABLE_NAME_LIST.Name];
+            DataTable tableNameData = this.m_dataSet.Tables[C.BLColumn.Action.TableTableNameList];
             if (null != tableNameData)
             {
                 foreach (DataRow dataRow in tableNameData.Rows)
                 {
                     // Only rows not flagged deleted are mapped; if a TBL_ID repeats, the later row
                     // wins.
-                    ushort deleteFlag = (ushort)dataRow[D.DataId.TABLE_NAME_LIST.DLT_FG];
+                    ushort deleteFlag = (ushort)dataRow[C.BLColumn.Action.ColumnDelete];
                     if (0 == deleteFlag)
                     {
-                        ushort tableID = (ushort)dataRow[D.DataId.TABLE_NAME_LIST.TBL_ID];
+                        ushort tableID = (ushort)dataRow[C.BLColumn.Action.ColumnTableID];
                         this.m_mapTable[tableID] = dataRow;
                     }
                 }
@@ -368,12 +368,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         {
             DataSet setData = new DataSet();
             ushort tableID = (ushort)this.m_accessTableComboBox.SelectedValue;
-            DataTable dataTable = this.m_dataSet.Tables[D.DataId.DB_COM.Name];
+            DataTable dataTable = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom];
             if ((null != dataTable) && (1 == dataTable.Rows.Count))
             {
                 DataRow dataRow = dataTable.Rows[0];
-                dataRow[D.DataId.DB_COM.COM_TYP_CD] = this.m_dbComKindComboBox.SelectedValue;
-                dataRow[D.DataId.DB_COM.TBL_ID] = tableID;
+                dataRow[C.BLColumn.Action.ColumnComType] = this.m_dbComKindComboBox.SelectedValue;
+                dataRow[C.BLColumn.Action.ColumnTableID] = tableID;
                 setData.Tables.Add(dataTable.Copy());
             }
 
@@ -612,7 +612,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             if (0 >= tableID)
             {
                 string subName = Properties.Messages.ActionDBComControl_CannotLeavePage_Table;
-                if (D.Data.DBComKind.StoredProcedure == (ushort)this.m_dbComKindComboBox.SelectedValue)
+                if (C.CommonDefine.DBComType.StoredProcedure == (ushort)this.m_dbComKindComboBox.SelectedValue)
                 {
                     subName = Properties.Messages.ActionDBComControl_CannotLeavePage_Procedure;
                 }
@@ -771,20 +771,20 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // is chosen. TBL_ID is cleared in the business layer through a copy, leaving m_dataSet
             // untouched, so the type-code check runs as if nothing were chosen.
             if ((0 != tableID) &&
-                ((D.Data.DBComKind.StoredProcedure == nextDBComKind) || (D.Data.DBComKind.StoredProcedure == prevDBComKind)))
+                ((C.CommonDefine.DBComType.StoredProcedure == nextDBComKind) || (C.CommonDefine.DBComType.StoredProcedure == prevDBComKind)))
             {
                 confirmDeleteTable = true;
                 // プロシージャ⇔プロシージャ以外へのDBコミュニケーション種別変更の場合で、
                 // テーブル種別が未入力以外の場合。(変更する場合は、先にテーブル入力。)
                 // ---テーブルIDを未入力とする。
-                DataTable dataTableDBCom = this.m_dataSet.Tables[D.DataId.DB_COM.Name];
-                if (this.m_dataSet.Tables.Contains(D.DataId.DB_COM.Name))
+                DataTable dataTableDBCom = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom];
+                if (this.m_dataSet.Tables.Contains(C.BLColumn.Action.TableDBCom))
                 {
-                    dataTableDBCom = this.m_dataSet.Tables[D.DataId.DB_COM.Name].Copy();
+                    dataTableDBCom = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom].Copy();
                     // 検索を行うテーブルID（未入力に戻す）
-                    if ((0 < dataTableDBCom.Rows.Count) && (dataTableDBCom.Columns.Contains(D.DataId.DB_COM.TBL_ID)))
+                    if ((0 < dataTableDBCom.Rows.Count) && (dataTableDBCom.Columns.Contains(C.BLColumn.Action.ColumnTableID)))
                     {
-                        dataTableDBCom.Rows[0].SetField(D.DataId.DB_COM.TBL_ID, (ushort)0);
+                        dataTableDBCom.Rows[0].SetField(C.BLColumn.Action.ColumnTableID, (ushort)0);
                         DataSet setData = new DataSet();
                         setData.Tables.Add(dataTableDBCom);
                         BL.SetData(this.JobID, this.RoutineType, this.ActionID, setData);
@@ -808,7 +808,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 // below. Accepting it clears all communication-type data and resets the table
                 // combo to 0.
                 if ((0 != tableID) &&
-                    ((D.Data.DBComKind.StoredProcedure == nextDBComKind) || (D.Data.DBComKind.StoredProcedure == prevDBComKind)))
+                    ((C.CommonDefine.DBComType.StoredProcedure == nextDBComKind) || (C.CommonDefine.DBComType.StoredProcedure == prevDBComKind)))
                 {
                     // プロシージャ⇔プロシージャ以外へのDBコミュニケーション種別変更の場合で、
                     // テーブル種別が未入力以外の場合。(変更する場合は、先にテーブル入力。)
@@ -825,7 +825,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         changed = false;
                     }
                     // 単一オプションかどうかを条件にする。
-                    else if (D.Data.DBComKind.DBMultiSelect == nextDBComKind)
+                    else if (C.CommonDefine.DBComType.DBMultiSelect == nextDBComKind)
                     {
                         DataSet dataSet;
                         BL.GetData(this.JobID, this.RoutineType, this.ActionID, out dataSet);
@@ -834,7 +834,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                             changed = false;
                         }
                     }
-                    else if (D.Data.DBComKind.DBMultiInsert == nextDBComKind)
+                    else if (C.CommonDefine.DBComType.DBMultiInsert == nextDBComKind)
                     {
                         DataSet dataSet;
                         BL.GetData(this.JobID, this.RoutineType, this.ActionID, out dataSet);
@@ -842,7 +842,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         {
                             changed = false;
                         }
-                        if (D.Data.DBComKind.DBMultiSelect == prevDBComKind)
+                        if (C.CommonDefine.DBComType.DBMultiSelect == prevDBComKind)
                         {
                             if (!ActionDBComAssignTagManager.IsMultiInsert_SizeTag(dataSet))
                             {
@@ -926,9 +926,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 // DB_COM row to the business layer again, undoing what the checks wrote there,
                 // such as the cleared TBL_ID.
                 this.m_dataSet.RejectChanges();
-                if (this.m_dataSet.Tables.Contains(D.DataId.DB_COM.Name))
+                if (this.m_dataSet.Tables.Contains(C.BLColumn.Action.TableDBCom))
                 {
-                    DataTable dataTableDBCom = this.m_dataSet.Tables[D.DataId.DB_COM.Name].Copy();
+                    DataTable dataTableDBCom = this.m_dataSet.Tables[C.BLColumn.Action.TableDBCom].Copy();
                     DataSet dataSet = new DataSet();
                     dataSet.Tables.Add(dataTableDBCom);
                     BL.SetData(this.JobID, this.RoutineType, this.ActionID, dataSet);
@@ -966,7 +966,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 this.ChangeDBPage(dbComKind);
                 this.PictureChange(dbComKind);
-                if (dbComKind == D.Data.DBComKind.StoredProcedure)
+                if (dbComKind == C.CommonDefine.DBComType.StoredProcedure)
                 {
                     this.m_accessProcedurePanel.Visible = true;
                     this.m_accessTablePanel.Visible = false;
@@ -1054,7 +1054,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         private void PictureChange(ushort dbComKind)
         {
-            if (D.Data.DBComKind.DBSelect == dbComKind)
+            if (C.CommonDefine.DBComType.DBSelect == dbComKind)
             {
                 this.m_selectPictureBox.Visible = true;
                 this.m_insertPictureBox.Visible = false;
@@ -1064,7 +1064,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiInsertPictureBox.Visible = false;
                 this.m_procedurePictureBox.Visible = false; //ストアド
             }
-            else if (D.Data.DBComKind.DBInsert == dbComKind)
+            else if (C.CommonDefine.DBComType.DBInsert == dbComKind)
             {
                 this.m_insertPictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1074,7 +1074,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiInsertPictureBox.Visible = false;
                 this.m_procedurePictureBox.Visible = false; //ストアド
             }
-            else if (D.Data.DBComKind.DBUpdate == dbComKind)
+            else if (C.CommonDefine.DBComType.DBUpdate == dbComKind)
             {
                 this.m_updataPictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1084,7 +1084,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiInsertPictureBox.Visible = false;
                 this.m_procedurePictureBox.Visible = false; //ストアド
             }
-            else if (D.Data.DBComKind.DBDelete == dbComKind)
+            else if (C.CommonDefine.DBComType.DBDelete == dbComKind)
             {
                 this.m_deletePictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1094,7 +1094,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiInsertPictureBox.Visible = false;
                 this.m_procedurePictureBox.Visible = false; //ストアド
             }
-            else if (D.Data.DBComKind.DBMultiSelect == dbComKind)
+            else if (C.CommonDefine.DBComType.DBMultiSelect == dbComKind)
             {
                 this.m_multiSelectPictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1104,7 +1104,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiInsertPictureBox.Visible = false;
                 this.m_procedurePictureBox.Visible = false;
             }
-            else if (D.Data.DBComKind.StoredProcedure == dbComKind)
+            else if (C.CommonDefine.DBComType.StoredProcedure == dbComKind)
             {
                 this.m_procedurePictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1114,7 +1114,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_multiSelectPictureBox.Visible = false;
                 this.m_multiInsertPictureBox.Visible = false;
             }
-            else if (D.Data.DBComKind.DBMultiInsert == dbComKind)
+            else if (C.CommonDefine.DBComType.DBMultiInsert == dbComKind)
             {
                 this.m_multiInsertPictureBox.Visible = true;
                 this.m_selectPictureBox.Visible = false;
@@ -1238,7 +1238,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 //"前がアクセステーブル"で
                 string kind = Properties.Resources.ActionDBComControl_tableType_accessTable;
                 ushort dbComKind = (ushort)this.m_dbComKindComboBox.SelectedValue;
-                if (D.Data.DBComKind.StoredProcedure == dbComKind)
+                if (C.CommonDefine.DBComType.StoredProcedure == dbComKind)
                 {
                     kind = Properties.Resources.ActionDBComControl_tableType_accessProcedure;
                 }
@@ -1284,7 +1284,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             ushort newDBComKind = (ushort)this.m_dbComKindComboBox.SelectedValue;
             // DBコミュニケーション種別が表ではない場合
-            if (D.Data.DBComKind.StoredProcedure == newDBComKind)
+            if (C.CommonDefine.DBComType.StoredProcedure == newDBComKind)
             {
                 // ※テーブル種別との依存関係の為
                 // 一連のチェック前に新シーケンス番号を保存しておく。
@@ -1356,22 +1356,22 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             if ((0 < tableID) && (this.m_mapTable.ContainsKey(tableID)))
             {
                 dataRow = this.m_mapTable[tableID];
-                kind = (ushort)dataRow[D.DataId.TABLE_NAME_LIST.TBL_TYP_CD];
+                kind = (ushort)dataRow[C.BLColumn.Action.ColumnTableType];
             }
 
             // Selectされたコンボに応じて
             ushort dbComKind = (ushort)this.m_dbComKindComboBox.SelectedValue;
-            if (D.Data.DBComKind.StoredProcedure == dbComKind)
+            if (C.CommonDefine.DBComType.StoredProcedure == dbComKind)
             {
                 // SPの場合、テーブルは変えられない。
-                if (D.Data.TableKind.AccessTable == kind)
+                if (C.CommonDefine.AccessTableType.Table == kind)
                 {
                     string confirmMessage = Properties.Messages.ActionDBComControl_CannotChangeTable_Table;
                     MessageHelper.ShowError(this, confirmMessage);
                     canEdit = false;
                 }
             }
-            else if (D.Data.TableKind.AccessProcedure == kind)
+            else if (C.CommonDefine.AccessTableType.Procedure == kind)
             {
                 // SP以外の場合、プロシージャは変えられない。
                 string confirmMessage = Properties.Messages.ActionDBComControl_CannotChangeTable_Procedure;
@@ -1453,39 +1453,39 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             #region テーブル絞込み
             // The fetched copy is cut down to the wanted tables, so SetData receives only them.
             var wantTables = new SortedSet<string>();
-            wantTables.Add(D.DataId.ALLOC.Name);
-            wantTables.Add(D.DataId.WHR_CND.Name);
-            wantTables.Add(D.DataId.ODR_BY_CND.Name);
+            wantTables.Add(C.BLColumn.Action.TableAllocation);
+            wantTables.Add(C.BLColumn.Action.TableWhereCondition);
+            wantTables.Add(C.BLColumn.Action.TableOrderByCondition);
             TrimTable(ref resultData, wantTables);
             #endregion
 
             // 割付データテーブル
-            DataTable dataTableAlloc = resultData.Tables[D.DataId.ALLOC.Name];
+            DataTable dataTableAlloc = resultData.Tables[C.BLColumn.Action.TableAllocation];
             if (null != dataTableAlloc)
             {
                 foreach (DataRow dataRow in dataTableAlloc.Rows)
                 {
-                    dataRow[D.DataId.ALLOC.DLT_FG] = (decimal)1;
+                    dataRow[C.BLColumn.Action.ColumnDelete] = (decimal)1;
                 }
             }
 
             // 抽出条件テーブル
-            dataTableAlloc = resultData.Tables[D.DataId.WHR_CND.Name];
+            dataTableAlloc = resultData.Tables[C.BLColumn.Action.TableWhereCondition];
             if (null != dataTableAlloc)
             {
                 foreach (DataRow dataRow in dataTableAlloc.Rows)
                 {
-                    dataRow[D.DataId.WHR_CND.DLT_FG] = (decimal)1;
+                    dataRow[C.BLColumn.Action.ColumnDelete] = (decimal)1;
                 }
             }
             
             // 並び替え条件テーブル
-            dataTableAlloc = resultData.Tables[D.DataId.ODR_BY_CND.Name];
+            dataTableAlloc = resultData.Tables[C.BLColumn.Action.TableOrderByCondition];
             if (null != dataTableAlloc)
             {
                 foreach (DataRow dataRow in dataTableAlloc.Rows)
                 {
-                    dataRow[D.DataId.ODR_BY_CND.DLT_FG] = (decimal)1;
+                    dataRow[C.BLColumn.Action.ColumnDelete] = (decimal)1;
                 }
             }
 
@@ -1509,11 +1509,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
                 #region テーブル絞込み
                 var wantTables = new SortedSet<string>();
-                wantTables.Add(D.DataId.ALLOC.Name);
+                wantTables.Add(C.BLColumn.Action.TableAllocation);
                 TrimTable(ref resultData, wantTables);
                 #endregion
 
-                DataTable dataTableAlloc = resultData.Tables[D.DataId.ALLOC.Name];
+                DataTable dataTableAlloc = resultData.Tables[C.BLColumn.Action.TableAllocation];
 
                 if (null != dataTableAlloc)
                 {
@@ -1527,10 +1527,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     // ODR. Dictionary.Add throws ArgumentException on a duplicate key.
                     foreach (DataRow dataRow in dataTableAlloc.Rows)
                     {
-                        ushort deleteFlag = dataRow.Field<ushort>(D.DataId.ALLOC.DLT_FG);
+                        ushort deleteFlag = dataRow.Field<ushort>(C.BLColumn.Action.ColumnDelete);
                         if (0 == deleteFlag)
                         {
-                            ushort fieldID = dataRow.Field<ushort>(D.DataId.ALLOC.FLD_ID);
+                            ushort fieldID = dataRow.Field<ushort>(C.BLColumn.Action.ColumnFieldID);
                             if (0 != fieldID)
                             {
                                 // こっちにしか入れない。
@@ -1538,7 +1538,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                             }
                             else
                             {
-                                ushort odr = dataRow.Field<ushort>(D.DataId.ALLOC.ODR);
+                                ushort odr = dataRow.Field<ushort>(C.BLColumn.Action.ColumnOrder);
                                 map2.Add(odr, dataRow);
                             }
                         }
@@ -1561,20 +1561,20 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                             // フィールドが無かった。
                             // 新規作成。
                             DataRow dataRow = dataTableAlloc.NewRow();
-                            dataRow[D.DataId.ALLOC.FLD_ID] = info.ID;
-                            dataRow[D.DataId.ALLOC.ALLOC_ID] = (ushort)0;
+                            dataRow[C.BLColumn.Action.ColumnFieldID] = info.ID;
+                            dataRow[C.BLColumn.Action.ColumnAllocateID] = (ushort)0;
 
                             // 歯抜けの為
                             if (map2.ContainsKey(odr))
                             {
                                 var refRow = map2[odr];
-                                ushort cls = refRow.Field<ushort>(D.DataId.ALLOC.ALLOC_CLS_CD);
+                                ushort cls = refRow.Field<ushort>(C.BLColumn.Action.ColumnAllocateDataCategory);
 
-                                dataRow[D.DataId.ALLOC.ALLOC_CLS_CD] = cls;
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_ID] = refRow[D.DataId.ALLOC.ALLOC_DT_ID];
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_TG_ID] = refRow[D.DataId.ALLOC.ALLOC_DT_TG_ID];
-                                dataRow[D.DataId.ALLOC.ALLOC_CNST] = refRow[D.DataId.ALLOC.ALLOC_CNST];
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_TYP_CD] = refRow[D.DataId.ALLOC.ALLOC_DT_TYP_CD];
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataCategory] = cls;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataID] = refRow[C.BLColumn.Action.ColumnAllocateDataID];
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataTagID] = refRow[C.BLColumn.Action.ColumnAllocateDataTagID];
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataValue] = refRow[C.BLColumn.Action.ColumnAllocateDataValue];
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataType] = refRow[C.BLColumn.Action.ColumnAllocateDataType];
 
                                 if (0 != cls)
                                 {
@@ -1583,18 +1583,18 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                             }
                             else
                             {
-                                dataRow[D.DataId.ALLOC.ALLOC_CLS_CD] = D.Data.Empty.Category;
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_ID] = D.Data.Empty.ID;
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_TG_ID] = D.Data.Empty.Tag;
-                                dataRow[D.DataId.ALLOC.ALLOC_CNST] = D.Data.Empty.Value;
-                                dataRow[D.DataId.ALLOC.ALLOC_DT_TYP_CD] = (ushort)0;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataCategory] = D.Data.Empty.Category;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataID] = D.Data.Empty.ID;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataTagID] = D.Data.Empty.Tag;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataValue] = D.Data.Empty.Value;
+                                dataRow[C.BLColumn.Action.ColumnAllocateDataType] = (ushort)0;
                             }
 
-                            dataRow[D.DataId.ALLOC.JB_ID] = this.JobID;
-                            dataRow[D.DataId.ALLOC.RTN_TYP_CD] = this.RoutineType;
-                            dataRow[D.DataId.ALLOC.ACT_ID] = this.ActionID;
-                            dataRow[D.DataId.ALLOC.ODR] = odr;
-                            dataRow[D.DataId.ALLOC.DLT_FG] = (ushort)0;
+                            dataRow[C.BLColumn.Action.ColumnJobID] = this.JobID;
+                            dataRow[C.BLColumn.Action.ColumnRoutineType] = this.RoutineType;
+                            dataRow[C.BLColumn.Action.ColumnActionID] = this.ActionID;
+                            dataRow[C.BLColumn.Action.ColumnOrder] = odr;
+                            dataRow[C.BLColumn.Action.ColumnDelete] = (ushort)0;
 
                             dataTableAlloc.Rows.Add(dataRow);
                         }
@@ -1602,7 +1602,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         {
                             // 同じ順序でおいておく。
                             DataRow dataRow = map[info.ID];
-                            dataRow[D.DataId.ALLOC.ODR] = odr;
+                            dataRow[C.BLColumn.Action.ColumnOrder] = odr;
 
                             map.Remove(info.ID);
                         }
@@ -1612,7 +1612,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         if (map2.ContainsKey(odr))
                         {
                             DataRow dataRow = map2[odr];
-                            dataRow.SetField(D.DataId.ALLOC.DLT_FG, (ushort)1);
+                            dataRow.SetField(C.BLColumn.Action.ColumnDelete, (ushort)1);
                             map2.Remove(odr);
                         }
                     }
@@ -1620,13 +1620,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     // フィールド削除分
                     foreach (DataRow dataRow in map.Values)
                     {
-                        dataRow.SetField(D.DataId.ALLOC.DLT_FG, (ushort)1);
+                        dataRow.SetField(C.BLColumn.Action.ColumnDelete, (ushort)1);
                     }
 
                     if (haveFxType)
                     {
                         var confirmMessage = Properties.Messages.ActionDBComControl_AutoAssigned;
-                        if (D.Data.DBComKind.StoredProcedure == dbComKind)
+                        if (C.CommonDefine.DBComType.StoredProcedure == dbComKind)
                         {
                             confirmMessage = Properties.Messages.ActionDBComControl_AutoAssignedProcedure;
                         }

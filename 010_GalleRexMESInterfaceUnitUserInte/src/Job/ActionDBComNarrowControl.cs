@@ -7,7 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 

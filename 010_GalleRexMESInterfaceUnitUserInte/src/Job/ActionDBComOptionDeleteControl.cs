@@ -5,9 +5,10 @@ using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using U = GalleRex.MESInterfaceUnit.UserInterfaceLayer;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {
@@ -168,7 +169,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 var    category = (ushort)row["TRGT_NM_CLS_CD"];
                 var         tag = (ushort)row["TRGT_NM_DT_TG_ID"];
                 var          id = (ushort)row["TRGT_NM_DT_ID"];
-                var       data = m_dataHelper.MakeData(category, tag, id);
+                var       data = m_dataHelper.MakeData(category, tag, id, 0, string.Empty);
                 var   dataType = m_dataHelper.GetDisplayDataType(data);
 
                 var viewRow = m_tableTarget.Rows[0];

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job {

@@ -6,9 +6,10 @@ using System.Resources;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job {
 	/// <summary>

@@ -5,9 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data.DataCommon;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 
 

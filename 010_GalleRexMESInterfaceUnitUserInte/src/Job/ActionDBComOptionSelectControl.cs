@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 
@@ -50,7 +50,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 new List<ControlField>()
                 {
                     new ControlField("TRGT_NM_FG", m_checkTarget),
-                    new ControlField(FieldName.g_minusNothing, m_gridTarget),
+                    new ControlField(string.Empty, m_gridTarget),
                 };
         }
 
@@ -118,7 +118,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         private void CreateDataTarget()
         {
-            m_tableTarget.Rows.Add(new Object[] { Data.Data.Empty, (ushort)ActionValueType.NonValue });
+            m_tableTarget.Rows.Add(new Object[] { Data.Data.Empty, DataType.NotSet });
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 	using System.Windows.Forms;
 	using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 	using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
-	using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
+	using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.PageControl;
 	using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 	using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 

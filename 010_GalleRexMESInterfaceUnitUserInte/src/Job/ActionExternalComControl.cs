@@ -864,7 +864,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 // 対象情報
                 new FormKeys(string.Format(
                     "{0,0:X}_{1}",
-                    (ushort)ObjectID.Job, this.JobID))
+                    256, this.JobID))
             };
         }
 
@@ -917,7 +917,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // set from whichever check failed.
             if((ushort)this.m_accessServerComboBox.SelectedValue == 0)
             {
-                errorSet = MessageHelper.MakeErrorSet((uint)MessageNumber.NoInputAccessServer);
+                errorSet = MessageHelper.MakeErrorSet(0x51A1ul);
 
                 MessageHelper.ShowError(this, errorSet, string.Empty);
 
@@ -941,7 +941,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             }
             else if (this.m_playCommandTextBox.Text == string.Empty)
             {
-                errorSet = MessageHelper.MakeErrorSet((uint)MessageNumber.NoInputPlayCommand);
+                errorSet = MessageHelper.MakeErrorSet(0x51A2ul);
 
                 MessageHelper.ShowError(this, errorSet, string.Empty);
 
@@ -1150,7 +1150,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 // A failed final check shows a balloon with a length-limit error naming the
                 // command label. The error set is disposed once the balloon is set.
                 DataSet errorSet = MessageHelper.MakeErrorSet(
-                    (uint)MessageNumber.OuterVarConstLimitLen,
+                    MessageDefine.ERRCODE_21766,
                     0, 0, string.Empty, indexes);
 
                 try

@@ -7,7 +7,6 @@ using System.Drawing;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Miscellaneous;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {
@@ -625,7 +624,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     var dstDataTagID = (UInt16)rowDB["DST_DT_TG_ID"];
                     var dstDataID=  (UInt16)rowDB["DST_DT_ID"];
                     var dstData = m_dataHelper.MakeData(dstClassCode, dstDataTagID, dstDataID, 0, string.Empty);
-                    var dstDataType = m_dataHelper.GetDisplayDataType(dstData, Level.Job);
+                    var dstDataType = m_dataHelper.GetDisplayDataType(dstData);
 
                     var srcClassCode = (UInt16)rowDB["SRC_CLS_CD"];
                     var srcDataTagID = (UInt16)rowDB["SRC_DT_TG_ID"];
@@ -633,7 +632,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     var srcDataTypeCode = (UInt16)rowDB["SRC_DT_TYP_CD"];
                     var srcConst = (String)rowDB["SRC_CNST"];
                     var srcData = m_dataHelper.MakeData(srcClassCode, srcDataTagID, srcDataID, srcDataTypeCode, srcConst);
-                    var srcDataType = m_dataHelper.GetDisplayDataType(srcData, Level.Job);
+                    var srcDataType = m_dataHelper.GetDisplayDataType(srcData);
 
                     rowGrid.ItemArray = new Object[] 
                     {
@@ -735,7 +734,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     rowDB["SRC_DT_TG_ID"] = srcData.Tag;
                     rowDB["SRC_DT_ID"] = srcData.ID;
                     rowDB["SRC_CNST"] = srcData.Value;
-                    rowDB["SRC_DT_TYP_CD"] = DataHelper.GetConstDataType(srcData, Level.Job);
+                    rowDB["SRC_DT_TYP_CD"] = DataHelper.GetConstDataType(srcData);
                 }
             }
         }
@@ -1075,7 +1074,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 {
                     var dstData = (Data.Data)(formattedValue);
                     row["UI_DST_DATA"] = dstData;
-                    row["UI_DST_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(dstData, Level.Job);
+                    row["UI_DST_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(dstData);
                 }
             }
             else if (m_columnNoticeSrcData.Index == columnIndex)
@@ -1084,7 +1083,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 {
                     var srcData = (Data.Data)(formattedValue);
                     row["UI_SRC_DATA"] = srcData;
-                    row["UI_SRC_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(srcData, Level.Job);
+                    row["UI_SRC_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(srcData);
                 }
             }
 
@@ -1195,7 +1194,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             var result = true;
 
-            var value = e.Value;
+            object value = e.Value;
             if ((m_columnNoticeDstData.Index == e.ColumnIndex) || (m_columnNoticeSrcData.Index == e.ColumnIndex))
             {
                 Data.Data itemData;

@@ -1591,6 +1591,112 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// <summary>
         /// ジョブ設定ステータス グループ種別
         /// </summary>
+        /// <summary>
+        /// メイン処理の異常時動作（FLD_MN_BHVR_CD）
+        /// </summary>
+        public enum FailedBehaviorMain : ushort
+        {
+            /// <summary>メイン処理を開始</summary>
+            Main = Common.CommonDefine.FailedBehavior.MainProcess,
+            /// <summary>後処理を開始</summary>
+            Post = Common.CommonDefine.FailedBehavior.PostProcess,
+            /// <summary>ジョブを終了</summary>
+            End = Common.CommonDefine.FailedBehavior.EndJob,
+        }
+
+        /// <summary>
+        /// メイン処理の異常時通知（FLD_MN_NTC_FG）
+        /// </summary>
+        public enum FailedNoticeMain : ushort
+        {
+            /// <summary>通知する</summary>
+            Use = Common.CommonDefine.MainNotice.Use,
+        }
+
+        /// <summary>
+        /// メイン処理の取消時動作（CNCL_MN_BHVR_CD）
+        /// </summary>
+        public enum FailedBehaviorCancelMain : ushort
+        {
+            /// <summary>アクションを中止してメイン処理へ</summary>
+            ActionStop = Common.CommonDefine.CancelBehavior.MainProcess,
+        }
+
+        /// <summary>
+        /// DBバッファリングの種別（DB_BUF_CD）
+        /// </summary>
+        public enum DBBufferingType : ushort
+        {
+            /// <summary>トリガ版（バッファ1）</summary>
+            Trigger = Common.CommonDefine.DBBufferingType.Buf1,
+            /// <summary>常設版（バッファ2）</summary>
+            Always = Common.CommonDefine.DBBufferingType.Buf2,
+        }
+
+        /// <summary>
+        /// アクション種別（ACT_TYP_CD）
+        /// </summary>
+        public enum ActionKind : ushort
+        {
+            /// <summary>DB通信</summary>
+            DBCom = Common.CommonDefine.ActionType.DBCom,
+            /// <summary>演算</summary>
+            OP = Common.CommonDefine.ActionType.Operation,
+        }
+
+        /// <summary>
+        /// DB通信種別（COM_TYP_CD）
+        /// </summary>
+        public enum DBComKindCode : ushort
+        {
+            /// <summary>SELECT</summary>
+            GetDBCom = Common.CommonDefine.DBComType.DBSelect,
+            /// <summary>INSERT</summary>
+            InsertDBCom = Common.CommonDefine.DBComType.DBInsert,
+            /// <summary>UPDATE</summary>
+            UpdateDBCom = Common.CommonDefine.DBComType.DBUpdate,
+            /// <summary>DELETE</summary>
+            DeleteDBCom = Common.CommonDefine.DBComType.DBDelete,
+            /// <summary>複数行SELECT</summary>
+            SelectDBCom = Common.CommonDefine.DBComType.DBMultiSelect,
+            /// <summary>ストアドプロシージャ</summary>
+            ExecuteDBComProcedure = Common.CommonDefine.DBComType.StoredProcedure,
+            /// <summary>複数行INSERT</summary>
+            MultiInsertDBCom = Common.CommonDefine.DBComType.DBMultiInsert,
+        }
+
+        /// <summary>
+        /// ジョブのステータス確認結果の種類（STATUS_CONTENT の STATUS_CODE）
+        /// </summary>
+        public enum CheckStatusKind : ushort
+        {
+            /// <summary>稼働中</summary>
+            Trigger = 1,
+            /// <summary>編集ロック</summary>
+            Action = 2,
+            /// <summary>別originのロック</summary>
+            JobSettingEachDevice = 3,
+            /// <summary>別OLPからのアクセス</summary>
+            JobSettingInGroup = 4,
+            /// <summary>削除</summary>
+            Schedule = 5,
+            /// <summary>パージ</summary>
+            AliveConfirmation = 6,
+            /// <summary>同名ジョブ稼働中</summary>
+            ActionInGroup = 15,
+        }
+
+        /// <summary>
+        /// エラー表示先のキー区分（ERROR_NOTE1 の上位）
+        /// </summary>
+        public enum VIEW_ERR_ATTR_KIND : int
+        {
+            /// <summary>トリガ条件</summary>
+            TRIGGER = 0x110,
+            /// <summary>ジョブの項目（トリガ条件の組み合わせ）</summary>
+            TRIGGER_CONDITION_COMBINATION = 0x190,
+        }
+
         internal static class JobSettingStatusGroupKind
         {
             internal const ushort Device = 1;

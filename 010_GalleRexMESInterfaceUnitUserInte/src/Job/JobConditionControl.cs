@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using GalleRex.MESInterfaceUnit.UserInterfaceLayer.ViewPartsData.JobCommonData;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {

@@ -221,7 +221,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             else if (!DebugFormIF.CheckTriggerAccessTypeCode(this.Infomation.ID, out ds))
             {
                 // 不整合あり
-                MessageHelper.ShowError(this, ds, MessageFlag.None, Messages.DefaultToolErrorMsg_0077);
+                MessageHelper.ShowError(this, ds, 0, Messages.DefaultToolErrorMsg_0077);
                 result = false;
             }
             if (!result)

@@ -718,7 +718,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             if (isEditing)
             {
                 string msg = Properties.Messages.JobMainProcessControl_ConfirmCancel;
-                DialogResult res = this.ShowConfirm( msg, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
+                DialogResult res = MessageHelper.ShowConfirm(this, msg, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
                 if (DialogResult.OK != res)
                 {
                     result = false;
@@ -750,7 +750,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             if (!MainRoutineFormIF.CheckJobNameDuplicate( out dsInfo ))
             {
                 // 重複エラーメッセージ
-                this.ShowError(dsInfo, Properties.Messages.DefaultToolErrorMsg_0027);
+                MessageHelper.ShowError(this, dsInfo, Properties.Messages.DefaultToolErrorMsg_0027);
                 
                 result = false;
             }
@@ -758,7 +758,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             else if (!MainRoutineFormIF.CheckValidTriggerBuffering(Infomation.ID, out dsInfo ))
             {
                 // 重複エラーメッセージ
-                this.ShowError(dsInfo, Properties.Messages.DefaultToolErrorMsg_0040);
+                MessageHelper.ShowError(this, dsInfo, Properties.Messages.DefaultToolErrorMsg_0040);
 
                 result = false;
             }
@@ -766,7 +766,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             else if (!MainRoutineFormIF.CheckTriggerAccessTypeCode(Infomation.ID, out dsInfo))
             {
                 // 重複エラーメッセージ
-                this.ShowError(dsInfo, 0, Properties.Messages.DefaultToolErrorMsg_0077);
+                MessageHelper.ShowError(this, dsInfo, 0, Properties.Messages.DefaultToolErrorMsg_0077);
 
                 result = false;
             }
@@ -802,43 +802,43 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         {
                             if ((ushort)JobCommon.CheckStatusKind.Trigger == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0022);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0022);
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.Action == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0023);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0023);
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.ActionInGroup == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, String.Empty );
+                                MessageHelper.ShowError(this, dsJobStatusInfo, String.Empty );
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.JobSettingEachDevice == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0024);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0024);
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.JobSettingInGroup == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0025);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0025);
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.Schedule == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0021);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0021);
                                 result = false;
                                 break;
                             }
                             else if ((ushort)JobCommon.CheckStatusKind.AliveConfirmation == (ushort)rowStatusContent["STATUS_CODE"])
                             {
-                                this.ShowError(dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0026);
+                                MessageHelper.ShowError(this, dsJobStatusInfo, Properties.Messages.DefaultToolErrorMsg_0026);
                                 result = false;
                                 break;
                             }
@@ -959,7 +959,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 bool result = MainRoutineFormIF.CheckUseAction(Infomation.ID, out info);
                 if (!result)
                 {
-                    this.ShowError(info, String.Empty);
+                    MessageHelper.ShowError(this, info, String.Empty);
                     return false;
                 }
             }
@@ -969,7 +969,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             // 操作編集画面
             ActionEditor form = new ActionEditor(this);
-            bool isOK = form.Edit(Infomation.ID, (ushort)JobCommon.EditMode.Edit, order, actionID, actionKind, predefInfo);
+            bool isOK = form.Edit(Infomation.ID, Common.CommonDefine.RoutineType.Main, order, actionID, actionKind, predefInfo);
             // 入力キャンセル以外であるか
             if (isOK)
             {
@@ -1171,7 +1171,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             if (confirm)
             {
                 string msg = Properties.Messages.JobMainProcessControl_ConfirmDelete;
-                DialogResult res = this.ShowConfirm( msg, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
+                DialogResult res = MessageHelper.ShowConfirm(this, msg, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
 
                 if (DialogResult.OK != res)
                 {
@@ -1506,7 +1506,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             else
             {
                 // The error is shown using the info returned by the check above.
-                this.ShowError(info, 1, String.Empty);
+                MessageHelper.ShowError(this, info, 1, String.Empty);
             }
         }
 

@@ -392,7 +392,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             String content = String.Empty;
             ushort actionKind = (ushort)blRow["ACT_TYP_CD"];
 
-            if((ushort)ActionKindOption.ExternalEdition == actionKind) //外部連携指示の場合
+            if(Common.CommonDefine.ActionType.ExternalCom == actionKind) //外部連携指示の場合
             {
                 DataTable extComTable = m_dataSet.Tables["EXT_COM"];
                 DataTable resultTable = m_dataSet.Tables["EXTERNAL_RESULT"];
@@ -400,7 +400,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 DataTable serverTable = m_dataSet.Tables["SERVER_NAME_LIST"];
                 content = JobCommon.MakeActionContentExternalCom(blRow, extComTable, resultTable, baseTable, serverTable, dataHelper);
             }
-            else if((ushort)ActionKindOption.OperationStart == actionKind) //オペレーション開始指示の場合
+            else if(Common.CommonDefine.ActionType.Operation == actionKind) //オペレーション開始指示の場合
             {
                 DataTable operationTable = m_dataSet.Tables["OP"];
                 content = JobCommon.MakeActionContentOperation( blRow, operationTable, dataHelper );

@@ -86,7 +86,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             m_control = new List<ControlField>()
             {
-                new ControlField(Table.JOBS_ROUTINE.PR_RTN_NM, m_maxNumericUpDown),
+                new ControlField(BLColumn.Job.ColumnPreRoutineNumber, m_maxNumericUpDown),
                 new ControlField("", m_actionListDataGridView),
             };
         }
@@ -187,36 +187,36 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         private void DataToViewJobInfo()
         {
-            DataTable tableJobInfo = m_dataSet.Tables[Table.JOBS_INFO.TABLE_NAME];
+            DataTable tableJobInfo = m_dataSet.Tables[BLColumn.Job.TableJobInfo];
             // Job info, routine and failure settings are read only when their table has exactly
             // one row. Otherwise the page keeps its current values.
             if (null != tableJobInfo && 1 == tableJobInfo.Rows.Count)
             {
                 DataRow rowJobInfo = tableJobInfo.Rows[0];
-                Infomation.JobName = (string)rowJobInfo[Table.JOBS_INFO.JB_NM];
-                Infomation.Comment = (string)rowJobInfo[Table.JOBS_INFO.CMMNT];
+                Infomation.JobName = (string)rowJobInfo[BLColumn.Job.ColumnJobName];
+                Infomation.Comment = (string)rowJobInfo[BLColumn.Job.ColumnComment];
             }
         }
 
         private void DataToViewRoutine()
         {
-            DataTable tableJobRoutine = m_dataSet.Tables[Table.JOBS_ROUTINE.TABLE_NAME];
+            DataTable tableJobRoutine = m_dataSet.Tables[BLColumn.Job.TableJobsRoutine];
             if (null != tableJobRoutine && 1 == tableJobRoutine.Rows.Count)
             {
                 DataRow rowJobRoutine = tableJobRoutine.Rows[0];
-                m_maxNumericUpDown.Text = ((ushort)rowJobRoutine[Table.JOBS_ROUTINE.PR_RTN_NM]).ToString();
-                ChangeRows((ushort)rowJobRoutine[Table.JOBS_ROUTINE.PR_RTN_NM]);
+                m_maxNumericUpDown.Text = ((ushort)rowJobRoutine[BLColumn.Job.ColumnPreRoutineNumber]).ToString();
+                ChangeRows((ushort)rowJobRoutine[BLColumn.Job.ColumnPreRoutineNumber]);
             }
         }
 
         private void DataToViewFailed()
         {
-            DataTable tableJobFailedPre = m_dataSet.Tables[Table.JOBS_FAILED_PRE.TABLE_NAME];
+            DataTable tableJobFailedPre = m_dataSet.Tables[BLColumn.Job.TablePreProcess];
             if (null != tableJobFailedPre && 1 == tableJobFailedPre.Rows.Count)
             {
                 DataRow rowRoutineFailed = tableJobFailedPre.Rows[0];
-                ushort failedBehavior = (ushort)rowRoutineFailed[Table.JOBS_FAILED_PRE.FLD_PR_BHVR_CD];
-                ushort failedNotice = (ushort)rowRoutineFailed[Table.JOBS_FAILED_PRE.FLD_PR_NTC_FG];
+                ushort failedBehavior = (ushort)rowRoutineFailed[BLColumn.Job.ColumnPreFailedBehavior];
+                ushort failedNotice = (ushort)rowRoutineFailed[BLColumn.Job.ColumnPreFailedNotice];
 
                 CreateActionErrorText(failedBehavior, failedNotice);
             }
@@ -229,19 +229,19 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             EraseData(ushort.Parse(m_maxNumericUpDown.Text));
             DataHelper dataHelper = new DataHelper();
 
-            DataTable blTableAction = m_dataSet.Tables[Table.ACT.TABLE_NAME];
+            DataTable blTableAction = m_dataSet.Tables[BLColumn.Job.TableAction];
             if (null != blTableAction)
             {
                 foreach (DataRow blRow in blTableAction.Rows)
                 {
-                    ushort delFlag = (ushort)blRow[Table.ACT.DLT_FG];
+                    ushort delFlag = (ushort)blRow[BLColumn.Job.ColumnDelete];
                     // Actions whose DLT_FG is non-zero are left out, so after a delete the reload
                     // no longer shows them.
                     if (0 == delFlag)
                     {
                         // ODR is 1-based and slot rows are stored in order, so an action with ODR
                         // 3 fills table row 2.
-                        int order = (ushort)blRow[Table.ACT.ODR] - 1;
+                        int order = (ushort)blRow[BLColumn.Action.ColumnOrder] - 1;
 
                         DataRow row = m_tableActionList.Rows[order];
                         string actionContent = SetContent(blRow, dataHelper);
@@ -250,15 +250,15 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                         // reference to the source row, which delete and reorder write back
                         // through, and VALID 1 marks the slot as filled.
                         row.ItemArray = new object[] {
-                            blRow[Table.ACT.ODR],
+                            blRow[BLColumn.Action.ColumnOrder],
                             blRow,
                             (ushort)1,
-                            blRow[Table.ACT.ACT_TYP_CD],
+                            blRow[BLColumn.Job.ColumnActionType],
                             actionContent,
-                            blRow[Table.ACT.JB_ID],
-                            blRow[Table.ACT.RTN_TYP_CD],
-                            blRow[Table.ACT.ACT_ID],
-                            blRow[Table.ACT.DLT_FG],
+                            blRow[BLColumn.Job.ColumnJobID],
+                            blRow[BLColumn.Job.ColumnRoutineType],
+                            blRow[BLColumn.Job.ColumnActionID],
+                            blRow[BLColumn.Job.ColumnDelete],
                         };
                     }
                 }
@@ -275,22 +275,22 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         private void ViewToData()
         {
-            DataTable tableJobInfo = m_dataSet.Tables[Table.JOBS_INFO.TABLE_NAME];
+            DataTable tableJobInfo = m_dataSet.Tables[BLColumn.Job.TableJobInfo];
             if (null != tableJobInfo && 1 == tableJobInfo.Rows.Count)
             {
                 DataRow rowJobInfo = tableJobInfo.Rows[0];
-                rowJobInfo[Table.JOBS_INFO.JB_NM] = Infomation.JobName;
-                rowJobInfo[Table.JOBS_INFO.CMMNT] = Infomation.Comment;
+                rowJobInfo[BLColumn.Job.ColumnJobName] = Infomation.JobName;
+                rowJobInfo[BLColumn.Job.ColumnComment] = Infomation.Comment;
             }
 
-            DataTable tableJobRoutine = m_dataSet.Tables[Table.JOBS_ROUTINE.TABLE_NAME];
+            DataTable tableJobRoutine = m_dataSet.Tables[BLColumn.Job.TableJobsRoutine];
             if (null != tableJobRoutine && 1 == tableJobRoutine.Rows.Count)
             {
                 DataRow rowJobRoutine = tableJobRoutine.Rows[0];
                 // An empty Max leaves the stored count unchanged.
                 if (!string.IsNullOrEmpty(m_maxNumericUpDown.Text))
                 {
-                    rowJobRoutine[Table.JOBS_ROUTINE.PR_RTN_NM] = ushort.Parse(m_maxNumericUpDown.Text);
+                    rowJobRoutine[BLColumn.Job.ColumnPreRoutineNumber] = ushort.Parse(m_maxNumericUpDown.Text);
                 }
             }
 
@@ -340,20 +340,20 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         private string SetContent(DataRow blRow, DataHelper dataHelper)
         {
             string content = string.Empty;
-            ushort actionKind = (ushort)blRow[Table.ACT.ACT_TYP_CD];
+            ushort actionKind = (ushort)blRow[BLColumn.Job.ColumnActionType];
 
             // Only action kinds 2 and 3 have a content text. Other kinds show an empty string.
             if (2 == actionKind)
             {
-                DataTable blTableExtCom = m_dataSet.Tables[Table.EXT_COM.TABLE_NAME];
-                DataTable blTableExtResult = m_dataSet.Tables[Table.EXTERNAL_RESULT.TABLE_NAME];
-                DataTable blTableExtBase = m_dataSet.Tables[Table.EXTERNAL_BASELINE.TABLE_NAME];
-                DataTable blTableServerList = m_dataSet.Tables[Table.SERVER_NAME_LIST.TABLE_NAME];
+                DataTable blTableExtCom = m_dataSet.Tables[BLColumn.Job.TableExternalCom];
+                DataTable blTableExtResult = m_dataSet.Tables[BLColumn.Job.TableExternalResult];
+                DataTable blTableExtBase = m_dataSet.Tables[BLColumn.Job.TableExternalBaseline];
+                DataTable blTableServerList = m_dataSet.Tables[BLColumn.Job.TableServerNameList];
                 content = JobCommon.MakeActionContentExternalCom(blRow, blTableExtCom, blTableExtResult, blTableExtBase, blTableServerList, dataHelper);
             }
             else if (3 == actionKind)
             {
-                DataTable blTableOp = m_dataSet.Tables[Table.OP.TABLE_NAME];
+                DataTable blTableOp = m_dataSet.Tables[BLColumn.Job.TableOparations];
                 content = JobCommon.MakeActionContentOperation(blRow, blTableOp, dataHelper);
             }
 
@@ -600,9 +600,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             DataGridViewRow rowGrid = m_actionListDataGridView.SelectedRows[0];
             DataRowView rowview = m_viewActionList[rowGrid.Index];
             DataRow rowData = rowview.Row;
-            ushort order = (ushort)rowData[Table.ACT.ODR];
-            ushort actionId = (ushort)rowData[Table.ACT.ACT_ID];
-            ushort actionType = (ushort)rowData[Table.ACT.ACT_TYP_CD];
+            ushort order = (ushort)rowData[BLColumn.Action.ColumnOrder];
+            ushort actionId = (ushort)rowData[BLColumn.Job.ColumnActionID];
+            ushort actionType = (ushort)rowData[BLColumn.Job.ColumnActionType];
             ActionPredefinedInfo predefinedInfo = Infomation.PredefInfo;
             ActionEditor editor = new ActionEditor(this);
             // Reloads only when the editor reports a change, then reselects the slot with the same
@@ -704,7 +704,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 DataRowView rowview = m_viewActionList[rowIndex];
                 DataRow rowData = rowview.Row;
-                ushort id = (ushort)rowData[Table.ACT.ACT_ID];
+                ushort id = (ushort)rowData[BLColumn.Job.ColumnActionID];
                 // Slots with action id 0 are empty and have nothing to delete. If every selected
                 // row is empty, no confirmation is shown.
                 if (0 >= id)
@@ -740,8 +740,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 {
                     // The list holds slot rows. The ROW column leads to the source row, which is
                     // the one flagged as deleted.
-                    DataRow rowData = (DataRow)rowView[ConstValue.Columns.ROW];
-                    rowData[Table.ACT.DLT_FG] = (decimal)1;
+                    DataRow rowData = (DataRow)rowView["ROW"];
+                    rowData[BLColumn.Job.ColumnDelete] = (decimal)1;
                 }
 
                 // Flags are set on source rows, then the data set is pushed and reloaded, so the
@@ -813,10 +813,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         {
             foreach (DataRow row1 in m_tableActionList.Rows)
             {
-                if (DBNull.Value != row1[ConstValue.Columns.ROW])
+                if (DBNull.Value != row1["ROW"])
                 {
-                    DataRow row2 = (DataRow)row1[ConstValue.Columns.ROW];
-                    row2[Table.ACT.ODR] = row1["ODR"];
+                    DataRow row2 = (DataRow)row1["ROW"];
+                    row2[BLColumn.Action.ColumnOrder] = row1["ODR"];
                 }
             }
 
@@ -1079,11 +1079,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // Stays 0 when the routine table is missing or has other than one row, so only the new
             // Max is counted.
             ushort value = 0;
-            DataTable tableJobRoutine = m_dataSet.Tables[Table.JOBS_ROUTINE.TABLE_NAME];
+            DataTable tableJobRoutine = m_dataSet.Tables[BLColumn.Job.TableJobsRoutine];
             if (null != tableJobRoutine && 1 == tableJobRoutine.Rows.Count)
             {
                 DataRow rowJobRoutine = tableJobRoutine.Rows[0];
-                value = (ushort)rowJobRoutine[Table.JOBS_ROUTINE.PST_RTN_NM];
+                value = (ushort)rowJobRoutine[BLColumn.Job.ColumnPostRoutineNumber];
             }
 
             return value;
@@ -1096,7 +1096,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 DataRow row = m_tableActionList.Rows[i];
 
-                if (0 < (ushort)row[ConstValue.Columns.ACT_ID])
+                if (0 < (ushort)row["ACT_ID"])
                 {
                     maxOrder = (ushort)row["ODR"];
                     break;

@@ -6,6 +6,7 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer;            //BLInterfaceク�
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;    //定数クラス
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;      //DataHelperクラス
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties; //リソース
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {

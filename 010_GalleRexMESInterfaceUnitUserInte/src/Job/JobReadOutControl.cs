@@ -369,7 +369,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 // ページ切替
                 ret = CanLeavePageChange();
             }
-            else if (PageResult.OK == PageResult)
+            else if (Common.PageResult.OK == PageResult)
             {
                 // OKボタン押下
                 ret = CanLeavePageOK();

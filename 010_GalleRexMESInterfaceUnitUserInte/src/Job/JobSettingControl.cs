@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic ;
 using System.Windows.Forms;
 using System.Data;
-using C1.Win.C1FlexGrid;
 
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
-using JobCommon = GalleRex.MESInterfaceUnit.BusinessLayer.Job.Common;
 #endregion using
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
@@ -560,10 +559,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // 現在ページの場合は色を変えるようにした
             Color textColor = JobTabBarControl.DisableForeColor;
 
-            // Initial has no entry in m_buttonList, and the indexer below would throw
-            // KeyNotFoundException for it. While on Initial, every label keeps the disabled
+            // None has no entry in m_buttonList, and the indexer below would throw
+            // KeyNotFoundException for it. While on None, every label keeps the disabled
             // colour.
-            if (JobCommon.JobPage.Initial != this.m_jobSettingState.CurrentPage)
+            if (JobCommon.JobPage.None != this.m_jobSettingState.CurrentPage)
             {
                 Button currentButton = this.m_buttonList[this.m_jobSettingState.CurrentPage];
 
@@ -616,9 +615,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // 現在ページの場合は色を変えるようにした
             Color textColor = JobTabBarControl.DisableForeColor;
 
-            // Initial has no button, so this check keeps the indexer below from throwing. While on
-            // Initial, every label stays grey.
-            if (JobCommon.JobPage.Initial != this.m_jobSettingState.CurrentPage)
+            // None has no button, so this check keeps the indexer below from throwing. While on
+            // None, every label stays grey.
+            if (JobCommon.JobPage.None != this.m_jobSettingState.CurrentPage)
             {
                 Button currentButton = this.m_buttonList[this.m_jobSettingState.CurrentPage];
 

@@ -6,10 +6,10 @@ using System.Resources;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.CommonLayer.Error;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {
@@ -46,24 +46,24 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 			m_gridTarget.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			// DataGridViewの列を初期化
-			m_columnJobTriggerValueWatchCompareWatchData.DataPropertyName = DataDefine.UI_TARGET_DATA;
+			m_columnJobTriggerValueWatchCompareWatchData.DataPropertyName = "UI_TARGET_DATA";
 			// VirtualMode has no data binding. CellValueNeeded and CellValuePushed use each
 			// column's DataPropertyName as the table column key, so these names must match the
 			// columns added below.
-			m_columnJobTriggerValueWatchCompareWatchDataType.DataPropertyName = DataDefine.UI_TARGET_DATA_TYPE;
-			m_columnJobTriggerValueWatchCompareCompareCondition.DataPropertyName = DataDefine.CMPRNG_TYP_CD;
-			m_columnJobTriggerValueWatchCompareCompareData.DataPropertyName = DataDefine.UI_COMPAIRING_DATA;
-			m_columnJobTriggerValueWatchCompareCompareDataType.DataPropertyName = DataDefine.UI_COMPAIRING_DATA_TYPE;
+			m_columnJobTriggerValueWatchCompareWatchDataType.DataPropertyName = "UI_TARGET_DATA_TYPE";
+			m_columnJobTriggerValueWatchCompareCompareCondition.DataPropertyName = BLColumn.Job.ColumnCompairingType;
+			m_columnJobTriggerValueWatchCompareCompareData.DataPropertyName = "UI_COMPAIRING_DATA";
+			m_columnJobTriggerValueWatchCompareCompareDataType.DataPropertyName = "UI_COMPAIRING_DATA_TYPE";
 
 			// テーブルを初期化
 			m_tableTarget = new DataTable();
 			// The column types must stay as declared. ViewToData unboxes these cells with direct
 			// (ushort) and (Data.Data) casts, which throw on any other boxed type.
-			m_tableTarget.Columns.Add(DataDefine.UI_TARGET_DATA, typeof(Data.Data));
-			m_tableTarget.Columns.Add(DataDefine.UI_TARGET_DATA_TYPE, typeof(ushort));
-			m_tableTarget.Columns.Add(DataDefine.CMPRNG_TYP_CD, typeof(ushort));
-			m_tableTarget.Columns.Add(DataDefine.UI_COMPAIRING_DATA, typeof(Data.Data));
-			m_tableTarget.Columns.Add(DataDefine.UI_COMPAIRING_DATA_TYPE, typeof(ushort));
+			m_tableTarget.Columns.Add("UI_TARGET_DATA", typeof(Data.Data));
+			m_tableTarget.Columns.Add("UI_TARGET_DATA_TYPE", typeof(ushort));
+			m_tableTarget.Columns.Add(BLColumn.Job.ColumnCompairingType, typeof(ushort));
+			m_tableTarget.Columns.Add("UI_COMPAIRING_DATA", typeof(Data.Data));
+			m_tableTarget.Columns.Add("UI_COMPAIRING_DATA_TYPE", typeof(ushort));
 			m_viewTarget = new DataView(m_tableTarget);
 
 			// 共通処理用オブジェクトを初期化
@@ -189,9 +189,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				DataRow row = m_tableTarget.Rows[0];
 
 				// 監視対象
-				ushort watchCategory = (ushort)rowOriginal[DataDefine.TRGT_CLS_CD];
-				ushort watchTag = (ushort)rowOriginal[DataDefine.TRGT_DT_TG_ID];
-				ushort watchID = (ushort)rowOriginal[DataDefine.TRGT_DT_ID];
+				ushort watchCategory = (ushort)rowOriginal[BLColumn.Job.ColumnTargetDataCategory];
+				ushort watchTag = (ushort)rowOriginal[BLColumn.Job.ColumnTargetDataTagID];
+				ushort watchID = (ushort)rowOriginal[BLColumn.Job.ColumnTargetDataID];
 				string watchValue = string.Empty;
 				// The watched item never carries a constant, so its value is empty and its const
 				// data type is 0.
@@ -199,11 +199,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				ushort watchDisplayDataType = m_dataHelper.GetDisplayDataType(watchData, 0);
 
 				// 比較対象
-				ushort compareCategory = (ushort)rowOriginal[DataDefine.CMPRNG_CLS_CD];
-				ushort compareTag = (ushort)rowOriginal[DataDefine.CMPRNG_DT_TG_ID];
-				ushort compareID = (ushort)rowOriginal[DataDefine.CMPRNG_DT_ID];
-				string compareValue = (string)rowOriginal[DataDefine.CMPRNG_CNST];
-				ushort compareConstDataType = (ushort)rowOriginal[DataDefine.CMPRNG_DT_TYP_CD];
+				ushort compareCategory = (ushort)rowOriginal[BLColumn.Job.ColumnCompairingDataCategory];
+				ushort compareTag = (ushort)rowOriginal[BLColumn.Job.ColumnCompairingDataTagID];
+				ushort compareID = (ushort)rowOriginal[BLColumn.Job.ColumnCompairingDataID];
+				string compareValue = (string)rowOriginal[BLColumn.Job.ColumnCompairingDataValue];
+				ushort compareConstDataType = (ushort)rowOriginal[BLColumn.Job.ColumnCompairingDataType];
 				Data.Data compareData = m_dataHelper.MakeData(compareCategory, compareTag, compareID, compareConstDataType, compareValue);
 				// The compare display type takes the watch display type as input, so the watch
 				// side must be resolved first.
@@ -213,7 +213,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				row.ItemArray = new object[]{
 					watchData,
 					watchDisplayDataType,
-					rowOriginal[DataDefine.CMPRNG_TYP_CD],
+					rowOriginal[BLColumn.Job.ColumnCompairingType],
 					compareData,
 					compareDisplayDataType
 				};
@@ -264,25 +264,25 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				DataRow row = m_tableTarget.Rows[0];
 
 				// 監視対象
-				Data.Data watchData = (Data.Data)row[DataDefine.UI_TARGET_DATA];
-				rowOriginal[DataDefine.TRGT_CLS_CD] = watchData.Category;
-				rowOriginal[DataDefine.TRGT_DT_TG_ID] = watchData.Tag;
-				rowOriginal[DataDefine.TRGT_DT_ID] = watchData.ID;
-				ushort watchDataType = (ushort)row[DataDefine.UI_TARGET_DATA_TYPE];
+				Data.Data watchData = (Data.Data)row["UI_TARGET_DATA"];
+				rowOriginal[BLColumn.Job.ColumnTargetDataCategory] = watchData.Category;
+				rowOriginal[BLColumn.Job.ColumnTargetDataTagID] = watchData.Tag;
+				rowOriginal[BLColumn.Job.ColumnTargetDataID] = watchData.ID;
+				ushort watchDataType = (ushort)row["UI_TARGET_DATA_TYPE"];
 
 				// 比較条件
-				rowOriginal[DataDefine.CMPRNG_TYP_CD] = (ushort)row[DataDefine.CMPRNG_TYP_CD];
+				rowOriginal[BLColumn.Job.ColumnCompairingType] = (ushort)row[BLColumn.Job.ColumnCompairingType];
 
 				// 比較対象
-				Data.Data compareData = (Data.Data)row[DataDefine.UI_COMPAIRING_DATA];
-				rowOriginal[DataDefine.CMPRNG_CLS_CD] = compareData.Category;
-				rowOriginal[DataDefine.CMPRNG_DT_TG_ID] = compareData.Tag;
-				rowOriginal[DataDefine.CMPRNG_DT_ID] = compareData.ID;
-				rowOriginal[DataDefine.CMPRNG_CNST] = compareData.Value;
+				Data.Data compareData = (Data.Data)row["UI_COMPAIRING_DATA"];
+				rowOriginal[BLColumn.Job.ColumnCompairingDataCategory] = compareData.Category;
+				rowOriginal[BLColumn.Job.ColumnCompairingDataTagID] = compareData.Tag;
+				rowOriginal[BLColumn.Job.ColumnCompairingDataID] = compareData.ID;
+				rowOriginal[BLColumn.Job.ColumnCompairingDataValue] = compareData.Value;
 				// The stored constant type is derived from the compare data together with the
 				// watch display type. A compare constant therefore depends on what is being
 				// watched.
-				rowOriginal[DataDefine.CMPRNG_DT_TYP_CD] = DataHelper.GetConstDataType(compareData, watchDataType);
+				rowOriginal[BLColumn.Job.ColumnCompairingDataType] = DataHelper.GetConstDataType(compareData, watchDataType);
 			}
 
 			// データセット更新
@@ -413,21 +413,21 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 					Data.Data data = (Data.Data)formattedValue;
 
 					// 伝文用
-					row[DataDefine.UI_TARGET_DATA] = data;
+					row["UI_TARGET_DATA"] = data;
 
 					// 表示用
 					ushort displayDataType = m_dataHelper.GetDisplayDataType(data, 0);
 					// The watch display type is stored in the row because the compare column later
 					// reads it back as its own input.
-					row[DataDefine.UI_TARGET_DATA_TYPE] = displayDataType;
+					row["UI_TARGET_DATA_TYPE"] = displayDataType;
 
 					// 比較対象
-					if (row[DataDefine.UI_COMPAIRING_DATA] is Data.Data)
+					if (row["UI_COMPAIRING_DATA"] is Data.Data)
 					{
-						Data.Data load = (Data.Data)row[DataDefine.UI_COMPAIRING_DATA];
+						Data.Data load = (Data.Data)row["UI_COMPAIRING_DATA"];
 						if (DataCategory.IsMacro(load.Category))
 						{
-							row[DataDefine.UI_COMPAIRING_DATA_TYPE] = m_dataHelper.GetDisplayDataType(load, displayDataType);
+							row["UI_COMPAIRING_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(load, displayDataType);
 						}
 					}
 				}
@@ -439,7 +439,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				ushort compareCondition = (ushort)ResourceHelper.GetComboValue<CustomComboBoxColumn>(m_columnJobTriggerValueWatchCompareCompareCondition, formattedValue.ToString());
 
 				// 伝文用
-				row[DataDefine.CMPRNG_TYP_CD] = compareCondition;
+				row[BLColumn.Job.ColumnCompairingType] = compareCondition;
 			}
 			// 比較対象
 			else if (m_columnJobTriggerValueWatchCompareCompareData.Index == columnIndex)
@@ -449,11 +449,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 					Data.Data data = (Data.Data)formattedValue;
 
 					// 伝文用
-					row[DataDefine.UI_COMPAIRING_DATA] = data;
+					row["UI_COMPAIRING_DATA"] = data;
 
 					// 表示用
-					ushort watchDataType = (ushort)row[DataDefine.UI_TARGET_DATA_TYPE];
-					row[DataDefine.UI_COMPAIRING_DATA_TYPE] = m_dataHelper.GetDisplayDataType(data, watchDataType);
+					ushort watchDataType = (ushort)row["UI_TARGET_DATA_TYPE"];
+					row["UI_COMPAIRING_DATA_TYPE"] = m_dataHelper.GetDisplayDataType(data, watchDataType);
 				}
 			}
 

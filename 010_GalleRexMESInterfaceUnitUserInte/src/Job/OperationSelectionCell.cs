@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using GalleRex.MESInterfaceUnit.CommonLayer.Property;
-using GalleRex.MESInterfaceUnit.CommonLayer.PlcComm;
 using System.Data;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job

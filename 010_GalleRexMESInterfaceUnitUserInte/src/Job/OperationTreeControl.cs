@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ActionCommon;
+using static GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job.ActionCommon;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {

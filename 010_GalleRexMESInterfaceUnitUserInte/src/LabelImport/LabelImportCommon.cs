@@ -1889,9 +1889,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
                 // GXW3⇒CPUUNIT(GXW3取込) ※GXW3読込のみ
                 // 出力XML設定
                 // ウィンドウ名取得し、拡張子を変更
-                m_xmlPath = string.Format("{0}\\{1}.xml",
-                                          xmlFolder,
-                                          Path.GetFileNameWithoutExtension(filePath));
+                m_xmlPath = Path.Combine(xmlFolder,
+                                         Path.GetFileNameWithoutExtension(filePath) + ".xml");
 
                 // GXW3を取り込んでXMLを取得する。
                 if (!GXW3CallLibManager.Export(filePath,
@@ -2077,7 +2076,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
             StringBuilder ret = new StringBuilder();
             ret.Append(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             // All runs share this base folder, and each run uses its own subfolder inside it.
-            ret.Append(@"\MITSUBISHI\SW1DND-RMESIF\RD81MES96\temp\");
+            ret.Append(@"\MITSUBISHI\SW1DND-RMESIF\RD81MES96\temp\".Replace('\\', Path.DirectorySeparatorChar));
             return ret.ToString();
         }
 

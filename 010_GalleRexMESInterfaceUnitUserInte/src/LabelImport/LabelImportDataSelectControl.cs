@@ -695,7 +695,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
         /// <returns>インポート設定画面表示コンポーネント名</returns>
         private string GetImportSettingLabelName(string labelName)
         {
-            var displayLabelName = ItemHelper.Replace("DEVICE_TAG_COMPONENT_NAME", labelName, true);
+            var displayLabelName = (string)ItemHelper.Replace("DEVICE_TAG_COMPONENT_NAME", labelName, true);
 
             // Drops one leading character per pass until Check accepts the name or nothing is
             // left, so the loop always ends; for "abc" it tries "abc", "bc", "c", then returns the

@@ -4,7 +4,6 @@ using System.Resources;
 
 
 
-using GalleRex.MESInterfaceUnit.BusinessLayer;
 using GalleRex.MESInterfaceUnit.CommonLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;

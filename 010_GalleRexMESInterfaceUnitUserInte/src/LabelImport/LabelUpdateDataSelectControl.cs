@@ -575,7 +575,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
 
                 // Only leaf rows (no child nodes) are collected; the root and tag rows only group
                 // them.
-                if (children == 0 && check == CheckEnum.TSUnchecked)
+                if (children == 0 && check == CheckEnum.TSChecked)
                 {
                     //子ノードで選択している項目を追加
                     checkedRow.Add(row);

@@ -1112,6 +1112,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
             // new page builds its view.
             if (needDelete)
             {
+                DetachPage(oldPage);
                 m_splitContainer.Panel2.Controls.Remove(oldPage);
                 oldPage.Dispose();
                 oldPage = null;
@@ -1196,6 +1197,19 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
             page.SetStatusManager(this);
             page.LoadResource();
             return page;
+        }
+
+        /// <summary>
+        /// Cuts a page that is about to be removed off the page, item and status managers. Under
+        /// Mono, taking a page off the window rebinds its grid, and the grid's selection-changed
+        /// handler would then start a page change of its own from the page being removed.
+        /// </summary>
+        /// <param name="page">The page about to be removed and disposed.</param>
+        private void DetachPage(PageControl page)
+        {
+            page.SetPageManager(null);
+            page.SetItemManager(null);
+            page.SetStatusManager(null);
         }
 
         /// <summary>
@@ -2533,6 +2547,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
                 // already gone.
                 if (m_currentPage != null)
                 {
+                    DetachPage(m_currentPage);
                     m_splitContainer.Panel2.Controls.Remove(m_currentPage);
                     m_currentPage.Dispose();
                     m_currentPage = null;
@@ -2910,6 +2925,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
 
                 if (m_currentPage != null)
                 {
+                    DetachPage(m_currentPage);
                     m_splitContainer.Panel2.Controls.Remove(m_currentPage);
                     m_currentPage.Dispose();
                     m_currentPage = null;
@@ -3753,6 +3769,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
 
                 if (m_currentPage != null)
                 {
+                    DetachPage(m_currentPage);
                     m_splitContainer.Panel2.Controls.Remove(m_currentPage);
                     m_currentPage.Dispose();
                     m_currentPage = null;
@@ -4292,6 +4309,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
                         // ConnectionHelper.ClearEntry, unlike DoOpenProject.
                         if (m_currentPage != null)
                         {
+                            DetachPage(m_currentPage);
                             m_splitContainer.Panel2.Controls.Remove(m_currentPage);
                             m_currentPage.Dispose();
                             m_currentPage = null;

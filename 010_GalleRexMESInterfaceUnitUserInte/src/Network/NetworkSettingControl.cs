@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
+using BLInterface = GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 {
@@ -515,7 +516,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if ((ch1 == 0) && (ch2 == 0))
 			{
 				// エラー：CH１、CH２未使用
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20809);
+				es = MessageHelper.MakeErrorSet(20809ul);
 				m_checkUseCH1.Focus();
 				ret = false;
 			}
@@ -542,7 +543,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 				// combo on 2 gives i20813.
 				if ((!use1) && (sel1))
 				{
-					es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20812);
+					es = MessageHelper.MakeErrorSet(20812ul);
 					// エラー：CH1未使用ならゲートウェイにCH1指定不可
 					m_comboDefaultGateway.Focus();
 					ret = false;
@@ -551,7 +552,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 				{
 					if (sel2)
 					{
-						es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20813);
+						es = MessageHelper.MakeErrorSet(20813ul);
 						// エラー：CH2未使用ならゲートウェイにCH2指定不可
 						m_comboDefaultGateway.Focus();
 						ret = false;
@@ -569,7 +570,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 						// stay blank.
 						if (m_ipAddressEmpty == m_defaultGateway.IPText)
 						{
-							es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20811);
+							es = MessageHelper.MakeErrorSet(20811ul);
 							// エラー：デフォルト・ゲートウェイ未設定
 							this.m_defaultGateway.Focus();
 							ret = false;
@@ -601,7 +602,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (ret && (!ItemHelper.CheckEdited("HST_NM", m_textHostName.Text)))
 			{
 				string item = MessageHelper.MakeErrorNote(m_labelHostName.Text);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i21767, 0, 0, string.Empty, item);
+				es = MessageHelper.MakeErrorSet(21767ul, 0, 0, string.Empty, item);
 				MessageHelper.ShowError(this, es);
 				m_textHostName.Focus();
 				ret = false;
@@ -677,13 +678,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (IPAddressControl.IsBlank(adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20803, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20803ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 			else if (!ItemHelper.CheckEdited(fieldName, adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20805, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20805ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 			else if (!BLInterface.NetworkFormIF.CheckIpAddress(channelID, out es))
@@ -733,13 +734,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (IPAddressControl.IsBlank(adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20804, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20804ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 			else if (!ItemHelper.CheckEdited(fieldName, adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20808, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20808ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 			else if (!BLInterface.NetworkFormIF.CheckIpAddress(channelID, out es))
@@ -794,13 +795,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (IPAddressControl.IsBlank(adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20811, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20811ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 			else if (!ItemHelper.CheckEdited(fieldName, adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20806, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20806ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 
@@ -847,7 +848,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (!ItemHelper.CheckEdited(fieldName, adress))
 			{
 				string note = MessageHelper.MakeErrorNote(item);
-				es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20807, 0, 0, string.Empty, note);
+				es = MessageHelper.MakeErrorSet(20807ul, 0, 0, string.Empty, note);
 				ret = false;
 			}
 
@@ -997,7 +998,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			else if (!IPAddressControl.CheckIPAddress(e.NextIPText))
 			{
 				string item = MessageHelper.MakeErrorNote(Properties.Resources.NetworkSettingControl_CH1);
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20805, 0, 0, string.Empty, item);
+				DataSet es = MessageHelper.MakeErrorSet(20805ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipIpAddress_Title;
@@ -1032,7 +1033,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			else if (!IPAddressControl.CheckSubnetMask(e.NextIPText))
 			{
 				string item = MessageHelper.MakeErrorNote(Properties.Resources.NetworkSettingControl_CH1);
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20808, 0, 0, string.Empty, item);
+				DataSet es = MessageHelper.MakeErrorSet(20808ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipSubnetMask_Title;
@@ -1104,7 +1105,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			else if (!IPAddressControl.CheckIPAddress(e.NextIPText))
 			{
 				string item = MessageHelper.MakeErrorNote(Properties.Resources.NetworkSettingControl_CH2);
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20805, 0, 0, string.Empty, item);
+				DataSet es = MessageHelper.MakeErrorSet(20805ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipIpAddress_Title;
@@ -1137,7 +1138,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			else if (!IPAddressControl.CheckSubnetMask(e.NextIPText))
 			{
 				string item = MessageHelper.MakeErrorNote(Properties.Resources.NetworkSettingControl_CH2);
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20808, 0, 0, string.Empty, item);
+				DataSet es = MessageHelper.MakeErrorSet(20808ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipSubnetMask_Title;
@@ -1208,7 +1209,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			}
 			if (!IPAddressControl.CheckIPAddress(e.NextIPText))
 			{
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20806, 0, 0, string.Empty);
+				DataSet es = MessageHelper.MakeErrorSet(20806ul, 0, 0, string.Empty);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipDefaultGateway_Title;
@@ -1257,7 +1258,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			if (!ret)
 			{
 				string item = MessageHelper.MakeErrorNote(this.m_labelHostName.Text);
-				DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i21767, 0, 0, string.Empty, item);
+				DataSet es = MessageHelper.MakeErrorSet(21767ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipHostName_Title;
@@ -1347,7 +1348,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 					if (2 == selectedValue)
 					{ item = MessageHelper.MakeErrorNote(Properties.Resources.NetworkSettingControl_CH2); }
 
-					DataSet es = MessageHelper.MakeErrorSet(MessageLogic.MessageId.i20806, 0, 0, string.Empty, item);
+					DataSet es = MessageHelper.MakeErrorSet(20806ul, 0, 0, string.Empty, item);
 					using (es)
 					{
 						string title = Properties.Resources.NetworkSettingControl_m_toolTipDefaultGateway_Title;

@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Abstraction;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
-using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Core;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose;
@@ -224,7 +222,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online
                 if (MessageHelper.ExistsBLError(ds))
                 {
 					// エラー有で終了
-					MessageHelper.ShowInformation(m_owner, ds, (int)NumUnitOpe.UNIT_FILE_READ);
+					MessageHelper.ShowInformation(m_owner, ds, (int)NumUnitOpe.UNIT_FILE_READ, string.Empty);
                 }
                 else
                 {

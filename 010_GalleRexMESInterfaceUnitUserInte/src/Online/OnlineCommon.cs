@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.CommonLayer;
-using GalleRex.MESInterfaceUnit.CommonLayer.DataDictionary;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online
@@ -420,5 +419,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online
 
             return result;
         }
+    }
+
+    /// <summary>
+    /// ユニット操作の種類（メッセージの検出元の種類）
+    /// </summary>
+    internal enum NumUnitOpe : byte
+    {
+        /// <summary>ユニットからの読出し</summary>
+        UNIT_FILE_READ = 0x11,
     }
 }

@@ -8,7 +8,6 @@ using GalleRex.MESInterfaceUnit.BusinessLogicLayer;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using System.Resources;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Online;
-using GalleRex.MESInterfaceUnit.CommonLayer.Define;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag;
@@ -2706,11 +2705,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Project
             // siblings A..E hold ODR 1..5 at indices 0..4. Dropping E on B gives E 2, and D, C and
             // B become 5, 4 and 3, so the order reads A, E, B, C, D.
             DataRow targetRow = targetTreeData.Row;
-            ushort targetOrder = (UInt16)targetRow[TableJobItem.ODR];
+            ushort targetOrder = (UInt16)targetRow["ODR"];
             targetRow = sourceTreeData.Row;
             // Written straight into the DataRow held by the node's tag, which belongs to
             // m_dataSet. Nothing is stored until ViewToData below.
-            targetRow[TableJobItem.ODR] = targetOrder;
+            targetRow["ODR"] = targetOrder;
             // Both indices are within the same parent, because CanDrop only accepts a target of
             // the same category and each setting category is filled under exactly one summary node
             // by DataToView. The arithmetic assumes the siblings' ODR values run one apart in
@@ -2725,10 +2724,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Project
                     TreeNode node = parent.Nodes[i];
                     ProjectTreeData treeData = (ProjectTreeData)node.Tag;
                     targetRow = treeData.Row;
-                    ushort order = (UInt16)targetRow[TableJobItem.ODR];
+                    ushort order = (UInt16)targetRow["ODR"];
                     // Only rows that have nodes are renumbered. Rows flagged in DLT_FG have no
                     // node and keep their ODR.
-                    targetRow[TableJobItem.ODR] = order + 1;
+                    targetRow["ODR"] = order + 1;
                 }
             }
             else                                // 遠い
@@ -2742,8 +2741,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Project
                     TreeNode node = parent.Nodes[i];
                     ProjectTreeData treeData = (ProjectTreeData)node.Tag;
                     targetRow = treeData.Row;
-                    ushort order = (UInt16)targetRow[TableJobItem.ODR];
-                    targetRow[TableJobItem.ODR] = order - 1;
+                    ushort order = (UInt16)targetRow["ODR"];
+                    targetRow["ODR"] = order - 1;
                 }
             }
 

@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using Xunit;
+
+namespace MESInterfaceUnit.Tests
+{
+    /// <summary>
+    /// The user interface reads every caption, message and image through its resource classes.
+    /// </summary>
+    public class UiResourcesTests
+    {
+        [Theory]
+        [InlineData(typeof(Resources))]
+        [InlineData(typeof(ResourcesForRALLEVIK))]
+        [InlineData(typeof(Messages))]
+        [InlineData(typeof(MessagesForRALLEVIK))]
+        [InlineData(typeof(UnitErrors))]
+        [InlineData(typeof(ToolErrors))]
+        [InlineData(typeof(ToolErrorsSubMsg))]
+        [InlineData(typeof(PrjDataTable))]
+        public void EveryKeyOfAResourceClassHasText(System.Type resourceClass)
+        {
+            PropertyInfo[] keys = resourceClass.GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
+                .Where(p => p.PropertyType == typeof(string)).ToArray();
+            Assert.NotEmpty(keys);
+            string[] missing = keys.Where(p => string.IsNullOrEmpty((string)p.GetValue(null, null)))
+                .Select(p => p.Name).ToArray();
+            Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void MessagesTakeTheArgumentsTheirCallersPass()
+        {
+            Assert.Contains("Line1", string.Format(Messages.AccessDeviceEditor_ConfirmDelete, 1, "Line1"));
+            Assert.Contains("127.0.0.1", string.Format(Messages.OnlineActionCall_ConfirmWrite_Hub, "127.0.0.1"));
+        }
+
+        [Fact]
+        public void IconAndBitmapLoad()
+        {
+            Icon icon = Icons.App_multi;
+            Assert.True(icon.Width > 0);
+            Bitmap bitmap = Icons.Home_32;
+            Assert.Equal(32, bitmap.Width);
+            Assert.Equal(16, Resources.DBMultiInsert.Height);
+        }
+    }
+}
