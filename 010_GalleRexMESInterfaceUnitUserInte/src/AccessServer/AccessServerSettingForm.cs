@@ -11,7 +11,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
     /// <summary>
     /// アクセスサーバ設定画面
     /// </summary>
-    public class AccessServerSettingForm : DialogForm
+    public class AccessServerSettingForm : PageHostForm
     {
         #region フィールド
         /// <summary>設定ページ</summary>
@@ -25,27 +25,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         public AccessServerSettingForm()
         {
             this.m_accessServerSettingControl = new AccessServerSettingControl();
-            this.SuspendLayout();
-            this.m_accessServerSettingControl.Dock = DockStyle.Fill;
             this.m_accessServerSettingControl.Name = "m_accessServerSettingControl";
-            this.m_accessServerSettingControl.PageClosed += new EventHandler(this.PageClosedAccessServerSettingControl);
-            this.ClientSize = new Size(750, 660);
-            this.Controls.Add(this.m_accessServerSettingControl);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "AccessServerSettingForm";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.FormClosing += new FormClosingEventHandler(this.FormClosingAccessServerSettingForm);
-            this.Move += new EventHandler(this.MoveAccessServerSettingForm);
-            this.Deactivate += new EventHandler(this.DeactivateAccessServerSettingForm);
-            this.ResumeLayout(false);
-
-            // ボタンの登録
-            this.AcceptButton = this.m_accessServerSettingControl.AcceptButton;
-            this.CancelButton = this.m_accessServerSettingControl.CancelButton;
+            SetPage(this.m_accessServerSettingControl, new Size(750, 660));
         }
         #endregion
 
@@ -57,23 +39,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
         {
             ResourceHelper.LoadResource(Resources.ResourceManager, this);
             this.Text = String.Format("{0}[{1}]", Resources.AccessServerSettingForm_Text, Order);
-        }
-
-        /// <summary>
-        /// ダイアログオープン時のフォーム状態設定を行います
-        /// </summary>
-        public override void LoadForm()
-        {
-            LoadResource();
-            this.m_accessServerSettingControl.EnterPage(null);
-        }
-
-        /// <summary>
-        /// 入力した詳細情報を取得する
-        /// </summary>
-        public override List<PageControl> GetPageControlList()
-        {
-            return this.m_accessServerSettingControl.GetPageData();
         }
 
         /// <summary>
@@ -91,51 +56,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
             {
                 this.m_accessServerSettingControl.FormKeyList = value;
             }
-        }
-        #endregion
-
-        #region イベント
-        /// <summary>
-        /// FormClosingイベント：ページが抜けられる時だけ閉じ、ページの結果をダイアログ結果にする
-        /// </summary>
-        private void FormClosingAccessServerSettingForm(object sender, FormClosingEventArgs e)
-        {
-            if (IsClosingBeforeClick())
-            {
-                e.Cancel = true;
-                return;
-            }
-            if (!this.m_accessServerSettingControl.CanLeavePage(null))
-            {
-                e.Cancel = true;
-                return;
-            }
-            this.m_accessServerSettingControl.LeavePage(null);
-            DialogResult = (PageResult.OK == this.m_accessServerSettingControl.PageResult) ? DialogResult.OK : DialogResult.Cancel;
-        }
-
-        /// <summary>
-        /// PageClosedイベント
-        /// </summary>
-        private void PageClosedAccessServerSettingControl(object sender, EventArgs e)
-        {
-            ClosePage();
-        }
-
-        /// <summary>
-        /// Moveイベント：ツールチップを消す
-        /// </summary>
-        private void MoveAccessServerSettingForm(object sender, EventArgs e)
-        {
-            this.m_accessServerSettingControl.HideBalloon();
-        }
-
-        /// <summary>
-        /// Deactivateイベント：ツールチップを消す
-        /// </summary>
-        private void DeactivateAccessServerSettingForm(object sender, EventArgs e)
-        {
-            this.m_accessServerSettingControl.HideBalloon();
         }
         #endregion
 

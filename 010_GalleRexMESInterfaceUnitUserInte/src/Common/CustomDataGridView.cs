@@ -217,6 +217,30 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             base.OnPreviewKeyDown(e);
         }
 
+        /// <summary>
+        /// Shows a combo column's value as the display text of its DataSource row. Mono's combo cell
+        /// formats the raw value and does not look it up in the column's DataSource.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = (0 <= e.ColumnIndex) ? this.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            DataTable items = (column != null) ? column.DataSource as DataTable : null;
+            if (items != null && e.Value != null
+                && items.Columns.Contains(column.ValueMember) && items.Columns.Contains(column.DisplayMember))
+            {
+                foreach (DataRow item in items.Rows)
+                {
+                    if (object.Equals(item[column.ValueMember], e.Value))
+                    {
+                        e.Value = item[column.DisplayMember];
+                        e.FormattingApplied = true;
+                        break;
+                    }
+                }
+            }
+            base.OnCellFormatting(e);
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);

@@ -15,9 +15,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         /// <summary>キー項目のリスト</summary>
         private List<PageControl.FormKeys> m_formKeyList = new List<PageControl.FormKeys>();
 
-        /// <summary>ページのボタンがページを閉じたか</summary>
-        private bool m_pageClosed;
-
         /// <summary>
         /// フォームのリソース適用
         /// </summary>
@@ -65,27 +62,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         protected virtual bool IsShownMsgBox()
         {
             return true;
-        }
-
-        /// <summary>
-        /// ページのOK/Cancelボタンによる終了としてダイアログを閉じる（PageClosedイベントから呼ぶ）
-        /// </summary>
-        protected void ClosePage()
-        {
-            m_pageClosed = true;
-            Close();
-        }
-
-        /// <summary>
-        /// FormClosingが、ボタンのClickより前にDialogResultの設定だけで起きたものか。
-        /// Under Mono setting a button's DialogResult closes a modal form before the button's
-        /// Click has told the page its result; such a close is refused, the Click's ClosePage follows.
-        /// </summary>
-        protected bool IsClosingBeforeClick()
-        {
-            bool pageClosed = m_pageClosed;
-            m_pageClosed = false;
-            return !pageClosed && DialogResult.None != DialogResult;
         }
 
         /// <summary>

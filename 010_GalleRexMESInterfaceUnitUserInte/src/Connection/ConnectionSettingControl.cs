@@ -492,7 +492,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             {
                 // The message set is needed only while the balloon is built, so it is disposed
                 // right after.
-                using (DataSet ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20801, 0, string.Empty))
+                using (DataSet ds = MessageHelper.MakeErrorSet(MessageDefine.ERRCODE_20801, 0, 0, string.Empty))
                 {
                     string caption = Properties.Resources.AccessServerSettingControl_m_toolTipIpAddress_Title;
 

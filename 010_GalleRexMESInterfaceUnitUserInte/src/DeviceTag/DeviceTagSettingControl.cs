@@ -550,6 +550,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                 form.blTableElement = this.ElementTable.Clone();
                 if (DialogResult.OK == form.ShowDialogEx(this))
                 {
+                    // The grid is bound again after the rows are added: under Mono a bound grid shows
+                    // only the first of several rows added at once.
+                    this.m_gridElement.DataSource = null;
                     foreach (DataRow label in form.blTableElement.Rows)
                     {
                         DataRow row = this.ElementTable.NewRow();
@@ -562,6 +565,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                         }
                         this.ElementTable.Rows.Add(row);
                     }
+                    this.m_gridElement.DataSource = this.m_viewElement;
                     this.m_editing = true;
                 }
             }

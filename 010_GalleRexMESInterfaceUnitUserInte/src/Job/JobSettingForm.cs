@@ -11,7 +11,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
     /// <summary>
     /// ジョブ設定画面
     /// </summary>
-    public class JobSettingForm : DialogForm, IStatusManager
+    public class JobSettingForm : PageHostForm, IStatusManager
     {
         #region 定数
         /// <summary>ステータスバーの項目数</summary>
@@ -38,10 +38,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         public JobSettingForm()
         {
             this.m_jobSettingControl = new JobSettingControl();
-            this.SuspendLayout();
-            this.m_jobSettingControl.Dock = DockStyle.Fill;
             this.m_jobSettingControl.Name = "m_jobSettingControl";
-            this.m_jobSettingControl.PageClosed += new EventHandler(this.PageClosedJobSettingControl);
+            this.Name = "JobSettingForm";
+            SetPage(this.m_jobSettingControl, new Size(850, 675));
+
             this.m_status = new StatusStrip();
             this.m_labelBlank = new ToolStripStatusLabel();
             this.m_labelBlank.AutoSize = false;
@@ -59,26 +59,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 this.m_status.Items.Add(label);
                 items[i] = new StatusStripInfo(label);
             }
-            this.ClientSize = new Size(850, 675);
-            this.Controls.Add(this.m_jobSettingControl);
             this.Controls.Add(this.m_status);
             this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(this.KeyDownJobSettingForm);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "JobSettingForm";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.FormClosing += new FormClosingEventHandler(this.FormClosingJobSettingForm);
-            this.Move += new EventHandler(this.MoveJobSettingForm);
-            this.Deactivate += new EventHandler(this.DeactivateJobSettingForm);
-            this.ResumeLayout(false);
-
-            // ボタンの登録
-            this.AcceptButton = this.m_jobSettingControl.AcceptButton;
-            this.CancelButton = this.m_jobSettingControl.CancelButton;
 
             // ステータスバー生成
             this.m_statusBarAssist = new StatusBarAssist(this.m_status, this.m_labelBlank, 0, items);
@@ -102,17 +85,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// </summary>
         public override void LoadForm()
         {
-            LoadResource();
             this.m_jobSettingControl.SetStatusManager(this);
-            this.m_jobSettingControl.EnterPage(null);
-        }
-
-        /// <summary>
-        /// 入力した詳細情報を取得する
-        /// </summary>
-        public override List<PageControl> GetPageControlList()
-        {
-            return this.m_jobSettingControl.GetPageData();
+            base.LoadForm();
         }
 
         /// <summary>
@@ -135,33 +109,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
         #region イベント
         /// <summary>
-        /// FormClosingイベント：ページが抜けられる時だけ閉じ、ページの結果をダイアログ結果にする
-        /// </summary>
-        private void FormClosingJobSettingForm(object sender, FormClosingEventArgs e)
-        {
-            if (IsClosingBeforeClick())
-            {
-                e.Cancel = true;
-                return;
-            }
-            if (!this.m_jobSettingControl.CanLeavePage(null))
-            {
-                e.Cancel = true;
-                return;
-            }
-            this.m_jobSettingControl.LeavePage(null);
-            DialogResult = (PageResult.OK == this.m_jobSettingControl.PageResult) ? DialogResult.OK : DialogResult.Cancel;
-        }
-
-        /// <summary>
-        /// PageClosedイベント
-        /// </summary>
-        private void PageClosedJobSettingControl(object sender, EventArgs e)
-        {
-            ClosePage();
-        }
-
-        /// <summary>
         /// KeyDownイベント：Ctrl+PageUp/PageDownでページを切り替える
         /// </summary>
         private void KeyDownJobSettingForm(object sender, KeyEventArgs e)
@@ -177,21 +124,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             this.m_statusBarViewAssist.ChangeToolTipVisible(e.DisplayedAll);
         }
 
-        /// <summary>
-        /// Moveイベント：ツールチップを消す
-        /// </summary>
-        private void MoveJobSettingForm(object sender, EventArgs e)
-        {
-            this.m_jobSettingControl.HideBalloon();
-        }
-
-        /// <summary>
-        /// Deactivateイベント：ツールチップを消す
-        /// </summary>
-        private void DeactivateJobSettingForm(object sender, EventArgs e)
-        {
-            this.m_jobSettingControl.HideBalloon();
-        }
         #endregion
 
         #region パブリックプロパティ

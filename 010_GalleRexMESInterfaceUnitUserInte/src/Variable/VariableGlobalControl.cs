@@ -33,6 +33,51 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public List<PageControl.FormKeys> FormKeyList { get; set; }
 
+		#region 大域変数と局所変数で異なる名前と呼び出し（VariableLocalControl が上書きする）
+
+		/// <summary>変数名の列</summary>
+		protected virtual string NameColumn { get { return "GLBL_VAR_NM"; } }
+
+		/// <summary>変数IDの列</summary>
+		protected virtual string IdColumn { get { return "GLBL_VAR_ID"; } }
+
+		/// <summary>変数一覧の表</summary>
+		protected virtual string ListTable { get { return "GLOBAL_VARIABLES_LIST"; } }
+
+		/// <summary>変数が使用中であることを示すエラーコード</summary>
+		protected virtual UInt16 InUseErrorCode { get { return 1808; } }
+
+		/// <summary>グリッド左上の見出し</summary>
+		protected virtual string GridTopLeftText { get { return Resources.VariableGlobalControl_m_grid_TopLeft; } }
+
+		/// <summary>削除できない時のメッセージ</summary>
+		protected virtual string CannotDeleteMessage { get { return Messages.VariableGlobalControl_CannotDelete; } }
+
+		/// <summary>削除確認のメッセージ</summary>
+		protected virtual string ConfirmDeleteMessage { get { return Messages.VariableGlobalControl_ConfirmDelete; } }
+
+		/// <summary>使用中の変数の変更確認のメッセージ</summary>
+		protected virtual string ConfirmChangeInUseMessage { get { return Messages.VariableGlobalControl_ConfirmChange_InUse; } }
+
+		/// <summary>既定の変数名の書式</summary>
+		protected virtual string DefaultVariableNameFormat { get { return Resources.VariableGlobalControl_DefaultVariableName; } }
+
+		protected virtual bool CheckVariable(out DataSet es) { return VariablesFormIF.CheckGlobalVariable(out es); }
+
+		protected virtual bool CheckNameDuplicate(out DataSet es) { return VariablesFormIF.CheckGlobalVariablesNameDuplicate(out es); }
+
+		protected virtual bool CheckUpdate(UInt16[] ids, out DataSet es) { return VariablesFormIF.CheckGlobalVariablesUpdate(ids, out es); }
+
+		protected virtual bool CheckDelete(UInt16[] ids, out DataSet es) { return VariablesFormIF.CheckGlobalVariablesDelete(ids, out es); }
+
+		/// <summary>グリッドと表示用の表に列を加える</summary>
+		protected virtual void AddColumns(DataGridView grid, DataTable table) { }
+
+		/// <summary>加えた列の値を設定する（blRow が null なら空の行）</summary>
+		protected virtual void SetAddedColumns(DataRow viewRow, DataRow blRow) { }
+
+		#endregion
+
 		public VariableGlobalControl()
 		{
 			this.InitializeComponent();
@@ -58,13 +103,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 
 			VariableCommon.SetComboDataType(this.m_columnDataType);
 			// Maximum lengths come from the item definitions and replace the designer values.
-			this.m_columnVariableName.MaxInputLength = ItemHelper.GetMaxLength("GLBL_VAR_NM");
+			this.m_columnVariableName.MaxInputLength = ItemHelper.GetMaxLength(NameColumn);
 			this.m_columnComment.MaxInputLength = ItemHelper.GetMaxLength("VARIABLE_COMMENT");
 			this.m_columnStringSize.MaxInputLength = ItemHelper.GetMaxLength("STR_SZ");
 			
 			this.m_columnOrder.DataPropertyName = "ODR";
 			this.m_columnValid.DataPropertyName = "VALID";
-			this.m_columnVariableName.DataPropertyName = "GLBL_VAR_NM";
+			this.m_columnVariableName.DataPropertyName = NameColumn;
 			this.m_columnComment.DataPropertyName = "CMMNT";
 			this.m_columnDataType.DataPropertyName = "DT_TYP_CD";
 			this.m_columnStringSize.DataPropertyName = "STR_SZ";
@@ -74,12 +119,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			// ROW holds the linked DataSet row, or DBNull for an empty slot.
 			this.m_table.Columns.Add("ROW", typeof(DataRow));
 			this.m_table.Columns.Add("VALID", typeof(UInt16));
-			this.m_table.Columns.Add("GLBL_VAR_NM", typeof(string));
+			this.m_table.Columns.Add(NameColumn, typeof(string));
 			this.m_table.Columns.Add("CMMNT", typeof(string));
 			this.m_table.Columns.Add("DT_TYP_CD", typeof(UInt16));
 			this.m_table.Columns.Add("STR_SZ", typeof(UInt16));
 			this.m_table.Columns.Add("DFLT_VL", typeof(string));
-			this.m_table.Columns.Add("GLBL_VAR_ID", typeof(UInt16));
+			this.m_table.Columns.Add(IdColumn, typeof(UInt16));
+			this.AddColumns(this.m_grid, this.m_table);
 			this.m_view = new DataView(this.m_table);
 			this.m_gridAssist = new CustomDataGridViewAssist(this.m_grid, this.m_view);
 			this.m_gridAssist.ColumnOrder = this.m_columnOrder;
@@ -101,7 +147,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			ResourceHelper.LoadResource(resources, this);
 			ResourceHelper.LoadResource(resources, this, this.m_menu);
 			
-			this.m_grid.TopLeftHeaderCell.Value = global::GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties.Resources.VariableGlobalControl_m_grid_TopLeft;
+			this.m_grid.TopLeftHeaderCell.Value = GridTopLeftText;
 		}
 		
 		public override void EnterPage(PageData pageData)
@@ -149,6 +195,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				// The nine values follow the column order declared in InitializeGrid. VALID 0 and
 				// a null ROW mark the slot as empty.
 				row.ItemArray = new object[] {rowIndex, DBNull.Value, (UInt16)0, string.Empty, string.Empty, (UInt16)0, (UInt16)0, string.Empty, (UInt16)0};
+				this.SetAddedColumns(row, null);
 			}
 		}
 
@@ -161,7 +208,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			List<DataTable> removeList = new List<DataTable>();
 			foreach (DataTable table in this.m_dataSet.Tables)
 			{
-				if (!(table.TableName.Equals("GLOBAL_VARIABLES_LIST")))
+				if (!(table.TableName.Equals(ListTable)))
 				{
 					removeList.Add(table);
 				}
@@ -183,7 +230,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			
 			this.LoadDataSet();
 			
-			DataTable table = this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"];
+			DataTable table = this.m_dataSet.Tables[ListTable];
 			foreach (DataRow row in table.Rows)
 			{
 				// Rows flagged deleted stay in the DataSet but are not shown.
@@ -197,7 +244,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					DataRow viewRow = this.m_table.Rows[index];
 					// VALID 1 marks an occupied slot. Header sorts pass VALID with descending
 					// direction.
-					viewRow.ItemArray = new object[] { row["ODR"], row, (UInt16)1, row["GLBL_VAR_NM"], row["CMMNT"], row["DT_TYP_CD"], row["STR_SZ"], row["DFLT_VL"], row["GLBL_VAR_ID"] };
+					viewRow.ItemArray = new object[] { row["ODR"], row, (UInt16)1, row[NameColumn], row["CMMNT"], row["DT_TYP_CD"], row["STR_SZ"], row["DFLT_VL"], row[IdColumn] };
+					this.SetAddedColumns(viewRow, row);
 				}
 			}
 		}
@@ -240,12 +288,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				MessageHelper.ShowError(this, es, string.Empty);
 				result = false;
 			}
-			else if (!VariablesFormIF.CheckGlobalVariable(out es))
+			else if (!CheckVariable(out es))
 			{
 				MessageHelper.ShowError(this, es, Messages.DefaultToolErrorMsg_0011);
 				result = false;
 			}
-			else if (!VariablesFormIF.CheckGlobalVariablesNameDuplicate(out es))
+			else if (!CheckNameDuplicate(out es))
 			{
 				MessageHelper.ShowError(this, es, Messages.DefaultToolErrorMsg_0013);
 				result = false;
@@ -382,7 +430,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 		    {
 		        var rowView = this.m_view[rowIndex];
 				var row = rowView.Row;
-				var id = (UInt16)row["GLBL_VAR_ID"];
+				var id = (UInt16)row[IdColumn];
 				// Slots with ID 0 are skipped, so a selection of only those deletes nothing.
 				if (id > 0)
 				{
@@ -397,11 +445,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				this.ViewToData();
 				var deleteIds = ids.ToArray();
 				DataSet es;
-				bool delete = VariablesFormIF.CheckGlobalVariablesDelete(deleteIds, out es);
+				bool delete = CheckDelete(deleteIds, out es);
 				// If any row is in use, the whole selection is rejected.
 				if (!delete)
 				{
-					string errorMessage = Messages.VariableGlobalControl_CannotDelete;
+					string errorMessage = CannotDeleteMessage;
 					MessageHelper.ShowError(this, es, errorMessage);
 					deletingRows.Clear();
 				}
@@ -412,7 +460,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 		
 		private void DoDeleteRow(List<DataRow> deletingRows)
 		{
-			string message = Messages.VariableGlobalControl_ConfirmDelete;
+			string message = ConfirmDeleteMessage;
 			// Cancel is the default button.
 			DialogResult result = MessageHelper.ShowConfirm(this, message, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
 			if (DialogResult.OK == result)
@@ -816,7 +864,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				// same slot.
 				var listRow = (UInt16)row["ODR"];
 
-				var table = this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"];
+				var table = this.m_dataSet.Tables[ListTable];
 
 				var newRow = table.NewRow();
 				// All fields are pre-filled first (generated name, type 102, size, default), so a
@@ -826,7 +874,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				
 				if (this.m_columnVariableName.Index == columnIndex)
 				{
-					newRow["GLBL_VAR_NM"] = value;
+					newRow[NameColumn] = value;
 				}
 				else if (this.m_columnComment.Index == columnIndex)
 				{
@@ -878,11 +926,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				}
 				
 				DataRow viewRow = (DataRow)row["ROW"];
-				var id = (UInt16)viewRow["GLBL_VAR_ID"];
+				var id = (UInt16)viewRow[IdColumn];
 				bool needCheckInUse = false;
 				if (this.m_columnVariableName.Index == columnIndex)
 				{
-					viewRow["GLBL_VAR_NM"] = value;
+					viewRow[NameColumn] = value;
 				}
 				else if (this.m_columnComment.Index == columnIndex)
 				{
@@ -920,7 +968,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					// deletion of the variable. Any other edit goes through the update check.
 					if (AllEmptyRow(checkIDList.ToList()).Count() > 0)
 					{
-						deleted = VariablesFormIF.CheckGlobalVariablesDelete(checkIDList, out es);
+						deleted = CheckDelete(checkIDList, out es);
 						if (deleted)
 						{
 							viewRow["DLT_FG"] = 1m;
@@ -932,7 +980,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					{
 						this.ViewToData();
 						
-						deleted = DeleteParentError(this.FormKeyList, VariablesFormIF.CheckGlobalVariablesUpdate(checkIDList, out es), ref es);
+						deleted = DeleteParentError(this.FormKeyList, CheckUpdate(checkIDList, out es), ref es);
 					}
 					
 					// When update is true the row was just flagged deleted, so the error and
@@ -944,7 +992,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 							if (editOption.IsClear)
 							{
 								DataSet dummy;
-								VariablesFormIF.CheckGlobalVariablesDelete(checkIDList, out dummy);
+								CheckDelete(checkIDList, out dummy);
 								MessageHelper.ShowError(this, dummy, 15, Messages.DefaultToolErrorMsg_0010);
 							}
 							else
@@ -995,7 +1043,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					// instead.
 					if (!string.IsNullOrEmpty(nextText))
 					{
-						bool ok = ItemHelper.Check("GLBL_VAR_NM", nextText, edited);
+						bool ok = ItemHelper.Check(NameColumn, nextText, edited);
 						if (!ok)
 						{
 							return false;
@@ -1033,12 +1081,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 
 			private void SetInitialValue(DataRow blRow)
 			{
-				blRow["GLBL_VAR_NM"] = this.GetPreferredVariableName();
+				blRow[NameColumn] = this.GetPreferredVariableName();
 				blRow["DT_TYP_CD"] = (UInt16)102; // The default value is 102
 				blRow["STR_SZ"] = this.GetPreferredStringSize(102, 0);
 				blRow["DFLT_VL"] = this.GetInitialDefaultValue(102);
 				blRow["CMMNT"] = string.Empty;
-				blRow["GLBL_VAR_ID"] = 0;
+				blRow[IdColumn] = 0;
 				blRow["ODR"] = 0;
 				blRow["DLT_FG"] = 0;
 			}
@@ -1046,13 +1094,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			private string GetPreferredVariableName()
 			{
 				HashSet<string> usedNameSet = new HashSet<string>();
-				DataTable table = this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"];
+				DataTable table = this.m_dataSet.Tables[ListTable];
 				foreach (DataRow row in table.Rows)
 				{
 					UInt16 deleteFlag = (UInt16)row["DLT_FG"];
 					if (deleteFlag == 0)
 					{
-						usedNameSet.Add((string)row["GLBL_VAR_NM"]);
+						usedNameSet.Add((string)row[NameColumn]);
 					}
 				}
 				
@@ -1061,7 +1109,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				// the 4096th name is returned without a check.
 				for(int index = 0; index < 4096; index++)
 				{
-					name = string.Format(Resources.VariableGlobalControl_DefaultVariableName, index + 1);
+					name = string.Format(DefaultVariableNameFormat, index + 1);
 					if (!usedNameSet.Contains(name))
 					{
 						break;
@@ -1188,7 +1236,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					{
 						if (!row.IsNull("ROW"))
 						{
-							var id = row.Field<UInt16>("GLBL_VAR_ID");
+							var id = row.Field<UInt16>(IdColumn);
 							if (0 < id)
 							{
 								checkIDList.Add(id);
@@ -1211,7 +1259,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 						if (!row.IsNull("ROW"))
 						{
 							DataRow viewRow = row.Field<DataRow>("ROW");
-							UInt16 id = viewRow.Field<UInt16>("GLBL_VAR_ID");
+							UInt16 id = viewRow.Field<UInt16>(IdColumn);
 							eraseList.Add(id);
 						}
 					}
@@ -1220,10 +1268,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					int errorColumnIndex = -1;
 					DataRow lastErrorRow = null;
 					UInt16 errorOrder = 0;
-					bool pasteRejected = DeleteParentError(FormKeyList, VariablesFormIF.CheckGlobalVariablesUpdate(checkIDList.ToArray(), out es), ref es);
+					bool pasteRejected = DeleteParentError(FormKeyList, CheckUpdate(checkIDList.ToArray(), out es), ref es);
 					if (!pasteRejected)
 					{
-						if (VariableCommon.GetErrorCell(es, 1808, checkRowList,
+						if (VariableCommon.GetErrorCell(es, InUseErrorCode, checkRowList,
 														this.m_grid, e.TargetColumnList[0], e.LastColumnIndex,
 														ref errorColumnIndex, ref lastErrorRow, ref errorOrder))
 						{
@@ -1235,11 +1283,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 					}
 					
 					// Saved rows that the paste left completely empty are checked as deletions.
-					bool erase = VariablesFormIF.CheckGlobalVariablesDelete(this.AllEmptyRow(checkIDList).ToArray(), out es);
+					bool erase = CheckDelete(this.AllEmptyRow(checkIDList).ToArray(), out es);
 					if (!erase)
 					{
 						UInt16 erasedOrder = 0;
-						if (VariableCommon.GetErrorCell(es, 1808, checkRowList,
+						if (VariableCommon.GetErrorCell(es, InUseErrorCode, checkRowList,
 														this.m_grid, e.TargetColumnList[0], e.LastColumnIndex,
 														ref errorColumnIndex, ref lastErrorRow, ref erasedOrder))
 						{
@@ -1262,11 +1310,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 						// pushes that state to the business layer again.
 						this.m_dataSet.RejectChanges();
 
-						var table = this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"];
+						var table = this.m_dataSet.Tables[ListTable];
 						foreach (var id in eraseList)
 						{
 							var followRow = table.NewRow();
-							followRow.SetField("GLBL_VAR_ID", id);
+							followRow.SetField(IdColumn, id);
 							followRow.SetField("DLT_FG", (UInt16)1);
 						}
 						
@@ -1366,7 +1414,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 		    {
 		        var rowView = this.m_view[rowIndex];
 				var row = rowView.Row;
-				var id = (UInt16)row["GLBL_VAR_ID"];
+				var id = (UInt16)row[IdColumn];
 				if (id > 0)
 				{
 					deletingRowIndexs.Add(row);
@@ -1448,11 +1496,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			DataSet es;
 			// The delete check is used here as an in-use probe. A failure means the variable is
 			// referenced somewhere.
-			bool ok = VariablesFormIF.CheckGlobalVariablesDelete(new[] {id}, out es);
+			bool ok = CheckDelete(new[] {id}, out es);
 			if (!ok)
 			{
 				var columnName = this.m_grid.Columns[columnIndex].HeaderText;
-				string text = string.Format(Messages.VariableGlobalControl_ConfirmChange_InUse, columnName);
+				string text = string.Format(ConfirmChangeInUseMessage, columnName);
 				string message = MessageHelper.MakeMessage(text, 9731, es);
 
 				// Cancel is the default button.
@@ -1476,13 +1524,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			List<UInt16> totalEmpList  = new List<UInt16>();
 			
 			var empList =
-				from row in  this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"].AsEnumerable()
+				from row in  this.m_dataSet.Tables[ListTable].AsEnumerable()
 				where
-					(UInt16)row["GLBL_VAR_ID"] != 0 
-					&& row["GLBL_VAR_NM"].Equals(string.Empty)
+					(UInt16)row[IdColumn] != 0 
+					&& row[NameColumn].Equals(string.Empty)
 					&& row["CMMNT"].Equals(string.Empty)
 					&& row["DT_TYP_CD"].Equals((UInt16)0)
-				select new {Id = (UInt16)row["GLBL_VAR_ID"]};
+				select new {Id = (UInt16)row[IdColumn]};
 			
 			foreach(var emp in empList)
 			{
@@ -1510,8 +1558,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 			var totalEmpList = this.AllEmptyRow();
 			
 			var emptyJoin =
-				from blRow   in this.m_dataSet.Tables["GLOBAL_VARIABLES_LIST"].AsEnumerable()
-				join    empId in totalEmpList on blRow.Field<UInt16>("GLBL_VAR_ID") equals empId
+				from blRow   in this.m_dataSet.Tables[ListTable].AsEnumerable()
+				join    empId in totalEmpList on blRow.Field<UInt16>(IdColumn) equals empId
 				select  blRow;
 
 			foreach (var emp in emptyJoin)

@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
+using GalleRex.MESInterfaceUnit.CommonLayer.Common;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MESInterfaceUnit.Tests
+{
+    /// <summary>
+    /// The main window (010) as Program.Main starts it, driven through its own menu handlers and project tree.
+    /// </summary>
+    public class UserInterfaceTests : IDisposable
+    {
+        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "UserInterfaceTests-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>The tool's recent-file list, put back after the test.</summary>
+        private readonly string m_RecentFile = Path.Combine(Application.LocalUserAppDataPath, "RecentFile.txt");
+        private readonly string[] m_RecentLines;
+
+        /// <summary>Titles of the message boxes the watcher closed.</summary>
+        private readonly List<string> m_Closed = new List<string>();
+
+        private BaseForm m_Form;
+
+        public UserInterfaceTests()
+        {
+            Directory.CreateDirectory(m_Folder);
+            m_RecentLines = File.Exists(m_RecentFile) ? File.ReadAllLines(m_RecentFile) : null;
+
+            // The installed version the common layer reads, as the installer leaves it.
+            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
+            {
+                if (null == key.GetValue(CommonLayerConst.RegVersion1))
+                {
+                    key.SetValue(CommonLayerConst.RegVersion1, 1);
+                    key.SetValue(CommonLayerConst.RegVersion2, "00");
+                }
+            }
+            Program.StartLayers();
+        }
+
+        public void Dispose()
+        {
+            if (m_Form != null)
+            {
+                m_Form.Dispose();
+            }
+            if (m_RecentLines != null)
+            {
+                File.WriteAllLines(m_RecentFile, m_RecentLines);
+            }
+            else if (File.Exists(m_RecentFile))
+            {
+                File.Delete(m_RecentFile);
+            }
+            Directory.Delete(m_Folder, true);
+        }
+
+        /// <summary>Program.Main's last steps: the start parameter, then the main window.</summary>
+        private BaseForm StartBaseForm(string initialFile)
+        {
+            UserInterfaceManager.Instance.Initialize(new UserInterfaceParameter { InitialFile = initialFile });
+            m_Form = new BaseForm();
+            m_Form.Show();
+            Pump();
+            return m_Form;
+        }
+
+        /// <summary>Lets the window process the messages its handlers posted.</summary>
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Closes every message box that opens while <paramref name="action"/> runs and notes its title.</summary>
+        private void CloseMessageBoxesDuring(Action action)
+        {
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is BaseForm)).ToList())
+                    {
+                        if (box.GetType().Name.Contains("MessageBox"))
+                        {
+                            m_Closed.Add(box.Text);
+                            box.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+                Pump();
+                timer.Stop();
+            }
+        }
+
+        /// <summary>Calls one of the window's or a page's click handlers, as a click on the item does.</summary>
+        private static void Click(Control owner, string handler, object sender = null)
+        {
+            MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            method.Invoke(owner, new object[] { sender ?? owner, EventArgs.Empty });
+            Pump();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            FieldInfo field = null;
+            for (; field == null && type != null; type = type.BaseType)
+            {
+                field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            }
+            return (T)field.GetValue(owner);
+        }
+
+        private static PageControl CurrentPage(BaseForm form)
+        {
+            return Field<PageControl>(form, "m_currentPage");
+        }
+
+        private static string ProjectName()
+        {
+            System.Data.DataSet ds;
+            Assert.True(ProjectInfoFormIF.GetData(out ds));
+            return (string)ds.Tables[BLColumn.Home.TableProject].Rows[0][BLColumn.Home.ColumnProjectName];
+        }
+
+        /// <summary>Renames the project in the Home page's name box, as typing and leaving the box does.</summary>
+        private static void RenameProject(BaseForm form, string name)
+        {
+            CustomTextBox box = (CustomTextBox)CurrentPage(form).Controls.Find("m_textProjectName", true).Single();
+            box.Text = name;
+            typeof(TextBox).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new System.ComponentModel.CancelEventArgs() });
+            Pump();
+        }
+
+        [Fact]
+        public void ProjectIsCreatedSavedAndReopenedThroughTheMenus()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            Assert.Equal("HomeControl", CurrentPage(form).GetType().Name);
+
+            Click(form, "ClickMenuNew");
+            Assert.Equal(Resources.BaseForm_Text_New, form.Text);
+            RenameProject(form, "UiProject");
+            Assert.Equal("UiProject", ProjectName());
+
+            // Save: the file name the Save As dialog would give, then Project > Save.
+            string file = Path.Combine(m_Folder, "ui.mu2");
+            typeof(BaseForm).GetProperty("FilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file, null);
+            Click(form, "ClickMenuSave");
+            Assert.True(File.Exists(file));
+            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+
+            Click(form, "ClickMenuNew");
+            Assert.NotEqual("UiProject", ProjectName());
+
+            // Reopen from Project > Recent files, which the save filled.
+            Click(form, "DropDownOpeningMenuProject");
+            ToolStripMenuItem recent = (ToolStripMenuItem)Field<ToolStripMenuItem>(form, "m_menuRecentFile").DropDownItems[0];
+            Assert.Equal(file, (string)((object[])recent.Tag)[0]);
+            Click(form, "ClickMenuRecentFile", recent);
+            Assert.Equal("UiProject", ProjectName());
+            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+            Assert.Empty(m_Closed);
+        }
+
+        [Fact]
+        public void StartedWithAProjectFileTheWindowOpensItAndFallsBackToANewProjectOtherwise()
+        {
+            System.Data.DataSet ds;
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            Assert.True(ProjectInfoFormIF.GetData(out ds));
+            ds.Tables[BLColumn.Home.TableProject].Rows[0][BLColumn.Home.ColumnProjectName] = "StartProject";
+            Assert.True(ProjectInfoFormIF.SetData(ds));
+            string file = Path.Combine(m_Folder, "start.mu2");
+            Assert.True(ProjectMenuIF.WriteProjectFile(file, out ds));
+            Assert.True(ProjectMenuIF.NewProjectFile());
+
+            BaseForm form = StartBaseForm(file);
+            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+            Assert.Equal("StartProject", ProjectName());
+            form.Dispose();
+
+            // A file that cannot be opened is reported, and the window starts with a new project.
+            CloseMessageBoxesDuring(() => StartBaseForm(Path.Combine(m_Folder, "missing.mu2")));
+            Assert.Equal(Resources.BaseForm_Text_New, m_Form.Text);
+            Assert.NotEqual("StartProject", ProjectName());
+            Assert.Single(m_Closed);
+        }
+
+        [Fact]
+        public void EachNodeOfTheProjectTreeOpensItsPage()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
+            string[] expected =
+            {
+                "HomeControl", "JobSummaryControl", "AccessDeviceSummaryControl", "DeviceTagSummaryControl",
+                "AccessServerSummaryControl", "AccessTableSummaryControl", "NetworkSettingControl",
+                "VariableSettingControl", "DBBufferSettingControl", "SecuritySettingControl", "MatrixLEDSettingControl",
+            };
+            List<string> shown = new List<string>();
+            foreach (string nodeName in new[] { "m_nodeProject", "m_nodeJob", "m_nodeAccessDevice", "m_nodeDeviceTag",
+                "m_nodeAccessServer", "m_nodeAccessTable", "m_nodeNetwork", "m_nodeVariable", "m_nodeDBBuffer",
+                "m_nodeSecurity", "m_nodeMatricLED" })
+            {
+                tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), nodeName);
+                Pump();
+                shown.Add(CurrentPage(form).GetType().Name);
+            }
+            Assert.Equal(expected, shown);
+        }
+
+        /// <summary>
+        /// Selects a node of the project tree, then runs <paramref name="open"/>, which opens a setting dialog, and presses
+        /// the dialog's buttons one by one, as the user does; a message box that asks is answered OK. Returns the message
+        /// boxes' captions.
+        /// </summary>
+        private static List<string> PressInDialog(BaseForm form, string node, Action<PageControl> open, params string[] buttons)
+        {
+            TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
+            tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), node);
+            Pump();
+            int pressed = 0;
+            List<string> asked = new List<string>();
+            using (Timer timer = new Timer { Interval = 500 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is BaseForm)).ToList())
+                    {
+                        if (dialog.GetType().Name.Contains("MessageBox"))
+                        {
+                            asked.Add(dialog.Text);
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                        else if (pressed < buttons.Length)
+                        {
+                            // Pressed from the message loop, so that the timer goes on while the button's work waits.
+                            Button button = (Button)dialog.Controls.Find(buttons[pressed++], true).Single();
+                            dialog.BeginInvoke((Action)button.PerformClick);
+                        }
+                    }
+                };
+                timer.Start();
+                open(CurrentPage(form));
+                Pump();
+            }
+            return asked;
+        }
+
+        /// <summary>The Job page's Edit button on its first row.</summary>
+        private static List<string> EditFirstJob(BaseForm form, params string[] buttons)
+        {
+            return PressInDialog(form, "m_nodeJob", page => Click(page, "ClickButtonEdit"), buttons);
+        }
+
+        [Fact]
+        public void JobIsAddedFromTheJobPageThroughItsSettingForm()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            // Composition, trigger, then OK on the main process page.
+            Assert.Empty(EditFirstJob(form, "m_nextButton", "m_nextButton", "m_okButton"));
+
+            System.Data.DataSet ds;
+            Assert.True(JobListFormIF.GetData(out ds));
+            System.Data.DataRow job = ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("Job1", job["JB_NM"]);
+            DataGridView grid = Field<DataGridView>(CurrentPage(form), "m_grid");
+            Assert.Equal("Job1", grid.Rows[0].Cells["m_columnJobName"].Value);
+        }
+
+        [Fact]
+        public void CancelOnTheJobFormAddsNoJob()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            // The form holds the new job's name, so Cancel asks before it drops the job.
+            Assert.Single(EditFirstJob(form, "m_cancelButton"));
+
+            System.Data.DataSet ds;
+            Assert.True(JobListFormIF.GetData(out ds));
+            Assert.Empty(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Where(r => 0 == Convert.ToInt32(r["DLT_FG"])));
+            Assert.False(ProjectMenuIF.IsUpdatedProjectData());
+        }
+
+        [Fact]
+        public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            Assert.Empty(PressInDialog(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"), "m_buttonOK"));
+
+            TreeNode tags = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeDeviceTag");
+            Assert.Equal(new[] { "DeviceTag1" }, tags.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            System.Data.DataSet ds;
+            Assert.True(DeviceTagListFormIF.GetData(out ds));
+            Assert.Equal("DeviceTag1", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => 0 == Convert.ToInt32(r["DLT_FG"]))["TG_NM"]);
+        }
+    }
+}
