@@ -2,12 +2,14 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
 using Microsoft.Win32;
+using UnitStandIn;
 using Xunit;
 
 namespace MESInterfaceUnit.Tests
@@ -42,7 +44,45 @@ namespace MESInterfaceUnit.Tests
 
         public void Dispose()
         {
+            // The diagnosis screen's close drops the unit connection it keeps.
+            UnitDiagnosisFormIF.Cancel();
             Directory.Delete(m_Folder, true);
+        }
+
+        /// <summary>
+        /// The unit stand-in on this machine, entered as the project's unit on the connection screen.
+        /// </summary>
+        private UnitStandInServer StartUnit()
+        {
+            UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = Path.Combine(m_Folder, "unit") };
+            unit.Start();
+            EnterUnitAddress();
+            return unit;
+        }
+
+        private static void EnterUnitAddress()
+        {
+            DataSet ds;
+            Assert.True(ConnectionsFormIF.Init(1, out ds));
+            ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();
+            Assert.True(ConnectionsFormIF.Commit(1, ds));
+        }
+
+        /// <summary>The project is renamed on the home screen.</summary>
+        private static void RenameProject(string name)
+        {
+            DataSet ds;
+            Assert.True(ProjectInfoFormIF.GetData(out ds));
+            ds.Tables["PROJECT"].Rows[0]["PRJ_NM"] = name;
+            Assert.True(ProjectInfoFormIF.SetData(ds));
+        }
+
+        /// <summary>Online > Write: the project is written, then the unit takes it in.</summary>
+        private static void WriteToUnit()
+        {
+            DataSet es;
+            Assert.True(OnlineMenuIF.WriteUnitFile(1, out es));
+            Assert.True(OnlineMenuIF.UnitControlUpdate(1, true, out es));
         }
 
         /// <summary>A job is added on the job screen and committed, as the edit tree's "add job" does.</summary>
@@ -90,6 +130,114 @@ namespace MESInterfaceUnit.Tests
             DataRow[] devices = tree.Tables[EditTreeFormIF.DB.DeviceTable.Name].Select(EditTreeFormIF.DB.DeviceTable.Column.Delete_Flag + " = 0", EditTreeFormIF.DB.DeviceTable.Column.Order);
             Assert.Equal(new[] { "ControlCPU", "Device1" }, devices.Select(r => r.Field<string>(EditTreeFormIF.DB.DeviceTable.Column.Name)));
             Assert.Equal(deviceID, devices[1].Field<ushort>(EditTreeFormIF.DB.DeviceTable.Column.Device_ID));
+        }
+
+        [Fact]
+        public void ProjectWrittenToTheUnitIsReadBack()
+        {
+            ushort jobID = AddJob("Job1", 1);
+            using (StartUnit())
+            {
+                WriteToUnit();
+                Assert.True(ProjectMenuIF.NewProjectFile());
+                EnterUnitAddress();
+
+                DataSet ds;
+                Assert.True(OnlineMenuIF.ReadUnitFile(1, out ds));
+            }
+            DataSet tree;
+            Assert.True(EditTreeFormIF.GetData(out tree));
+            DataRow job = tree.Tables["EDITTREE_JOBS"].AsEnumerable().Single(r => 0 == r.Field<ushort>("DLT_FG"));
+            Assert.Equal(jobID, job.Field<ushort>("JB_ID"));
+            Assert.Equal("Job1", job.Field<string>("JB_NM"));
+        }
+
+        [Fact]
+        public void VerifyMatchesTheWrittenProjectUntilItIsEdited()
+        {
+            RenameProject("Line A");
+            using (StartUnit())
+            {
+                WriteToUnit();
+                DataSet ds;
+                bool isSameCrc, isSameTime;
+                Assert.True(OnlineMenuIF.CollateUnitFile(1, out ds, out isSameCrc, out isSameTime));
+                Assert.True(isSameCrc && isSameTime);
+
+                AddJob("Job1", 1);
+                Assert.True(OnlineMenuIF.CollateUnitFile(1, out ds, out isSameCrc, out isSameTime));
+                Assert.False(isSameCrc || isSameTime);
+            }
+        }
+
+        [Fact]
+        public void DiagnosisShowsTheProjectTheUnitRunsAndItsStop()
+        {
+            RenameProject("Line A");
+            using (StartUnit())
+            {
+                WriteToUnit();
+                DataSet ds;
+                Assert.True(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+                Assert.Equal("Line A", ds.Tables["UNIT_PRODUCT_INFO"].Rows[0].Field<string>("PRJ_NM"));
+                Assert.Equal(0, Convert.ToInt32(ds.Tables["UNIT_DIAGNOSIS"].Rows[0]["UNIT_STATUS"]));
+
+                Assert.True(UnitDiagnosisFormIF.SetUnitControlStop(1, out ds));
+                Assert.True(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+                Assert.Equal(1, Convert.ToInt32(ds.Tables["UNIT_DIAGNOSIS"].Rows[0]["UNIT_STATUS"]));
+            }
+        }
+
+        [Fact]
+        public void OneShotRunsTheJobOnTheUnitAndShowsItsLog()
+        {
+            ushort jobID = AddJob("Job1", 1);
+            using (StartUnit())
+            {
+                DataSet ds;
+                Assert.True(OnlineMenuIF.OneShot(jobID, out ds));
+                DataRow log = Assert.Single(ds.Tables["DETAIL_LOG_INFO"].AsEnumerable());
+                Assert.Equal("Job1", log.Field<string>("JB_NM"));
+                Assert.Equal(1, Convert.ToInt32(log["RESULT"]));
+            }
+        }
+
+        [Fact]
+        public void AddinInformationAndUnitTimeAreReadButALicenceIsNotRegistered()
+        {
+            using (StartUnit())
+            {
+                DataSet ds, es;
+                byte overLimit;
+                Assert.True(OptionDriverIF.GetInformation(1, out ds, out overLimit, out es));
+                Assert.Equal(0, ds.Tables["RALLEVIK_INFO"].Rows.Count);
+                DateTime unitTime;
+                Assert.True(OptionDriverIF.GetUnitTime(1, out unitTime, out es));
+                Assert.InRange(unitTime, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+
+                string licence = Path.Combine(m_Folder, "licence.lic");
+                File.WriteAllText(licence, "licence");
+                Assert.False(OptionDriverIF.RegistLicense(1, 1, licence, out es));
+            }
+        }
+
+        [Fact]
+        public void DiagnosisFailsWhenTheUnitIsGoneAndConnectsAgainAfterTheScreenCloses()
+        {
+            DataSet ds;
+            using (StartUnit())
+            {
+                WriteToUnit();
+                Assert.True(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+            }
+            Assert.False(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+            Assert.Equal((decimal)0x3701, ds.Tables["ERROR_INFO"].Rows[0].Field<decimal>("ERROR_CODE"));
+
+            UnitDiagnosisFormIF.Cancel();
+            using (StartUnit())
+            {
+                Assert.True(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+            }
         }
 
         [Fact]

@@ -1,7 +1,11 @@
 // Stand-in for the MES interface unit, the device this tool configures. It is not the device: it
 // listens on this machine only, signs the tool in, answers the requests the tool sends with the
-// structures of the data access layer (result 0), keeps the files put to it in a folder and gives
-// them back on get, list and delete, and answers lookups. It never registers a licence.
+// structures of the data access layer, keeps the files put to it in a folder (a card format
+// empties it) and gives them back on get, list and delete, and answers lookups. Its answers come
+// from what was put to it: the project it runs (taken from its folder at start and on an update),
+// run/stop, test settings, the firmware update lock, and the log of a one-shot. It reaches no
+// device and no database and runs no jobs beyond a one-shot, so its logs hold no more. It never
+// registers a licence.
 using System;
 using System.Net;
 using System.Threading;
@@ -16,7 +20,7 @@ namespace UnitStandIn
         private const string USAGE =
             "usage: UnitStandIn.exe [--address 127.0.0.1] [--port 50000] [--lookup-port 50001]\n" +
             "       [--folder UnitStandInFiles] [--user NAME] [--password TEXT] [--idle-timeout MS]\n" +
-            "       [--func-version 09]";
+            "       [--type-name RD81MES96N] [--func-version 02]";
 
         private static int Main(string[] args)
         {
@@ -40,6 +44,7 @@ namespace UnitStandIn
                         case "--user": server.UserName = value; break;
                         case "--password": server.Password = value; break;
                         case "--idle-timeout": server.IdleTimeout = int.Parse(value); break;
+                        case "--type-name": server.TypeName = value; break;
                         case "--func-version": server.FuncVersion = value; break;
                         default: throw new FormatException();
                     }

@@ -28,6 +28,8 @@ namespace UnitStandIn
         // Request and response structures of the data access layer (Header, Response,
         // GetProgressResponse, ReadFileStartResponse, FileNameInfo), all packed.
         private const int HEADER_SIZE = 40;             // 8 fixed bytes, process mode 8, authentication 12, verification 12
+        private const int REQUEST_SIZE = 44;            // header, size of the data
+        private const int HEADER_SUBVERSION = 4;
         private const int HEADER_COMMAND = 5;
         private const int HEADER_PROCESS_MODE = 8;      // fromTool, fromUnit
         private const int HEADER_FROM_UNIT = 12;
@@ -38,7 +40,22 @@ namespace UnitStandIn
         private const int CODE_PAGE_ASCII = 20127;
 
         // fromUnit of the requests answered specially
+        private const uint FROM_UNIT_VERIFY_PROJECT = 0x010002;
+        private const uint FROM_UNIT_DIAGNOSIS_UNIT = 0x020000;
+        private const uint FROM_UNIT_STOP = 0x020001;
+        private const uint FROM_UNIT_START = 0x020002;
+        private const uint FROM_UNIT_UPDATE_PROJECT = 0x020003;
+        private const uint FROM_UNIT_UPDATE_STATUS = 0x020007;
+        private const uint FROM_UNIT_SET_TEST_SETTING = 0x030007;
+        private const uint FROM_UNIT_GET_TEST_SETTING = 0x030008;
+        private const uint FROM_UNIT_FORMAT_SD = 0x090001;
         private const uint FROM_UNIT_GET_PROGRESS = 0x0C0000;
+        private const uint FROM_UNIT_EXEC_ONESHOT = 0x0C0003;
+        private const uint FROM_UNIT_GET_ONESHOT_LOG = 0x0C0004;
+        private const uint FROM_UNIT_FW_UPDATE_INFO = 0x0D0000;
+        private const uint FROM_UNIT_FW_UPDATE_PROHIBIT = 0x0D0001;
+        private const uint FROM_UNIT_FW_UPDATE_RELEASE = 0x0D0002;
+        private const uint FROM_UNIT_UNIT_TIME = 0x0E0007;
         private const uint FROM_UNIT_TEMP_LICENCE = 0x0E0002;
         private const uint FROM_UNIT_REGIST_LICENCE = 0x0E0003;
         private static readonly uint[] FROM_UNIT_FILE_LISTS =
@@ -54,6 +71,7 @@ namespace UnitStandIn
 
         // The unit's project folder, and the list type of each of its files (data access layer,
         // FileNameOnUnit and FileType).
+        private const string SD_FOLDER = "/SD";
         private const string PROJECT_FOLDER = "/SD/PROJECT_7/";
         private static readonly Dictionary<string, uint> PROJECT_FILE_TYPES = new Dictionary<string, uint>
         {
@@ -64,9 +82,58 @@ namespace UnitStandIn
             { "id_define.mu2", 0x11 },      // DiagnosisProject
         };
 
+        // The unit's configuration file as the data access layer writes it (UnitDataAccessor):
+        // version 4 bytes, then per table its ID, record count, size of the records and size of
+        // one record (14 bytes) and the records, and a CRC32 at the end. The tables read here
+        // (PD.Unit.TableID) and the places of their values.
+        private static readonly string[] UNIT_CONFIG_FILES = { "unit_config2.bin", "unit_config.bin" };
+        private const ushort TABLE_PROJECT_INFO = 18;   // update time 8, padding 8, UTF-16 name 202
+        private const ushort TABLE_VERIFYING = 19;      // project update time 8, padding 24, CRC32 of the tool file
+        private const ushort TABLE_ACTIONS = 107;
+        private const int PROJECT_NAME_OFFSET = 16;
+        private const int PROJECT_NAME_SIZE = 202;
+        private const int VERIFYING_CRC_OFFSET = 32;
+
+        // Unit diagnosis answer: GetErrorResponse 8, 16 UnitErrorInfo of 144, LEDInfo 52,
+        // ProductInfo 392 (three strings of 2 + 126 bytes and a time of 8), and from sub-version 4
+        // the type name (2 + 34).
+        private const int UNIT_ERROR_SLOTS_SIZE = 16 * 144;
+        private const int LED_INFO_SIZE = 52;
+        private const int PRODUCT_STRING_SIZE = 126;
+        private const int TYPE_NAME_SIZE = 34;
+        private const byte UNIT_STATUS_RUN = 0;
+        private const byte UNIT_STATUS_STOP = 1;
+        private const byte SDCARD_STATUS_RUNNING = 1;
+
+        // The one-shot log: records of DetailLogSummaryInfo (size of the detail, unit time, log
+        // type, reserved, job, result) and RunningLogInfo (job, result, cause, detail flag, 2
+        // reserved), listed as the one-shot event history (FileType.EventHistoryOneshot).
+        private const string ONESHOT_LOG = "/SD/LOG/oneshot_event.log";
+        private const uint ONESHOT_LOG_TYPE = 0x32;
+        private const byte LOG_TYPE_EVENT = 0x02;
+        private const byte JOB_RESULT_FAILURE = 0x00;
+        private const byte JOB_RESULT_SUCCESS = 0x01;
+        private const byte FAIL_AND_STOPPED = 5;
+
+        private const int TEST_SETTING_SIZE = 8;        // per job: job, 5 settings, 2 reserved
+        private const int TEST_SETTING_JOBS = 64;
+        private const int FW_PASSWORD_SIZE = 44;
+
+        // Result codes: already set (firmware update lock), authentication failed.
+        private const uint ALREADY_SET = 11;
+        private const uint AUTHENTICATION_FAILED = 7;
+
         // Licence registration is always refused: "licence file invalid" and "temporary licence failed".
         private const uint LICENCE_REFUSED = 14;
         private const uint TEMP_LICENCE_REFUSED = 10;
+
+        // The unit's own state: stopped or running, the configuration it runs (taken from the card
+        // at start and on an update), the test settings and the firmware update lock.
+        private readonly object m_State = new object();
+        private bool m_Stopped;
+        private byte[] m_RunningConfig;
+        private byte[] m_TestSettings = new byte[TEST_SETTING_JOBS * TEST_SETTING_SIZE];
+        private byte[] m_FwUpdatePassword;
 
         private TcpListener m_Listener;
         private UdpClient m_Lookup;
@@ -102,8 +169,8 @@ namespace UnitStandIn
         /// <summary>
         /// Function version, hexadecimal digits as the unit reports them.
         /// </summary>
-        public string FuncVersion { get; set; } = "09";
-        public string TypeName { get; set; } = LookupPacket.DEFAULT_TYPE_NAME;
+        public string FuncVersion { get; set; } = "02";
+        public string TypeName { get; set; } = LookupPacket.DEFAULT_TYPE_NAME + "N";
         public string ProductInfo { get; set; } = "UNIT STAND-IN";
         public string HostName { get; set; } = Environment.MachineName;
         public string Comment { get; set; } = "unit stand-in";
@@ -113,6 +180,11 @@ namespace UnitStandIn
         {
             Folder = Path.GetFullPath(Folder);
             Directory.CreateDirectory(Folder);
+            m_RunningConfig = ReadUnitConfig();
+            for (int i = 0; i < TEST_SETTING_JOBS; i++)
+            {
+                m_TestSettings[i * TEST_SETTING_SIZE] = (byte)(i + 1);
+            }
 
             m_Listener = new TcpListener(Address, Port);
             m_Listener.Start();
@@ -326,9 +398,9 @@ namespace UnitStandIn
         }
 
         /// <summary>
-        /// Answers a unit process request: the request header comes back marked complete, with
-        /// result 0. A progress query reports the last request as complete with its result; a
-        /// read request lists the files kept; a licence registration is refused.
+        /// Answers a unit process request: the request header comes back marked complete, with the
+        /// result and data of the request. A progress query reports the last request as complete
+        /// with its result.
         /// </summary>
         private byte[] ExecUnitProcess(Session s, byte[] req)
         {
@@ -351,17 +423,9 @@ namespace UnitStandIn
             }
             else
             {
-                if (fromUnit == FROM_UNIT_REGIST_LICENCE)
+                lock (m_State)
                 {
-                    result = LICENCE_REFUSED;
-                }
-                else if (fromUnit == FROM_UNIT_TEMP_LICENCE)
-                {
-                    result = TEMP_LICENCE_REFUSED;
-                }
-                else if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
-                {
-                    body = MakeFileNameList(fromUnit);
+                    body = ExecUnitRequest(fromUnit, req, ref result);
                 }
                 Buffer.BlockCopy(req, HEADER_PROCESS_MODE, s.LastMode, 0, 8);
                 s.LastResult = result;
@@ -377,14 +441,219 @@ namespace UnitStandIn
         }
 
         /// <summary>
+        /// Carries out a unit process request on the unit's state and returns the data of its
+        /// answer. A licence registration is always refused.
+        /// </summary>
+        private byte[] ExecUnitRequest(uint fromUnit, byte[] req, ref uint result)
+        {
+            switch (fromUnit)
+            {
+                case FROM_UNIT_REGIST_LICENCE:
+                    result = LICENCE_REFUSED;
+                    break;
+                case FROM_UNIT_TEMP_LICENCE:
+                    result = TEMP_LICENCE_REFUSED;
+                    break;
+                case FROM_UNIT_VERIFY_PROJECT:
+                    byte[] onCard = ReadUnitConfig();
+                    return new byte[] { (byte)((onCard != null) ? 1 : 0), 0, 0, 0 }
+                        .Concat(MakeVerification(m_RunningConfig)).Concat(MakeVerification(onCard)).ToArray();
+                case FROM_UNIT_DIAGNOSIS_UNIT:
+                    return MakeUnitDiagnosis(4 <= req[HEADER_SUBVERSION]);
+                case FROM_UNIT_STOP:
+                case FROM_UNIT_START:
+                    m_Stopped = (fromUnit == FROM_UNIT_STOP);
+                    break;
+                case FROM_UNIT_UPDATE_PROJECT:
+                    m_RunningConfig = ReadUnitConfig();
+                    break;
+                case FROM_UNIT_UPDATE_STATUS:
+                    bool isSame = MakeVerification(m_RunningConfig).SequenceEqual(MakeVerification(ReadUnitConfig()));
+                    return new byte[] { (byte)(isSame ? 1 : 0), m_Stopped ? UNIT_STATUS_STOP : UNIT_STATUS_RUN, 0, 0 };
+                case FROM_UNIT_SET_TEST_SETTING:
+                    int job = req[REQUEST_SIZE];
+                    if (job < 1 || job > TEST_SETTING_JOBS)
+                    {
+                        throw new ArgumentOutOfRangeException();
+                    }
+                    Buffer.BlockCopy(req, REQUEST_SIZE, m_TestSettings, (job - 1) * TEST_SETTING_SIZE, TEST_SETTING_SIZE);
+                    break;
+                case FROM_UNIT_GET_TEST_SETTING:
+                    return (byte[])m_TestSettings.Clone();
+                case FROM_UNIT_FORMAT_SD:
+                    if (Directory.Exists(ToLocalPath(SD_FOLDER)))
+                    {
+                        Directory.Delete(ToLocalPath(SD_FOLDER), true);
+                    }
+                    break;
+                case FROM_UNIT_EXEC_ONESHOT:
+                    WriteOneshotLog();
+                    break;
+                case FROM_UNIT_FW_UPDATE_INFO:
+                    return BitConverter.GetBytes((m_FwUpdatePassword != null) ? 1u : 0u);
+                case FROM_UNIT_FW_UPDATE_PROHIBIT:
+                case FROM_UNIT_FW_UPDATE_RELEASE:
+                    byte[] password = req.Skip(REQUEST_SIZE).Take(FW_PASSWORD_SIZE).ToArray();
+                    if ((m_FwUpdatePassword != null) != (fromUnit == FROM_UNIT_FW_UPDATE_RELEASE))
+                    {
+                        result = ALREADY_SET;
+                    }
+                    else if (m_FwUpdatePassword != null && !m_FwUpdatePassword.SequenceEqual(password))
+                    {
+                        result = AUTHENTICATION_FAILED;
+                    }
+                    else
+                    {
+                        m_FwUpdatePassword = (fromUnit == FROM_UNIT_FW_UPDATE_PROHIBIT) ? password : null;
+                    }
+                    break;
+                case FROM_UNIT_UNIT_TIME:
+                    return MakeUnitTime(DateTime.Now);
+                default:
+                    if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
+                    {
+                        return MakeFileNameList(fromUnit);
+                    }
+                    break;
+            }
+            return new byte[0];
+        }
+
+        /// <summary>
+        /// The newest unit configuration file on the card, or null.
+        /// </summary>
+        private byte[] ReadUnitConfig()
+        {
+            FileInfo file = UNIT_CONFIG_FILES.Select(n => new FileInfo(ToLocalPath(PROJECT_FOLDER + n)))
+                .Where(f => f.Exists).OrderByDescending(f => f.LastWriteTimeUtc).FirstOrDefault();
+            return (file != null) ? File.ReadAllBytes(file.FullName) : null;
+        }
+
+        /// <summary>
+        /// The records of a table of a unit configuration file, or null.
+        /// </summary>
+        private static byte[] FindRecords(byte[] config, ushort tableID, out uint count)
+        {
+            count = 0;
+            for (int it = 4; config != null && it + 14 <= config.Length - 4; )
+            {
+                int size = (int)BitConverter.ToUInt32(config, it + 6);
+                if (BitConverter.ToUInt16(config, it) == tableID)
+                {
+                    count = BitConverter.ToUInt32(config, it + 2);
+                    return config.Skip(it + 14).Take(size).ToArray();
+                }
+                it += 14 + size;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// VerificationInfo of a configuration: the CRC32 of the tool file and the update time of
+        /// the project it was made from (zero without a configuration).
+        /// </summary>
+        private static byte[] MakeVerification(byte[] config)
+        {
+            uint count;
+            byte[] verifying = FindRecords(config, TABLE_VERIFYING, out count) ?? new byte[VERIFYING_CRC_OFFSET + 4];
+            return verifying.Skip(VERIFYING_CRC_OFFSET).Take(4).Concat(verifying.Take(8)).ToArray();
+        }
+
+        /// <summary>
+        /// The unit diagnosis: state of the unit and the card, no errors, the lamps, and the
+        /// product information with the name and update time of the project the unit runs.
+        /// </summary>
+        private byte[] MakeUnitDiagnosis(bool withTypeName)
+        {
+            byte[] rsp = new byte[8 + UNIT_ERROR_SLOTS_SIZE + LED_INFO_SIZE + 3 * (2 + PRODUCT_STRING_SIZE) + 8
+                + (withTypeName ? 2 + TYPE_NAME_SIZE : 0)];
+            rsp[0] = m_Stopped ? UNIT_STATUS_STOP : UNIT_STATUS_RUN;
+            rsp[1] = SDCARD_STATUS_RUNNING;
+            int it = 8 + UNIT_ERROR_SLOTS_SIZE;
+            UnitPacket.PutUShort(rsp, it, (ushort)(m_Stopped ? 0 : 1));     // RUN
+            UnitPacket.PutUShort(rsp, it + 8, 1);                           // CARD RDY
+            it += LED_INFO_SIZE;
+
+            uint count;
+            byte[] info = FindRecords(m_RunningConfig, TABLE_PROJECT_INFO, out count) ?? new byte[PROJECT_NAME_OFFSET + PROJECT_NAME_SIZE];
+            int nameSize = 0;
+            while (nameSize < PRODUCT_STRING_SIZE && (info[PROJECT_NAME_OFFSET + nameSize] | info[PROJECT_NAME_OFFSET + nameSize + 1]) != 0)
+            {
+                nameSize += 2;
+            }
+            it = PutProductString(rsp, it, Encoding.ASCII.GetBytes(BitConverter.ToString(MacAddress).Replace("-", "")));
+            it = PutProductString(rsp, it, Encoding.ASCII.GetBytes(FuncVersion));
+            it = PutProductString(rsp, it, info.Skip(PROJECT_NAME_OFFSET).Take(nameSize).ToArray());
+            Buffer.BlockCopy(info, 0, rsp, it, 8);
+            if (withTypeName)
+            {
+                UnitPacket.PutUShort(rsp, it + 8, (ushort)TypeName.Length);
+                Encoding.ASCII.GetBytes(TypeName, 0, Math.Min(TypeName.Length, TYPE_NAME_SIZE), rsp, it + 10);
+            }
+            return rsp;
+        }
+
+        private static int PutProductString(byte[] rsp, int it, byte[] text)
+        {
+            UnitPacket.PutUShort(rsp, it, (ushort)text.Length);
+            Buffer.BlockCopy(text, 0, rsp, it + 2, text.Length);
+            return it + 2 + PRODUCT_STRING_SIZE;
+        }
+
+        /// <summary>
+        /// A time as the unit gives it (ErrorTimeInfo: offset, reserved, then BCD digits of the
+        /// year's last two, month, day, hour, minute, second, weekday, year's first two,
+        /// milliseconds' first and last two).
+        /// </summary>
+        private static byte[] MakeUnitTime(DateTime time)
+        {
+            int[] values = { time.Year % 100, time.Month, time.Day, time.Hour, time.Minute, time.Second,
+                (int)time.DayOfWeek, time.Year / 100, time.Millisecond / 100, time.Millisecond % 100 };
+            byte[] rsp = new byte[16];
+            for (int i = 0; i < values.Length; i++)
+            {
+                rsp[2 + i] = (byte)(((values[i] / 10) << 4) | (values[i] % 10));
+            }
+            return rsp;
+        }
+
+        /// <summary>
+        /// Runs the job of the one-shot configuration put to the unit and logs it. The stand-in
+        /// reaches no device and no database, so a job that has actions fails and stops.
+        /// </summary>
+        private void WriteOneshotLog()
+        {
+            byte[] config = File.Exists(ToLocalPath(PROJECT_FOLDER + "oneshot_config.bin"))
+                ? File.ReadAllBytes(ToLocalPath(PROJECT_FOLDER + "oneshot_config.bin")) : null;
+            uint actions;
+            FindRecords(config, TABLE_ACTIONS, out actions);
+            byte result = (actions == 0) ? JOB_RESULT_SUCCESS : JOB_RESULT_FAILURE;
+
+            byte[] log = new byte[16 + 6];
+            UnitPacket.PutUInt(log, 0, 6);
+            UnitPacket.PutUInt(log, 4, (uint)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds);
+            log[12] = LOG_TYPE_EVENT;
+            log[15] = result;
+            log[17] = result;
+            log[18] = (actions == 0) ? (byte)0 : FAIL_AND_STOPPED;
+            string path = ToLocalPath(ONESHOT_LOG);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, log);
+        }
+
+        /// <summary>
         /// The listing of a read request: count, reserved, major and minor version, then one name
         /// entry (type, full unit path) per file. ReadProject and GetDisplayInfo list the project
-        /// files kept in the folder; the stand-in keeps no logs, so the log listings are empty.
+        /// files kept in the folder, GetOneshotLog the log of the last one-shot; the stand-in runs
+        /// no jobs, so the other log listings are empty.
         /// </summary>
         private byte[] MakeFileNameList(uint fromUnit)
         {
-            string[] names = PROJECT_FILE_TYPES.Keys.Where(n => FROM_UNIT_PROJECT_LISTS.Contains(fromUnit)
-                && File.Exists(ToLocalPath(PROJECT_FOLDER + n))).ToArray();
+            Dictionary<string, uint> files = (fromUnit == FROM_UNIT_GET_ONESHOT_LOG)
+                ? new Dictionary<string, uint> { { ONESHOT_LOG, ONESHOT_LOG_TYPE } }
+                : PROJECT_FILE_TYPES.Where(f => FROM_UNIT_PROJECT_LISTS.Contains(fromUnit))
+                    .ToDictionary(f => PROJECT_FOLDER + f.Key, f => f.Value);
+            string[] names = files.Keys.Where(n => File.Exists(ToLocalPath(n))).ToArray();
 
             byte[] list = new byte[4 + names.Length * FILE_NAME_INFO_SIZE];
             list[0] = (byte)names.Length;
@@ -392,8 +661,8 @@ namespace UnitStandIn
             for (int i = 0; i < names.Length; i++)
             {
                 int it = 4 + i * FILE_NAME_INFO_SIZE;
-                string path = PROJECT_FOLDER + names[i];
-                UnitPacket.PutUInt(list, it, PROJECT_FILE_TYPES[names[i]]);
+                string path = names[i];
+                UnitPacket.PutUInt(list, it, files[path]);
                 UnitPacket.PutUShort(list, it + 4, (ushort)path.Length);
                 Encoding.ASCII.GetBytes(path, 0, path.Length, list, it + 6);
             }
@@ -584,6 +853,7 @@ namespace UnitStandIn
                 {
                     case LookupPacket.PKT_TYPE_LOOKUP:
                         len = LookupPacket.MakeLookupResponse(rsp, dstIPAddr, MacAddress, HostName, Comment);
+                        len += LookupPacket.PutStr(rsp, len, TypeName);
                         break;
                     case LookupPacket.PKT_TYPE_CONFIRM:
                         if (req.Length >= LookupPacket.HEADER_SIZE + 6 &&

@@ -7,14 +7,14 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
     /// <summary>
     /// ユニットから読み込んだ履歴ファイルの解析
     /// エラー履歴は UnitErrorInfo の並び、稼動履歴・失敗履歴は DetailLogSummaryInfo を先頭に持つレコードの並び
-    /// (logTypeID が 0 のレコードはプロジェクト名 MatchingProjectLogInfo、それ以外は RunningLogInfo)
+    /// (logTypeID が LogTypeID.NameLog のレコードはプロジェクト名 MatchingProjectLogInfo、それ以外は RunningLogInfo)
     /// </summary>
     internal partial class MESIFUnitAccessHelper
     {
         /// <summary>
         /// 稼動履歴のプロジェクト名レコードの種別
         /// </summary>
-        private const byte NAME_LOG_TYPE = 0;
+        private const byte NAME_LOG_TYPE = LogTypeID.NameLog;
 
         /// <summary>
         /// エラー履歴の解析開始位置を確認する
@@ -103,7 +103,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             EventLogParameter param = this.EventLogParameter;
             int headerSize = Marshal.SizeOf(typeof(DetailLogSummaryInfo));
             int dataOffset = param.Offset;
-            int nameLogID = 0;
+            // ワンショットの稼動履歴はワンショットのプロジェクト(名称ログID -1)を参照する
+            int nameLogID = param.IsOneshot ? -1 : 0;
             while (dataOffset + headerSize <= buffer.Length)
             {
                 object obj;

@@ -115,7 +115,10 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 { IfID.RALLEVIK_DELETELICENSE, new DelegateResponseProcess(ProgressProcessDeleteLicenceFile) },//ライセンス削除
 
                 //オプションドライバTCPテスト関連IfID
-                { IfID.RALLEVIK_COMMUTEST_DEVICE, new DelegateResponseProcess(ProgressProcessCommTestRallevik)}//オプションドライバTCPテスト
+                { IfID.RALLEVIK_COMMUTEST_DEVICE, new DelegateResponseProcess(ProgressProcessCommTestRallevik)},//オプションドライバTCPテスト
+
+                //ユニット時刻取得(応答の後に進捗を取得する)
+                { IfID.RALLEVIK_GETTIME, new DelegateResponseProcess(ProgressProcess) }
 
             };
 

@@ -42,21 +42,16 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             bool isOneshot = (PD.FileType.UNIT_ONESHOT == dataHelper.DataType);
 
             SortedList<UInt16, GetUnitTableCallback> unitGetters = new SortedList<UInt16, GetUnitTableCallback>();
-            unitGetters[PD.Unit.TableID.ACCOUNT] = dataHelper.GetUnitAccount;
-            unitGetters[PD.Unit.TableID.NETWORK] = dataHelper.GetUnitNetWork;
             unitGetters[PD.Unit.TableID.LOCAL_VARIABLE_MASTER] = dataHelper.GetUnitLocalVariableMaster;
             unitGetters[PD.Unit.TableID.GLOBAL_VARIABLE_MASTER] = dataHelper.GetUnitGlobalVariableMaster;
-            unitGetters[PD.Unit.TableID.LED_DISPLAY] = dataHelper.GetUnitLEDDisplay;
             unitGetters[PD.Unit.TableID.JOB_PROPERTY] = dataHelper.GetUnitJobProperty;
             unitGetters[PD.Unit.TableID.SERVERS] = dataHelper.GetUnitServers;
             unitGetters[PD.Unit.TableID.ACTION_PARAM_VALUE] = dataHelper.GetUnitActionParamValue;
             unitGetters[PD.Unit.TableID.PROJECT_INFO] = dataHelper.GetUnitProjectInfo;
-            unitGetters[PD.Unit.TableID.DB_BUFFER_INDEX] = dataHelper.GetUnitDBBufferIndex;
             unitGetters[PD.Unit.TableID.JOB_NAME] = dataHelper.GetUnitJobName;
             unitGetters[PD.Unit.TableID.RALLEVIK_SETTING_INFO] = dataHelper.GetUnitRallevikSettingInfo;
             unitGetters[PD.Unit.TableID.JOBS] = dataHelper.GetUnitJobs;
             unitGetters[PD.Unit.TableID.TRIGGER_CONDITIONS] = dataHelper.GetUnitTriggerConditions;
-            unitGetters[PD.Unit.TableID.DB_BUFFER] = dataHelper.GetUnitDBBuffer;
             unitGetters[PD.Unit.TableID.TRIGGER_JOIN_TYPES] = dataHelper.GetUnitTriggerJoinTypes;
             unitGetters[PD.Unit.TableID.DEVICE_TAG_COMPONENTS] = dataHelper.GetUnitDeviceTagComponents;
             unitGetters[PD.Unit.TableID.DEVICE_TAGS] = dataHelper.GetUnitDeviceTags;
@@ -66,6 +61,15 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
             unitGetters[PD.Unit.TableID.VARIABLES] = dataHelper.GetUnitVariables;
             unitGetters[PD.Unit.TableID.FAILED_NOTICE] = dataHelper.GetUnitFailedNotice;
             unitGetters[PD.Unit.TableID.READ_NECESSITY] = dataHelper.GetUnitReadNecessity;
+            // ユニット全体の設定(アカウント、ネットワーク、LED表示、DBバッファ)はワンショットのデータに含まれないため、通常の書込みだけで作成する
+            if (!isOneshot)
+            {
+                unitGetters[PD.Unit.TableID.ACCOUNT] = dataHelper.GetUnitAccount;
+                unitGetters[PD.Unit.TableID.NETWORK] = dataHelper.GetUnitNetWork;
+                unitGetters[PD.Unit.TableID.LED_DISPLAY] = dataHelper.GetUnitLEDDisplay;
+                unitGetters[PD.Unit.TableID.DB_BUFFER_INDEX] = dataHelper.GetUnitDBBufferIndex;
+                unitGetters[PD.Unit.TableID.DB_BUFFER] = dataHelper.GetUnitDBBuffer;
+            }
 
             // ファイルのバージョンはプロジェクトデータのバージョンに対応する構成ファイルのバージョン
             byte majorVersion, minorVersion, confMajorVersion, confMinorVersion;
