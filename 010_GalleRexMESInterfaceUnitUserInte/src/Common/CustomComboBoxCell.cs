@@ -1,6 +1,8 @@
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 {
     using System;
+    using System.ComponentModel;
+    using System.Data;
     using System.Windows.Forms;
 
     /// <summary>
@@ -28,6 +30,27 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             {
                 return typeof(CustomComboBoxEditingControll);
             }
+        }
+
+        /// <summary>
+        /// 表示文字列をデータソースの値に戻す（Monoのコンボボックスセルはデータソースを引かずに型変換する）
+        /// </summary>
+        /// <returns>セルの値</returns>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            DataTable items = this.DataSource as DataTable;
+            if (null != items && items.Columns.Contains(this.DisplayMember) && items.Columns.Contains(this.ValueMember))
+            {
+                foreach (DataRow item in items.Rows)
+                {
+                    if (object.Equals(item[this.DisplayMember], formattedValue))
+                    {
+                        return item[this.ValueMember];
+                    }
+                }
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }

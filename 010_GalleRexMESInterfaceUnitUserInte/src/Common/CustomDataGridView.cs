@@ -40,6 +40,26 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 
         public static Boolean ValidatingCanceled { get; set; }
 
+        /// <summary>
+        /// Whether the current cell holds an uncommitted change. Mono never sets the grid's own mark (its
+        /// NotifyCurrentCellDirty only repaints the cell): there the editing control's changed flag tells it.
+        /// </summary>
+        public new Boolean IsCurrentCellDirty
+        {
+            get
+            {
+                IDataGridViewEditingControl editing = this.EditingControl as IDataGridViewEditingControl;
+                return base.IsCurrentCellDirty || (this.IsCurrentCellInEditMode && null != editing && editing.EditingControlValueChanged);
+            }
+        }
+
+        /// <summary>
+        /// Mono's DataGridViewTextBoxCell.InitializeEditingControl puts its own text box in the grid in
+        /// place of the editing control that the cell's EditType made (.NET only sets it up): text box
+        /// cells with another editing control leave that call out there.
+        /// </summary>
+        public static readonly Boolean TextBoxCellReplacesEditingControl = (null != Type.GetType("Mono.Runtime"));
+
         public CustomDataGridView()
         {
             Initialize();
@@ -141,6 +161,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                     this.FirstDisplayedScrollingRowIndex = this.Rows.GetLastRow(DataGridViewElementStates.Visible);
                     this.FirstDisplayedScrollingRowIndex = backup;
                 }
+                // Mono rebinds the grid, ending its edit, when the page first makes its BindingContext,
+                // e.g. for the data source of a combo box that edits a cell: it is made now instead.
+                BindingContext context = this.BindingContext;
+
                 // Set whether or not rows were scrolled, so this runs only on the first time the
                 // grid becomes visible.
                 m_initializedVisibleChange = true;
@@ -218,21 +242,25 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         }
 
         /// <summary>
-        /// Shows a combo column's value as the display text of its DataSource row. Mono's combo cell
-        /// formats the raw value and does not look it up in the column's DataSource.
+        /// Shows a combo cell's value as the display text of its DataSource row (the cell's, else the
+        /// column's). Mono's combo cell formats the raw value and does not look it up.
         /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
+            DataGridViewComboBoxCell cell = (0 <= e.ColumnIndex && 0 <= e.RowIndex) ? this.Rows.SharedRow(e.RowIndex).Cells[e.ColumnIndex] as DataGridViewComboBoxCell : null;
             DataGridViewComboBoxColumn column = (0 <= e.ColumnIndex) ? this.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
-            DataTable items = (column != null) ? column.DataSource as DataTable : null;
+            DataTable items = (cell != null) ? cell.DataSource as DataTable : null;
+            string valueMember = (items != null) ? cell.ValueMember : (column != null) ? column.ValueMember : null;
+            string displayMember = (items != null) ? cell.DisplayMember : (column != null) ? column.DisplayMember : null;
+            items = items ?? ((column != null) ? column.DataSource as DataTable : null);
             if (items != null && e.Value != null
-                && items.Columns.Contains(column.ValueMember) && items.Columns.Contains(column.DisplayMember))
+                && items.Columns.Contains(valueMember) && items.Columns.Contains(displayMember))
             {
                 foreach (DataRow item in items.Rows)
                 {
-                    if (object.Equals(item[column.ValueMember], e.Value))
+                    if (object.Equals(item[valueMember], e.Value))
                     {
-                        e.Value = item[column.DisplayMember];
+                        e.Value = item[displayMember];
                         e.FormattingApplied = true;
                         break;
                     }
@@ -503,8 +531,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             {
                 // Tests whether a given modifier bit is set in ModifierKeys. The same bitmask test
                 // is used again further down and in OnKeyDown.
-                if (UInt32.Parse("10000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier) ==
-                    (UInt32)((UInt32)ModifierKeys & UInt32.Parse("10000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier)))
+                if (UInt32.Parse("10000", NumberStyles.HexNumber) ==
+                    (UInt32)((UInt32)ModifierKeys & UInt32.Parse("10000", NumberStyles.HexNumber)))
                 {
                     // A click on a row header turns every selected cell into a whole selected row.
                     if (-1 == e.ColumnIndex)
@@ -533,8 +561,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         }
                     }
                 }
-                else if (UInt32.Parse("20000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier) ==
-                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier)))
+                else if (UInt32.Parse("20000", NumberStyles.HexNumber) ==
+                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.HexNumber)))
                 {
                     // The current cell is cleared unless the click hits the cell that is being
                     // edited, so an active edit is not interrupted.
@@ -560,8 +588,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (this.SelectionMode == DataGridViewSelectionMode.RowHeaderSelect &&
-                UInt32.Parse("20000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier) ==
-                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.Integer | NumberStyles.AllowHexSpecifier)))
+                UInt32.Parse("20000", NumberStyles.HexNumber) ==
+                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.HexNumber)))
             {
                 if ((Keys.Home == (Keys.KeyCode & e.KeyCode)) ||
                    (Keys.End == (Keys.KeyCode & e.KeyCode)))
@@ -854,8 +882,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             if (null != this.CurrentCell)
             {
                 // Return and F2 open the editor on the current cell instead of moving to another
-                // cell.
-                if ((Keys.KeyCode & e.KeyCode) == Keys.Return)
+                // cell. A Return that ends an edit (Mono passes it here too) commits it as usual.
+                if ((Keys.KeyCode & e.KeyCode) == Keys.Return && !this.IsCurrentCellInEditMode)
                 {
                     // 編集モードにする
                     return this.BeginEdit(true);

@@ -15,6 +15,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         /// <summary>キー項目のリスト</summary>
         private List<PageControl.FormKeys> m_formKeyList = new List<PageControl.FormKeys>();
 
+        /// <summary>閉じるのを待つダイアログ結果</summary>
+        private DialogResult m_pendingResult = DialogResult.None;
+
+        /// <summary>WM_CLOSE（Close）による終了処理中か</summary>
+        private bool m_closeMessage;
+
         /// <summary>
         /// フォームのリソース適用
         /// </summary>
@@ -80,6 +86,64 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             finally
             {
                 m_shownDialogForms.Remove(this);
+            }
+        }
+
+        /// <summary>
+        /// ウィンドウメッセージ処理：WM_CLOSE（Close）の処理中を記録する
+        /// </summary>
+        /// <param name="m">メッセージ</param>
+        protected override void WndProc(ref Message m)
+        {
+            bool closeMessage = m_closeMessage;
+            m_closeMessage |= (0x0010 == m.Msg);
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                m_closeMessage = closeMessage;
+            }
+        }
+
+        /// <summary>
+        /// FormClosingイベント発生：Monoではダイアログ結果の設定（結果を持つボタンではClickイベントより前）が
+        /// その場でダイアログを閉じるので、.NETと同じく処理中のメッセージの後で閉じる。その間のCloseが拒否されたら閉じない
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!m_closeMessage && Modal && IsHandleCreated && DialogResult.None != DialogResult)
+            {
+                if (DialogResult.None == m_pendingResult)
+                {
+                    BeginInvoke(new MethodInvoker(ClosePending));
+                }
+                m_pendingResult = DialogResult;
+                e.Cancel = true;
+                return;
+            }
+            if (DialogResult.None != m_pendingResult)
+            {
+                DialogResult = m_pendingResult;
+                m_pendingResult = DialogResult.None;
+            }
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// 待っていたダイアログ結果で閉じる
+        /// </summary>
+        private void ClosePending()
+        {
+            DialogResult result = m_pendingResult;
+            m_pendingResult = DialogResult.None;
+            if (DialogResult.None != result && Visible)
+            {
+                m_closeMessage = true;
+                DialogResult = result;
+                m_closeMessage = false;
             }
         }
 

@@ -14,9 +14,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         /// <summary>のせた設定ページ</summary>
         private PageControl m_page;
 
-        /// <summary>ページのボタンがページを閉じたか</summary>
-        private bool m_pageClosed;
-
         /// <summary>
         /// 設定ページをのせる
         /// </summary>
@@ -68,16 +65,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         /// </summary>
         private void FormClosingPage(object sender, FormClosingEventArgs e)
         {
-            // The page's OK and Cancel buttons carry a DialogResult. Under Mono setting it closes a
-            // modal form before the button's Click has told the page its result; that close is
-            // refused, and the Click's own close (PageClosed) follows.
-            bool pageClosed = this.m_pageClosed;
-            this.m_pageClosed = false;
-            if (!pageClosed && DialogResult.None != DialogResult)
-            {
-                e.Cancel = true;
-                return;
-            }
             if (!this.m_page.CanLeavePage(null))
             {
                 e.Cancel = true;
@@ -88,11 +75,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         }
 
         /// <summary>
-        /// PageClosedイベント：ページのOK/Cancelボタンによる終了として閉じる
+        /// PageClosedイベント：閉じる
         /// </summary>
         private void PageClosedPage(object sender, EventArgs e)
         {
-            this.m_pageClosed = true;
             Close();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using DataCommon = GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
@@ -57,7 +58,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             // カスタムコントロールを生成する基底クラスの処理を実行
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (!CustomDataGridView.TextBoxCellReplacesEditingControl)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
 
             // 設定処理
             DataSelectionEditingControl control = DataGridView.EditingControl as

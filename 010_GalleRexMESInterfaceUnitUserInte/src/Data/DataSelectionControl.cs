@@ -34,6 +34,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
 
             this.m_treeStrip = new DataTreeToolStrip();
             this.m_treeStrip.AutoSize = false;
+            // Mono aligns the tree in the drop-down before it takes the new size: kept at the top left
+            this.m_treeStrip.ControlAlign = ContentAlignment.TopLeft;
             this.m_treeStrip.NodeSelected += new DataCommon.DataTreeEventHandler(this.NodeSelectedTree);
             this.m_dropDown = new ToolStripDropDown();
             this.m_dropDown.Padding = Padding.Empty;
@@ -102,6 +104,19 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
         }
 
         /// <summary>
+        /// 破棄：開いたままのツリーを閉じる（Monoは現在のセルのクリックで編集を始めるので、ダブルクリックでは
+        /// 前の編集のツリーが開いたまま、その編集コントロールが破棄される）
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.m_dropDown.Close();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// 値が変更されたことを通知します
         /// </summary>
         protected virtual void OnValueChanged(EventArgs e)
@@ -109,13 +124,46 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
         }
 
         /// <summary>
-        /// ツリーでデータが選ばれた：値を設定してドロップダウンを閉じる
+        /// ツリーでデータが選ばれた：ドロップダウンを閉じて値を設定する。定数・日時文字列は設定画面で入力した値、
+        /// デバイスタグ・変数の追加と編集はその画面を開くだけ（値はそのまま）
         /// </summary>
         private void NodeSelectedTree(object sender, DataTreeEventArgs e)
         {
+            ContainerControl owner = this.FindForm();
             this.m_selected = true;
-            this.Value = e.TreeData.Value;
             this.m_dropDown.Close();
+            Data value = e.TreeData.Value;
+            ushort order, id;
+            switch (e.TreeData.Category)
+            {
+                case DataTreeCategory.ConstInteger:
+                case DataTreeCategory.ConstReal:
+                case DataTreeCategory.ConstString:
+                case DataTreeCategory.MacroDateString:
+                    value = new ConstMacroEditor(owner).Edit(this.m_value, this.DisableMacroSetting, e.TreeData.Category);
+                    break;
+                case DataTreeCategory.DeviceTagAdd:
+                    new DeviceTag.DeviceTagEditor(owner).Add(out order, out id);
+                    value = null;
+                    break;
+                case DataTreeCategory.DeviceTagEdit:
+                    new DeviceTag.DeviceTagEditor(owner).EditByID(e.TreeData.Parent.ID);
+                    value = null;
+                    break;
+                case DataTreeCategory.VariableGlobalEdit:
+                    new Variable.VariableGlobalEditor(owner).Add();
+                    value = null;
+                    break;
+                case DataTreeCategory.VariableLocalEdit:
+                    new Variable.VariableLocalEditor(owner).Add();
+                    value = null;
+                    break;
+            }
+            if (null != value)
+            {
+                this.Value = value;
+            }
+            OnEndEdit(new CustomTreeSelectionEndEditEventArgs(null == value));
         }
 
         /// <summary>
@@ -123,7 +171,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
         /// </summary>
         private void ClosedDropDown(object sender, ToolStripDropDownClosedEventArgs e)
         {
-            OnEndEdit(new CustomTreeSelectionEndEditEventArgs(!this.m_selected));
+            if (!this.m_selected)
+            {
+                OnEndEdit(new CustomTreeSelectionEndEditEventArgs(true));
+            }
         }
     }
 }

@@ -31,7 +31,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
         private Label m_labelArraySetting;
         private Button m_buttonArraySetting;
         private GroupTitleLabel m_deviceTagList;
-        private DataGridView m_gridElement;
+        private CustomDataGridView m_gridElement;
         private DataGridViewTextBoxColumn m_columnElementName;
         private CustomComboBoxColumn m_columnElementAccessDevice;
         private DataGridViewTextBoxColumn m_columnElementMemoryHead;
@@ -75,7 +75,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             this.m_labelArraySetting = new Label();
             this.m_buttonArraySetting = new Button();
             this.m_deviceTagList = new GroupTitleLabel();
-            this.m_gridElement = new DataGridView();
+            this.m_gridElement = new CustomDataGridView();
             this.m_columnElementName = new DataGridViewTextBoxColumn();
             this.m_columnElementAccessDevice = new CustomComboBoxColumn();
             this.m_columnElementMemoryHead = new DataGridViewTextBoxColumn();
@@ -317,6 +317,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             this.m_viewElement = new DataView(this.ElementTable,
                 string.Format("{0}=0", BLColumn.DeviceTag.ColumnDelete), "ODR", DataViewRowState.CurrentRows);
             this.m_gridElement.DataSource = this.m_viewElement;
+            AddBlankElement();
             this.m_editing = false;
             this.m_workPageResult = PageResult.None;
         }
@@ -334,6 +335,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             if (PageResult.OK == this.m_workPageResult)
             {
                 DataSet es;
+                RemoveBlankElements();
                 DeviceTagFormIF.SetData(this.ID, this.m_dataSet);
                 if (!DeviceTagFormIF.CheckDeviceTagNameDuplicate(out es)
                     || !DeviceTagFormIF.CheckDeviceTagCompornentNameDuplicate(this.ID, out es)
@@ -341,6 +343,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                     || !DeviceTagFormIF.CheckDeviceTagAddress(this.ID, out es))
                 {
                     MessageHelper.ShowError(this, es, string.Empty);
+                    AddBlankElement();
                     this.m_workPageResult = PageResult.None;
                     return false;
                 }
@@ -417,12 +420,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
         /// <summary>配列の設定画面を開く</summary>
         private void ClickButtonArraySetting(object sender, EventArgs e)
         {
+            RemoveBlankElements();
             DeviceTagFormIF.SetData(this.ID, this.m_dataSet);
             using (DeviceTagArraySettingForm form = new DeviceTagArraySettingForm())
             {
                 form.ID = this.ID;
                 form.ShowDialogEx(this);
             }
+            AddBlankElement();
         }
 
         /// <summary>新しい要素の行に既定値を設定する</summary>
@@ -442,13 +447,47 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             e.Row[BLColumn.DeviceTag.ColumnGlobalLabel] = string.Empty;
         }
 
-        /// <summary>要素の変更（機器の追加行は選べない）</summary>
+        /// <summary>
+        /// 末尾に空の要素行を置く：入力すると要素になる（Monoのグリッドの新規行は入力値をDataViewに渡さない）
+        /// </summary>
+        private void AddBlankElement()
+        {
+            int count = this.m_viewElement.Count;
+            if (0 == count || !string.Empty.Equals(this.m_viewElement[count - 1][BLColumn.DeviceTag.ColumnElementName]))
+            {
+                DataRow row = this.ElementTable.NewRow();
+                row[BLColumn.DeviceTag.ColumnElementName] = string.Empty;
+                this.ElementTable.Rows.Add(row);
+            }
+        }
+
+        /// <summary>
+        /// 入力されなかった空の要素行を除く
+        /// </summary>
+        private void RemoveBlankElements()
+        {
+            foreach (DataRow row in this.ElementTable.Select(string.Format("{0}=''", BLColumn.DeviceTag.ColumnElementName), null, DataViewRowState.Added))
+            {
+                row.Delete();
+            }
+        }
+
+        /// <summary>要素の変更（機器の追加行は選べない。末尾の空行は既定名の要素になる）</summary>
         private void CellValueChangedGridElement(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCell cell = this.m_gridElement[e.ColumnIndex, e.RowIndex];
             if (this.m_columnElementAccessDevice.Index == e.ColumnIndex && 65535.Equals(cell.Value))
             {
                 cell.Value = (ushort)0;
+            }
+            if (e.RowIndex == this.m_viewElement.Count - 1)
+            {
+                if (string.Empty.Equals(this.m_viewElement[e.RowIndex][BLColumn.DeviceTag.ColumnElementName]))
+                {
+                    this.m_viewElement[e.RowIndex][BLColumn.DeviceTag.ColumnElementName] =
+                        string.Format(Resources.DeviceTagSettingControl_DefaultElementName, e.RowIndex + 1);
+                }
+                AddBlankElement();
             }
             this.m_editing = true;
         }
@@ -475,6 +514,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
             {
                 row[BLColumn.DeviceTag.ColumnDelete] = (ushort)1;
             }
+            AddBlankElement();
             this.m_editing = true;
         }
 
@@ -553,6 +593,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                     // The grid is bound again after the rows are added: under Mono a bound grid shows
                     // only the first of several rows added at once.
                     this.m_gridElement.DataSource = null;
+                    RemoveBlankElements();
                     foreach (DataRow label in form.blTableElement.Rows)
                     {
                         DataRow row = this.ElementTable.NewRow();
@@ -566,6 +607,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                         this.ElementTable.Rows.Add(row);
                     }
                     this.m_gridElement.DataSource = this.m_viewElement;
+                    AddBlankElement();
                     this.m_editing = true;
                 }
             }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 {
@@ -33,7 +34,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         // セルのスタイルが適用された、編集用のコントロールを初期化する
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (!CustomDataGridView.TextBoxCellReplacesEditingControl)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
 
             // DataGridView.EditingControlを取得する
             OperationSelectionEditingControl editingControl = this.DataGridView.EditingControl as OperationSelectionEditingControl;

@@ -34,6 +34,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             this.m_treeStrip = new OperationTreeToolStrip();
             this.m_treeStrip.AutoSize = false;
+            // Mono aligns the tree in the drop-down before it takes the new size: kept at the top left
+            this.m_treeStrip.ControlAlign = ContentAlignment.TopLeft;
             this.m_treeStrip.NodeSelected += new ActionCommon.OperationTreeEventHandler(this.NodeSelectedTree);
             this.m_dropDown = new ToolStripDropDown();
             this.m_dropDown.Padding = Padding.Empty;
@@ -76,6 +78,19 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             this.m_selected = false;
             this.m_dropDown.Show(this, new Point(0, this.Height));
             this.m_treeStrip.SelectNode();
+        }
+
+        /// <summary>
+        /// 破棄：開いたままのツリーを閉じる（Monoは現在のセルのクリックで編集を始めるので、ダブルクリックでは
+        /// 前の編集のツリーが開いたまま、その編集コントロールが破棄される）
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.m_dropDown.Close();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
