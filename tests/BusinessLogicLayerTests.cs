@@ -258,5 +258,157 @@ namespace MESInterfaceUnit.Tests
             Assert.True(JobCompositionFormIF.CheckJobNameDuplicate(out errors));
             Assert.Equal(0, errors.Tables.Count);
         }
+
+        [Fact]
+        public void ImportTakesJobsAndDevicesFromAnotherProjectButRefusesADuplicateName()
+        {
+            AddJob("Job1", 1);
+            AddJob("Job2", 2);
+            AddDevice("Device1", 2);
+            string file = Path.Combine(m_Folder, "other.mu2");
+            DataSet es;
+            Assert.True(ProjectMenuIF.WriteProjectFile(file, out es));
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            AddJob("Job1", 1);
+
+            // The import page reads the file, shows both trees, and the user drags items into the project.
+            Assert.True(ImportFormIF.Init());
+            Assert.True(ProjectMenuIF.ReadImportFile(file, out es));
+            DataSet target, result;
+            Assert.True(ImportFormIF.GetImportDataTree(out target));
+            Assert.True(ImportFormIF.GetProjectDataTree(out result));
+            DataTable post = result.Tables["IMPORT_POST_LIST"];
+            Func<string, DataRow> create = name =>
+            {
+                DataRow source = target.Tables["IMPORT_PRE_LIST"].Select("TYPE_NAME = '" + name + "'").Single();
+                DataRow row = post.NewRow();
+                row["TYPE_ID"] = (ushort)0;
+                row["TYPE_NAME"] = name;
+                row["TYPE_CODE"] = source["TYPE_CODE"];
+                row["TYPE_ORDER"] = (ushort)3;
+                row["TYPE_PARENT_ID"] = (ushort)0;
+                row["TYPE_PARENT_CODE"] = (ushort)0;
+                row["UPDATE_TYPE"] = 2;
+                row["UPDATE_TYPE_ID"] = source["TYPE_ID"];
+                row["UPDATE_TYPE_PARENT_ID"] = source["TYPE_PARENT_ID"];
+                post.Rows.Add(row);
+                return row;
+            };
+            DataRow duplicate = create("Job1");
+            create("Job2");
+            create("Device1");
+            bool confirmName;
+            Assert.True(ImportFormIF.CheckImportReference(result, out es, out confirmName));
+            Assert.False(ImportFormIF.Import(result, out es));
+            Assert.All(es.Tables["ERROR"].AsEnumerable(), r => Assert.Equal(9585m, r.Field<decimal>("ERROR_CODE")));
+
+            // Without the second Job1 the import goes through and is committed.
+            post.Rows.Remove(duplicate);
+            Assert.True(ImportFormIF.Import(result, out es));
+            Assert.True(ImportFormIF.CheckDuplicateDbFieldName(out es));
+            Assert.True(ImportFormIF.Commit());
+            Assert.True(ImportFormIF.CheckDataCountInfomation(out es));
+            DataSet tree;
+            Assert.True(EditTreeFormIF.GetData(out tree));
+            Assert.Equal(new[] { "Job1", "Job2" }, tree.Tables["EDITTREE_JOBS"].AsEnumerable().Select(r => r.Field<string>("JB_NM")).OrderBy(n => n));
+            Assert.Contains("Device1", tree.Tables["EDITTREE_DEVICES"].AsEnumerable().Select(r => r.Field<string>("DEV_NM")));
+        }
+
+        [Fact]
+        public void EditTreeRefusesASixtyFifthJob()
+        {
+            DataSet es;
+            for (ushort i = 1; i <= 63; i++)
+            {
+                AddJob("Job" + i, i);
+            }
+            Assert.True(EditTreeFormIF.CheckJobAdd(out es));
+            AddJob("Job64", 64);
+            Assert.False(EditTreeFormIF.CheckJobAdd(out es));
+            Assert.Equal(9057m, es.Tables["ERROR"].Rows[0].Field<decimal>("ERROR_CODE"));
+        }
+
+        [Fact]
+        public void DeviceTagScreenRefusesDuplicateElementNamesAndOverlappingOrBadAddresses()
+        {
+            DataSet ds, es;
+            Assert.True(DeviceTagFormIF.Init(0, out ds, "Tag1", 1));
+            ushort tagID = ds.Tables["COMPONENTS_DEVICE_TAGS"].Rows[0].Field<ushort>("TG_ID");
+            DataTable elements = ds.Tables["COMPONENTS_DEVICE_TAGS_LIST"];
+            foreach (string address in new[] { "D100", "D100" })
+            {
+                DataRow r = elements.NewRow();
+                r["TG_ID"] = tagID;
+                r["CMPNT_ID"] = (ushort)0;
+                r["CMPNT_NM"] = "Counter";
+                r["DEV_ID"] = (ushort)1;
+                r["TP_ADDR"] = address;
+                r["DT_TYP_CD"] = (ushort)102;
+                r["STR_SZ"] = (ushort)0;
+                r["ODR"] = (ushort)(elements.Rows.Count + 1);
+                r["DLT_FG"] = (ushort)0;
+                r["GLB_LB"] = string.Empty;
+                elements.Rows.Add(r);
+            }
+            Assert.True(DeviceTagFormIF.SetData(tagID, ds));
+            Assert.False(DeviceTagFormIF.CheckDeviceTagCompornentNameDuplicate(tagID, out es));
+            Assert.Equal(9585m, es.Tables["ERROR"].Rows[0].Field<decimal>("ERROR_CODE"));
+
+            elements.Rows[1]["CMPNT_NM"] = "Status";
+            Assert.True(DeviceTagFormIF.SetData(tagID, ds));
+            Assert.True(DeviceTagFormIF.CheckDeviceTagCompornentNameDuplicate(tagID, out es));
+            Assert.False(DeviceTagFormIF.CheckDeviceTagAddress(tagID, out es));
+            Assert.Equal(15563m, es.Tables["ERROR"].Rows[0].Field<decimal>("ERROR_CODE"));
+
+            elements.Rows[1]["TP_ADDR"] = "ZZ101";
+            Assert.True(DeviceTagFormIF.SetData(tagID, ds));
+            Assert.False(DeviceTagFormIF.CheckDeviceTagAddress(tagID, out es));
+            Assert.Equal(15552m, es.Tables["ERROR"].Rows.Cast<DataRow>().Single().Field<decimal>("ERROR_CODE"));
+
+            elements.Rows[1]["TP_ADDR"] = "D101";
+            Assert.True(DeviceTagFormIF.SetData(tagID, ds));
+            Assert.True(DeviceTagFormIF.CheckDeviceTagAddress(tagID, out es));
+            Assert.True(DeviceTagFormIF.Commit(tagID, ds));
+            Assert.True(DeviceTagFormIF.GetData(tagID, out ds));
+            Assert.Equal(new[] { "D100", "D101" }, ds.Tables["COMPONENTS_DEVICE_TAGS_LIST"].AsEnumerable().Select(r => r.Field<string>("TP_ADDR")));
+        }
+
+        [Fact]
+        public void VariablesScreenRefusesAnOutOfRangeValueAndCancelDropsTheEdit()
+        {
+            DataSet ds, es;
+            Assert.True(VariablesFormIF.Init(out ds));
+            DataTable globals = ds.Tables["GLOBAL_VARIABLES_LIST"];
+            DataRow r = globals.NewRow();
+            r["GLBL_VAR_ID"] = (ushort)0;
+            r["GLBL_VAR_NM"] = "Count";
+            r["DT_TYP_CD"] = (ushort)102;
+            r["STR_SZ"] = (ushort)0;
+            r["DFLT_VL"] = "99999";
+            r["CMMNT"] = string.Empty;
+            r["ODR"] = (ushort)1;
+            r["DLT_FG"] = (ushort)0;
+            globals.Rows.Add(r);
+            Assert.True(VariablesFormIF.SetData(ds));
+            Assert.False(VariablesFormIF.CheckGlobalVariable(out es));
+            DataRow error = es.Tables["ERROR"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(9473m, error.Field<decimal>("ERROR_CODE"));
+            Assert.EndsWith("DFLT_VL", error.Field<string>("ERROR_NOTE2"));
+
+            // A string past the global variable area is refused by the size check.
+            Assert.True(VariablesFormIF.GetData(out ds));
+            DataRow row = ds.Tables["GLOBAL_VARIABLES_LIST"].Rows[0];
+            row["DT_TYP_CD"] = (ushort)301;
+            row["STR_SZ"] = (ushort)9000;
+            row["DFLT_VL"] = string.Empty;
+            Assert.True(VariablesFormIF.SetData(ds));
+            Assert.False(CommonCheckIF.CheckGlobalVariableSizeOver(out es));
+            Assert.Equal(9089m, es.Tables["ERROR"].Rows[0].Field<decimal>("ERROR_CODE"));
+
+            Assert.True(VariablesFormIF.Cancel());
+            Assert.True(VariablesFormIF.Init(out ds));
+            Assert.Equal(0, ds.Tables["GLOBAL_VARIABLES_LIST"].Rows.Count);
+            Assert.True(VariablesFormIF.Cancel());
+        }
     }
 }

@@ -1,10 +1,17 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using GalleRex.MESInterfaceUnit;
+using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
+using GalleRex.MESInterfaceUnit.CommonLayer.Common;
+using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using Microsoft.Win32;
 using UnitStandIn;
 using Xunit;
 
@@ -118,6 +125,52 @@ namespace MESInterfaceUnit.Tests
 
                 lookup.Confirm(unit);
             }
+        }
+
+        [Fact]
+        public void AddinInstalledOnTheUnitIsListedUntilItIsUninstalled()
+        {
+            // The program's start, and a unit on the tool's port entered as the project's unit.
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath))
+            {
+                if (null == key.GetValue(CommonLayerConst.RegVersion1))
+                {
+                    key.SetValue(CommonLayerConst.RegVersion1, 1);
+                    key.SetValue(CommonLayerConst.RegVersion2, "00");
+                }
+            }
+            Assert.True(CommonLayerController.InitObjects());
+            DataAccessControlIf.Initialize();
+            AMAddinLayerStartIF.Initialize();
+            Assert.True(BusinessLayerStartIF.Initialize());
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            DataSet ds, es;
+            Assert.True(ConnectionsFormIF.Init(1, out ds));
+            ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();
+            Assert.True(ConnectionsFormIF.Commit(1, ds));
+
+            // An add-in package as the Manage page unpacks it: NNN/driver.out and NNN/version.txt.
+            string package = Path.Combine(m_Folder, "package");
+            Directory.CreateDirectory(Path.Combine(package, "007"));
+            File.WriteAllText(Path.Combine(package, "007", "driver.out"), "driver");
+            File.WriteAllText(Path.Combine(package, "007", "version.txt"), "1");
+
+            using (UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = Path.Combine(m_Folder, "unit") })
+            {
+                unit.Start();
+                byte overLimit;
+                Assert.True(OptionDriverIF.Install(1, 7, package, out es));
+                Assert.True(OptionDriverIF.GetInformation(1, out ds, out overLimit, out es));
+                DataRow addin = Assert.Single(ds.Tables["RALLEVIK_INFO"].AsEnumerable());
+                Assert.Equal(7, Convert.ToInt32(addin["RALLEVIK_ID"]));
+                Assert.Equal(0, Convert.ToInt32(addin["LICENSE_STATE"]));
+
+                Assert.True(OptionDriverIF.Uninstall(1, 7, out es));
+                Assert.True(OptionDriverIF.GetInformation(1, out ds, out overLimit, out es));
+                Assert.Empty(ds.Tables["RALLEVIK_INFO"].Rows);
+                Assert.False(OptionDriverIF.Uninstall(1, 7, out es));
+            }
+            UnitDiagnosisFormIF.Cancel();
         }
     }
 }

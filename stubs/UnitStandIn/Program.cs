@@ -3,9 +3,9 @@
 // structures of the data access layer, keeps the files put to it in a folder (a card format
 // empties it) and gives them back on get, list and delete, and answers lookups. Its answers come
 // from what was put to it: the project it runs (taken from its folder at start and on an update),
-// run/stop, test settings, the firmware update lock, and the log of a one-shot. It reaches no
-// device and no database and runs no jobs beyond a one-shot, so its logs hold no more. It never
-// registers a licence.
+// run/stop, test settings, the firmware update lock, the add-ins installed, the card's use and the
+// log of a one-shot. It reaches no device and no database and runs no jobs beyond a one-shot and no
+// add-in, so its logs hold no more. It never registers a licence.
 using System;
 using System.Net;
 using System.Threading;

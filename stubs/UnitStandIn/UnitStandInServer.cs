@@ -48,6 +48,7 @@ namespace UnitStandIn
         private const uint FROM_UNIT_UPDATE_STATUS = 0x020007;
         private const uint FROM_UNIT_SET_TEST_SETTING = 0x030007;
         private const uint FROM_UNIT_GET_TEST_SETTING = 0x030008;
+        private const uint FROM_UNIT_DIAGNOSIS_SD = 0x090000;
         private const uint FROM_UNIT_FORMAT_SD = 0x090001;
         private const uint FROM_UNIT_GET_PROGRESS = 0x0C0000;
         private const uint FROM_UNIT_EXEC_ONESHOT = 0x0C0003;
@@ -56,6 +57,9 @@ namespace UnitStandIn
         private const uint FROM_UNIT_FW_UPDATE_PROHIBIT = 0x0D0001;
         private const uint FROM_UNIT_FW_UPDATE_RELEASE = 0x0D0002;
         private const uint FROM_UNIT_UNIT_TIME = 0x0E0007;
+        private const uint FROM_UNIT_ADDIN_INSTALL = 0x0E0000;
+        private const uint FROM_UNIT_ADDIN_UNINSTALL = 0x0E0001;
+        private const uint FROM_UNIT_ADDIN_INFO = 0x0E0005;
         private const uint FROM_UNIT_TEMP_LICENCE = 0x0E0002;
         private const uint FROM_UNIT_REGIST_LICENCE = 0x0E0003;
         private static readonly uint[] FROM_UNIT_FILE_LISTS =
@@ -105,6 +109,10 @@ namespace UnitStandIn
         private const byte UNIT_STATUS_STOP = 1;
         private const byte SDCARD_STATUS_RUNNING = 1;
 
+        // Card diagnosis (GetSDCardDiagnosisResponse, 56 bytes): status, total, free and used size
+        // (here in KB: the disk of the folder and what the folder holds) and the rate used.
+        private const int SDCARD_DIAGNOSIS_SIZE = 56;
+
         // The one-shot log: records of DetailLogSummaryInfo (size of the detail, unit time, log
         // type, reserved, job, result) and RunningLogInfo (job, result, cause, detail flag, 2
         // reserved), listed as the one-shot event history (FileType.EventHistoryOneshot).
@@ -114,6 +122,16 @@ namespace UnitStandIn
         private const byte JOB_RESULT_FAILURE = 0x00;
         private const byte JOB_RESULT_SUCCESS = 0x01;
         private const byte FAIL_AND_STOPPED = 5;
+
+        // Add-ins: the tool puts an add-in's files under /SD/OPDTMP/NNN and asks for the install's
+        // progress, which installs them to /SD/OPD/NNN. The information of one (RallevikInfo, 420
+        // bytes) holds its ID, versions, states and names; the stand-in knows only the ID, runs no
+        // add-in (stopped) and grants no licence (not certified).
+        private const string ADDIN_UPLOAD_FOLDER = "/SD/OPDTMP";
+        private const string ADDIN_FOLDER = "/SD/OPD";
+        private const int ADDIN_INFO_SIZE = 420;
+        private const byte ADDIN_STOPPED = 2;
+        private const uint ADDIN_ALREADY_UNINSTALLED = 11;
 
         private const int TEST_SETTING_SIZE = 8;        // per job: job, 5 settings, 2 reserved
         private const int TEST_SETTING_JOBS = 64;
@@ -415,6 +433,13 @@ namespace UnitStandIn
 
             if (fromUnit == FROM_UNIT_GET_PROGRESS)
             {
+                if (UnitPacket.GetUInt(req, REQUEST_SIZE + 4, req.Length) == FROM_UNIT_ADDIN_INSTALL)
+                {
+                    lock (m_State)
+                    {
+                        InstallAddins();
+                    }
+                }
                 body = new byte[16];
                 Buffer.BlockCopy(s.LastMode, 0, body, 0, 8);
                 body[8] = PROCESS_COMPLETE;
@@ -480,6 +505,8 @@ namespace UnitStandIn
                     break;
                 case FROM_UNIT_GET_TEST_SETTING:
                     return (byte[])m_TestSettings.Clone();
+                case FROM_UNIT_DIAGNOSIS_SD:
+                    return MakeSDCardDiagnosis();
                 case FROM_UNIT_FORMAT_SD:
                     if (Directory.Exists(ToLocalPath(SD_FOLDER)))
                     {
@@ -509,6 +536,17 @@ namespace UnitStandIn
                     break;
                 case FROM_UNIT_UNIT_TIME:
                     return MakeUnitTime(DateTime.Now);
+                case FROM_UNIT_ADDIN_UNINSTALL:
+                    string addin = ToLocalPath(string.Format("{0}/{1:000}", ADDIN_FOLDER, UnitPacket.GetUShort(req, REQUEST_SIZE, req.Length)));
+                    if (!Directory.Exists(addin))
+                    {
+                        result = ADDIN_ALREADY_UNINSTALLED;
+                        break;
+                    }
+                    Directory.Delete(addin, true);
+                    break;
+                case FROM_UNIT_ADDIN_INFO:
+                    return MakeAddinInfo();
                 default:
                     if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
                     {
@@ -517,6 +555,48 @@ namespace UnitStandIn
                     break;
             }
             return new byte[0];
+        }
+
+        /// <summary>
+        /// Installs the add-ins put to the card: each folder NNN of the upload folder becomes the
+        /// installed add-in NNN, in place of an earlier one.
+        /// </summary>
+        private void InstallAddins()
+        {
+            string upload = ToLocalPath(ADDIN_UPLOAD_FOLDER);
+            if (!Directory.Exists(upload))
+            {
+                return;
+            }
+            foreach (string folder in Directory.GetDirectories(upload))
+            {
+                string installed = Path.Combine(ToLocalPath(ADDIN_FOLDER), Path.GetFileName(folder));
+                if (Directory.Exists(installed))
+                {
+                    Directory.Delete(installed, true);
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(installed));
+                Directory.Move(folder, installed);
+            }
+        }
+
+        /// <summary>
+        /// The information of the installed add-ins: count, over-limit flag, reserved, then one
+        /// record per add-in.
+        /// </summary>
+        private byte[] MakeAddinInfo()
+        {
+            string folder = ToLocalPath(ADDIN_FOLDER);
+            ushort[] ids = Directory.Exists(folder) ? Directory.GetDirectories(folder).Select(Path.GetFileName)
+                .Where(n => n.All(char.IsDigit)).Select(ushort.Parse).OrderBy(n => n).ToArray() : new ushort[0];
+            byte[] info = new byte[4 + ids.Length * ADDIN_INFO_SIZE];
+            UnitPacket.PutUShort(info, 0, (ushort)ids.Length);
+            for (int i = 0; i < ids.Length; i++)
+            {
+                UnitPacket.PutUShort(info, 4 + i * ADDIN_INFO_SIZE, ids[i]);
+                UnitPacket.PutUShort(info, 4 + i * ADDIN_INFO_SIZE + 10, ADDIN_STOPPED);
+            }
+            return info;
         }
 
         /// <summary>
@@ -590,6 +670,23 @@ namespace UnitStandIn
                 UnitPacket.PutUShort(rsp, it + 8, (ushort)TypeName.Length);
                 Encoding.ASCII.GetBytes(TypeName, 0, Math.Min(TypeName.Length, TYPE_NAME_SIZE), rsp, it + 10);
             }
+            return rsp;
+        }
+
+        /// <summary>
+        /// The card diagnosis: a ready card the size of the folder's disk, used by the folder.
+        /// </summary>
+        private byte[] MakeSDCardDiagnosis()
+        {
+            DriveInfo drive = new DriveInfo(Path.GetPathRoot(Folder));
+            uint total = (uint)Math.Min(drive.TotalSize / 1024, uint.MaxValue);
+            uint used = (uint)(new DirectoryInfo(Folder).GetFiles("*", SearchOption.AllDirectories).Sum(f => f.Length) / 1024);
+            byte[] rsp = new byte[SDCARD_DIAGNOSIS_SIZE];
+            UnitPacket.PutUShort(rsp, 0, SDCARD_STATUS_RUNNING);
+            UnitPacket.PutUInt(rsp, 4, total);
+            UnitPacket.PutUInt(rsp, 8, total - Math.Min(used, total));
+            UnitPacket.PutUInt(rsp, 12, used);
+            UnitPacket.PutUShort(rsp, 16, (ushort)((total == 0) ? 0 : (ulong)used * 100 / total));
             return rsp;
         }
 
