@@ -154,6 +154,45 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void FileAndFolderChecksAnswerWhatTheSaveAndExportDialogsAsk()
+        {
+            DataSet errorInfo = NewErrorInfo();
+            ushort exist;
+            Assert.Equal(0, ProjectDataAccessIf.CheckFileExist(Mu2File, "line.mu2", m_Folder, out exist, ref errorInfo));
+            Assert.Equal(0, exist);
+            ushort empty;
+            Assert.Equal(0, ProjectDataAccessIf.CheckDirEmpty(48, m_Folder, out empty, ref errorInfo));
+            Assert.Equal(1, empty);
+
+            File.WriteAllText(Path.Combine(m_Folder, "line.mu2"), string.Empty);
+            Assert.Equal(0, ProjectDataAccessIf.CheckFileExist(Mu2File, "line.mu2", m_Folder, out exist, ref errorInfo));
+            Assert.Equal(1, exist);
+            Assert.Equal(0, ProjectDataAccessIf.CheckDirEmpty(48, m_Folder, out empty, ref errorInfo));
+            Assert.Equal(0, empty);
+        }
+
+        [Fact]
+        public void DiagnosisHistoryIsWrittenAsCsv()
+        {
+            // The diagnosis screens hand the grid's titles and rows in the error set.
+            DataSet grid = NewErrorInfo();
+            DataTable title = grid.Tables.Add("HISTORY_TITLE");
+            DataTable value = grid.Tables.Add("HISTORY_VALUE");
+            foreach (DataTable table in new[] { title, value })
+            {
+                table.Columns.Add("TIME");
+                table.Columns.Add("TEXT");
+            }
+            title.Rows.Add("Time", "Event");
+            value.Rows.Add("10:00", "Stop, by \"user\"");
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(64, "history.csv", m_Folder, NewProject(), ref grid));
+
+            byte[] bytes = File.ReadAllBytes(Path.Combine(m_Folder, "history.csv"));
+            Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, bytes.Take(3));
+            Assert.Equal("Time,Event\r\n10:00,\"Stop, by \"\"user\"\"\"\r\n", System.Text.Encoding.UTF8.GetString(bytes, 3, bytes.Length - 3));
+        }
+
+        [Fact]
         public void ConnectingWithoutAUnitFails()
         {
             DataSet connection = NewConnection();

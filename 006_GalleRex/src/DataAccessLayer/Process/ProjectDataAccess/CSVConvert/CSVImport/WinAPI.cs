@@ -9,10 +9,35 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
     public class WinAPI
     {
         [DllImport("user32.dll", EntryPoint = "GetForegroundWindow")]
-        public static extern IntPtr GetForegroundWindow();
+        private static extern IntPtr NativeGetForegroundWindow();
 
         [DllImport("user32.dll", EntryPoint = "GetWindowThreadProcessId")]
-        public static extern int GetWindowThreadProcessId(IntPtr hWnd, out int IpdwProcessId);
+        private static extern int NativeGetWindowThreadProcessId(IntPtr hWnd, out int IpdwProcessId);
+
+        /// <summary>
+        /// 前面ウィンドウを取得する（Windows 以外では IntPtr.Zero）
+        /// </summary>
+        public static IntPtr GetForegroundWindow()
+        {
+            if (PlatformID.Win32NT != Environment.OSVersion.Platform)
+            {
+                return IntPtr.Zero;
+            }
+            return NativeGetForegroundWindow();
+        }
+
+        /// <summary>
+        /// ウィンドウを持つプロセスを取得する（Windows 以外では自プロセス）
+        /// </summary>
+        public static int GetWindowThreadProcessId(IntPtr hWnd, out int IpdwProcessId)
+        {
+            if (PlatformID.Win32NT != Environment.OSVersion.Platform)
+            {
+                IpdwProcessId = System.Diagnostics.Process.GetCurrentProcess().Id;
+                return 0;
+            }
+            return NativeGetWindowThreadProcessId(hWnd, out IpdwProcessId);
+        }
 
     }
 
