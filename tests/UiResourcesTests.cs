@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using Xunit;
 
@@ -35,6 +36,8 @@ namespace MESInterfaceUnit.Tests
         {
             Assert.Contains("Line1", string.Format(Messages.AccessDeviceEditor_ConfirmDelete, 1, "Line1"));
             Assert.Contains("127.0.0.1", string.Format(Messages.OnlineActionCall_ConfirmWrite_Hub, "127.0.0.1"));
+            // A failed CSV import names the log file that the data access layer wrote.
+            Assert.Contains("csv_open.log", string.Format(MessageHelper.GetMainMessage(0x4319, 0), "csv_open.log"));
         }
 
         [Fact]

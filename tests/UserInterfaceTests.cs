@@ -142,10 +142,16 @@ namespace MESInterfaceUnit.Tests
         /// <summary>Renames the project in the Home page's name box, as typing and leaving the box does.</summary>
         private static void RenameProject(BaseForm form, string name)
         {
-            CustomTextBox box = (CustomTextBox)CurrentPage(form).Controls.Find("m_textProjectName", true).Single();
-            box.Text = name;
+            TypeInto(CurrentPage(form), "m_textProjectName", name);
+        }
+
+        /// <summary>Types into a text box of <paramref name="owner"/> and leaves the box.</summary>
+        private static void TypeInto(Control owner, string box, string text)
+        {
+            Control control = owner.Controls.Find(box, true).Single();
+            control.Text = text;
             typeof(TextBox).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(box, new object[] { new System.ComponentModel.CancelEventArgs() });
+                .Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
             Pump();
         }
 
@@ -234,28 +240,38 @@ namespace MESInterfaceUnit.Tests
         /// </summary>
         private static List<string> PressInDialog(BaseForm form, string node, Action<PageControl> open, params string[] buttons)
         {
+            return InDialogs(form, node, open, buttons.Select(b => Tuple.Create((string)null, (Action<Form>)(d => Press(d, b)))).ToArray());
+        }
+
+        /// <summary>Presses a button of a dialog from the message loop, so that the timer goes on while its work waits.</summary>
+        private static void Press(Form dialog, string button)
+        {
+            dialog.BeginInvoke((Action)((Button)dialog.Controls.Find(button, true).Single()).PerformClick);
+        }
+
+        /// <summary>
+        /// As PressInDialog, with steps: each runs on the topmost dialog once it is of the step's type (any type for null).
+        /// </summary>
+        private static List<string> InDialogs(BaseForm form, string node, Action<PageControl> open, params Tuple<string, Action<Form>>[] steps)
+        {
             TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
             tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), node);
             Pump();
-            int pressed = 0;
+            int done = 0;
             List<string> asked = new List<string>();
             using (Timer timer = new Timer { Interval = 500 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is BaseForm)).ToList())
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is BaseForm) && f.Visible);
+                    if (dialog != null && dialog.GetType().Name.Contains("MessageBox"))
                     {
-                        if (dialog.GetType().Name.Contains("MessageBox"))
-                        {
-                            asked.Add(dialog.Text);
-                            dialog.DialogResult = DialogResult.OK;
-                        }
-                        else if (pressed < buttons.Length)
-                        {
-                            // Pressed from the message loop, so that the timer goes on while the button's work waits.
-                            Button button = (Button)dialog.Controls.Find(buttons[pressed++], true).Single();
-                            dialog.BeginInvoke((Action)button.PerformClick);
-                        }
+                        asked.Add(dialog.Text);
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                    else if (dialog != null && done < steps.Length && (steps[done].Item1 ?? dialog.GetType().Name) == dialog.GetType().Name)
+                    {
+                        steps[done++].Item2(dialog);
                     }
                 };
                 timer.Start();
@@ -310,6 +326,50 @@ namespace MESInterfaceUnit.Tests
             System.Data.DataSet ds;
             Assert.True(DeviceTagListFormIF.GetData(out ds));
             Assert.Equal("DeviceTag1", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => 0 == Convert.ToInt32(r["DLT_FG"]))["TG_NM"]);
+        }
+
+        /// <summary>A step of InDialogs for a dialog of the given type.</summary>
+        private static Tuple<string, Action<Form>> On(string dialogType, Action<Form> step)
+        {
+            return Tuple.Create(dialogType, step);
+        }
+
+        [Fact]
+        public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            // The server of the test database (stubs/MESIFLIB/setup-test-db.sh). Its stand-in opens the DSN, so the
+            // address, which the form requires, is a documentation address that is never contacted.
+            Assert.Empty(InDialogs(form, "m_nodeAccessServer", page => Click(page, "ClickButtonEdit"), On(null, dialog =>
+            {
+                Field<IPAddressControl>(dialog.Controls.Find("m_accessServerSettingControl", true).Single(), "m_ipAddress").IPText = "192.0.2.1";
+                ((ComboBox)dialog.Controls.Find("m_comboDBType", true).Single()).SelectedIndex = 12;   // PostgreSQL
+                TypeInto(dialog, "m_textDataSourceName", "MESIFTEST");
+                TypeInto(dialog, "m_textUserName", "mesif_test");
+                TypeInto(dialog, "m_textPassword", "mesif_test_pw");
+                Press(dialog, "m_buttonOK");
+            })));
+
+            List<string> listed = new List<string>();
+            Action<Form> pick = dialog =>
+            {
+                DataGridView grid = (DataGridView)dialog.Controls.Find("m_grid", true).Single();
+                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+                Press(dialog, "m_buttonOK");
+            };
+            Assert.Empty(InDialogs(form, "m_nodeAccessTable", page => Click(page, "ClickButtonEdit"),
+                On("AccessTableSettingForm", dialog =>
+                {
+                    ((ComboBox)dialog.Controls.Find("m_comboAccessServer", true).Single()).SelectedIndex = 0;
+                    Press(dialog, "m_buttonBrowseDBTable");
+                }),
+                On("DBTableBrowseForm", pick),
+                On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonBrowseDBField")), On("DBFieldBrowseForm", pick),
+                On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+
+            Assert.Equal(new[] { "production_result", "work_order", "result_id", "line_no", "good_count", "yield_rate", "recorded_at" }, listed);
+            DataGridView tables = Field<DataGridView>(CurrentPage(form), "m_grid");
+            Assert.Equal("production_result", tables.Rows[0].Cells["m_columnDBTableName"].Value);
         }
     }
 }
