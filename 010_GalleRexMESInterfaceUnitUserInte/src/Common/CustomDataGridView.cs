@@ -266,6 +266,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                     }
                 }
             }
+            // Mono's image cell converts a DBNull or Icon value to Image and throws: DBNull shows no
+            // image, an Icon its bitmap.
+            if ((DBNull.Value == e.Value || e.Value is Icon) && 0 <= e.ColumnIndex && this.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = (e.Value is Icon) ? ((Icon)e.Value).ToBitmap() : null;
+                e.FormattingApplied = true;
+            }
             base.OnCellFormatting(e);
         }
 

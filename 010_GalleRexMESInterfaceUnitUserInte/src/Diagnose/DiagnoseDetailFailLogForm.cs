@@ -59,6 +59,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             this.Name = "DiagnoseDetailFailLogForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DiagnoseFormClosing);
             this.ResumeLayout(false);
         }
 

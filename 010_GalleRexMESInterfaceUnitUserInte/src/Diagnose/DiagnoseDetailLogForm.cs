@@ -32,6 +32,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new EventHandler(this.LoadDiagnoseDetailLogForm);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DiagnoseFormClosing);
             this.ResumeLayout(false);
 
             this.AcceptButton = this.m_diagnoseDetailLogControl.AcceptButton;

@@ -20,7 +20,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         {
             this.Load += new System.EventHandler(this.DiagnoseFormLoad);
             this.Shown += new System.EventHandler(this.DiagnoseFormShown);
-            this.FormClosing += new FormClosingEventHandler(this.DiagnoseFormClosing);
+            // DiagnoseFormClosing is wired by the forms that have no closing handler of their own:
+            // run before such a handler, it disposed the page that handler then leaves.
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         /// <param name="sender">このイベントを呼び出したオブジェクト</param>
         /// <param name="e">終了時イベントの引数</param>
-        private void DiagnoseFormClosing(object sender, FormClosingEventArgs e)
+        protected void DiagnoseFormClosing(object sender, FormClosingEventArgs e)
         {
             // sender is passed to the page unchanged. The page alone decides whether closing may
             // proceed.

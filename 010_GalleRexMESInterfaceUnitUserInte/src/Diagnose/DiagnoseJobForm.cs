@@ -61,6 +61,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.LoadDiagnoseJobForm);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DiagnoseFormClosing);
             this.ResumeLayout(false);
         }
 

@@ -280,12 +280,18 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private void ShowDiagnose(DiagnoseForm form)
         {
+            // The tab's monitor shares the unit connection and the BL's history data with the
+            // opened screen, so it rests (as on a tab change) while that screen is open.
+            DiagnosePage page = GetSelectedPage();
+            page.CanLeavePage(null);
             using (form)
             {
                 form.ConnectionReconnected = this.CommonConnectionReconnected;
                 form.ShowDiagnoseForm(this);
                 this.CommonConnectionReconnected = form.ConnectionReconnected;
             }
+            page.CommonConnectionReconnected = this.CommonConnectionReconnected;
+            page.LoadPageData(this);
         }
 
         private void ClickJobButton(object sender, EventArgs e)

@@ -511,7 +511,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 		private void ChangeEnable()
 		{
 			// CurrentRow is always below the view count, since both are RowMax. Blank rows disable
-			// the three row buttons through the null checks.
+			// the three row buttons through the null checks. Mono's grid has no current row while it
+			// binds on first show: the buttons are set again once a row is current.
+			if (null == m_rallevikManageDataGridView.CurrentRow)
+			{
+				return;
+			}
 			int selected = m_rallevikManageDataGridView.CurrentRow.Index;
 
 			if (selected < m_viewElement.Count)

@@ -52,6 +52,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			// 
 			// フォーム起動
 			this.Load += new System.EventHandler(this.LoadDiagnoseSDForm);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DiagnoseFormClosing);
 			this.ResumeLayout(false);
 
 		}

@@ -76,6 +76,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.LoadPerformanceStateForm);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DiagnoseFormClosing);
             this.ResumeLayout(false);
 
         }
