@@ -28,15 +28,7 @@ namespace MESInterfaceUnit.Tests
             Directory.CreateDirectory(m_Folder);
 
             // The program starts the common layer (which reads the installed version) before the data access layer.
-            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
-            {
-                if (null == key.GetValue(CommonLayerConst.RegVersion1))
-                {
-                    key.SetValue(CommonLayerConst.RegVersion1, 1);
-                    key.SetValue(CommonLayerConst.RegVersion2, "00");
-                }
-            }
+            TestSetup.SetInstalledVersion();
             Assert.True(CommonLayerController.InitObjects());
             DataAccessControlIf.Initialize();
             BusinessManager.Instance().Initialize();

@@ -54,20 +54,7 @@ namespace MESInterfaceUnit.Tests
             }
 
             // The program's start: common layer (reads the installed version), data access, add-ins, business logic.
-            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
-            {
-                if (null == key.GetValue(CommonLayerConst.RegVersion1))
-                {
-                    key.SetValue(CommonLayerConst.RegVersion1, 1);
-                    key.SetValue(CommonLayerConst.RegVersion2, "00");
-                }
-            }
-            Assert.True(CommonLayerController.InitObjects());
-            DataAccessControlIf.Initialize();
-            AMAddinLayerStartIF.Initialize();
-            Assert.True(BusinessLayerStartIF.Initialize());
-            Assert.True(ProjectMenuIF.NewProjectFile());
+            TestSetup.StartWithNewProject();
         }
 
         public void Dispose()

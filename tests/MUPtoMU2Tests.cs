@@ -32,15 +32,7 @@ namespace MESInterfaceUnit.Tests
 
             // The program starts the common layer (which reads the installed version), the data access layer and
             // the convert manager, in this order, before either front end runs.
-            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
-            {
-                if (null == key.GetValue(CommonLayerConst.RegVersion1))
-                {
-                    key.SetValue(CommonLayerConst.RegVersion1, 1);
-                    key.SetValue(CommonLayerConst.RegVersion2, "00");
-                }
-            }
+            TestSetup.SetInstalledVersion();
             Assert.True(CommonLayerController.InitObjects());
             DataAccessControlIf.Initialize();
             ConvertManager.Instance().Intialize();

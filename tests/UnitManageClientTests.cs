@@ -131,19 +131,7 @@ namespace MESInterfaceUnit.Tests
         public void AddinInstalledOnTheUnitIsListedUntilItIsUninstalled()
         {
             // The program's start, and a unit on the tool's port entered as the project's unit.
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath))
-            {
-                if (null == key.GetValue(CommonLayerConst.RegVersion1))
-                {
-                    key.SetValue(CommonLayerConst.RegVersion1, 1);
-                    key.SetValue(CommonLayerConst.RegVersion2, "00");
-                }
-            }
-            Assert.True(CommonLayerController.InitObjects());
-            DataAccessControlIf.Initialize();
-            AMAddinLayerStartIF.Initialize();
-            Assert.True(BusinessLayerStartIF.Initialize());
-            Assert.True(ProjectMenuIF.NewProjectFile());
+            TestSetup.StartWithNewProject();
             DataSet ds, es;
             Assert.True(ConnectionsFormIF.Init(1, out ds));
             ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();

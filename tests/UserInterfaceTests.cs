@@ -36,15 +36,7 @@ namespace MESInterfaceUnit.Tests
             m_RecentLines = File.Exists(m_RecentFile) ? File.ReadAllLines(m_RecentFile) : null;
 
             // The installed version the common layer reads, as the installer leaves it.
-            string path = Environment.Is64BitOperatingSystem ? CommonLayerConst.RegKeyPath64 : CommonLayerConst.RegKeyPath;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
-            {
-                if (null == key.GetValue(CommonLayerConst.RegVersion1))
-                {
-                    key.SetValue(CommonLayerConst.RegVersion1, 1);
-                    key.SetValue(CommonLayerConst.RegVersion2, "00");
-                }
-            }
+            TestSetup.SetInstalledVersion();
             Program.StartLayers();
         }
 
