@@ -320,6 +320,30 @@ namespace MESInterfaceUnit.Tests
             Assert.Equal("DeviceTag1", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => 0 == Convert.ToInt32(r["DLT_FG"]))["TG_NM"]);
         }
 
+        [Fact]
+        public void ABadElementAddressIsReportedWithWhatIsWrongAndWhichElement()
+        {
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            System.Data.DataSet ds, es;
+            Assert.True(DeviceTagFormIF.Init(0, out ds, "Tag1", 1));
+            ushort tagID = (ushort)ds.Tables["COMPONENTS_DEVICE_TAGS"].Rows[0]["TG_ID"];
+            System.Data.DataRow element = ds.Tables["COMPONENTS_DEVICE_TAGS_LIST"].NewRow();
+            foreach (var value in new Dictionary<string, object> { { "TG_ID", tagID }, { "CMPNT_ID", (ushort)0 }, { "CMPNT_NM", "Counter" },
+                { "DEV_ID", (ushort)1 }, { "TP_ADDR", "Q1" }, { "DT_TYP_CD", (ushort)102 }, { "STR_SZ", (ushort)0 }, { "ODR", (ushort)1 },
+                { "DLT_FG", (ushort)0 }, { "GLB_LB", string.Empty } })
+            {
+                element[value.Key] = value.Value;
+            }
+            ds.Tables["COMPONENTS_DEVICE_TAGS_LIST"].Rows.Add(element);
+            Assert.True(DeviceTagFormIF.SetData(tagID, ds));
+
+            // What the device tag dialog checks on OK, and its error box: the text, then a line naming the tag and element.
+            Assert.False(DeviceTagFormIF.CheckDeviceTagAddress(tagID, out es));
+            string message = MessageHelper.GetMessageList(es, 0, true).Single();
+            Assert.StartsWith(ToolErrors.ERRMSG_0x3CC0_00, message);
+            Assert.Contains("Tag1", message);
+        }
+
         /// <summary>A step of InDialogs for a dialog of the given type.</summary>
         private static Tuple<string, Action<Form>> On(string dialogType, Action<Form> step)
         {

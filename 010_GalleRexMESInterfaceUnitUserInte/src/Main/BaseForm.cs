@@ -4530,7 +4530,15 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
         /// </summary>
         private void ConnectFASite()
         {
-            System.Diagnostics.Process.Start(MainCommon.FASiteURL);
+            try
+            {
+                System.Diagnostics.Process.Start(MainCommon.FASiteURL);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Where the shell start does not hand a URL on (Mono may not), xdg-open (xdg-utils) opens it.
+                System.Diagnostics.Process.Start("xdg-open", MainCommon.FASiteURL);
+            }
         }
 
         /// <summary>

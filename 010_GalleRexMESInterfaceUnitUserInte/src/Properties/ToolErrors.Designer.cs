@@ -2721,6 +2721,48 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties {
             }
         }
 
+        internal static string ERRMSG_0x3CC0_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CC0_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CC3_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CC3_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CC8_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CC8_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CC9_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CC9_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CCA_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CCA_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CCB_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CCB_00", resourceCulture);
+            }
+        }
+
+        internal static string ERRMSG_0x3CCD_00 {
+            get {
+                return ResourceManager.GetString("ERRMSG_0x3CCD_00", resourceCulture);
+            }
+        }
+
         internal static string ERRMSG_0x4103_00 {
             get {
                 return ResourceManager.GetString("ERRMSG_0x4103_00", resourceCulture);
