@@ -134,6 +134,16 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void CommandLineWithoutTheOutputFileConvertsNothing()
+        {
+            string mup = WriteMup("line.mup");
+
+            new MainCommand(new[] { "1", mup });
+
+            Assert.Equal(new[] { mup }, Directory.GetFiles(m_Folder));
+        }
+
+        [Fact]
         public void MupWithWrongCrcIsReportedDamagedAndNoMu2IsWritten()
         {
             string mu2 = Path.Combine(m_Folder, "bad.mu2");

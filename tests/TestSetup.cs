@@ -19,7 +19,8 @@ namespace MESInterfaceUnit.Tests
     internal static class TestSetup
     {
         /// <summary>
-        /// The installed version that the common layer reads, as an install leaves it under the product key.
+        /// The installed version that the common layer reads, as an install leaves it under the product key; in the
+        /// tests' own registry folder (MONO_REGISTRY_PATH in test.runsettings), never the machine's.
         /// </summary>
         internal static void SetInstalledVersion()
         {

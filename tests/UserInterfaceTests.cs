@@ -225,6 +225,36 @@ namespace MESInterfaceUnit.Tests
             Assert.Equal(expected, shown);
         }
 
+        [Fact]
+        public void UsersManualViewerGetsTheWindowHandleInHex()
+        {
+            // A viewer registered as an install registers it: a script that writes down its arguments.
+            string viewer = Path.Combine(m_Folder, "viewer.sh");
+            string written = Path.Combine(m_Folder, "arguments.txt");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + written + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            string subKey = (string)typeof(UsersManualHelper).GetField("RegistrySubKey", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(subKey))
+            {
+                key.SetValue("AppMain", viewer);
+            }
+            try
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                CloseMessageBoxesDuring(() => Click(form, "ClickMenuUsersManual"));
+                for (int i = 0; i < 100 && !(File.Exists(written) && 0 < new FileInfo(written).Length); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Empty(m_Closed);
+                Assert.StartsWith("-H:" + form.Handle.ToInt64().ToString("X") + "H ", File.ReadAllText(written));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(subKey);
+            }
+        }
+
         /// <summary>
         /// Selects a node of the project tree, then runs <paramref name="open"/>, which opens a setting dialog, and presses
         /// the dialog's buttons one by one, as the user does; a message box that asks is answered OK. Returns the message

@@ -20,7 +20,9 @@ namespace UnitStandIn
         private const string USAGE =
             "usage: UnitStandIn.exe [--address 127.0.0.1] [--port 50000] [--lookup-port 50001]\n" +
             "       [--folder UnitStandInFiles] [--user NAME] [--password TEXT] [--idle-timeout MS]\n" +
-            "       [--type-name RD81MES96N] [--func-version 02]";
+            "       [--type-name NAME] [--func-version 02]\n" +
+            "--type-name: the newer model's type name (006 CommunicationConst.MESIF_TYPE_NEW_NAME) by default,\n" +
+            "       or the older model's (CommunicationConst.MESIF_TYPE_NAME), with --func-version 09";
 
         private static int Main(string[] args)
         {

@@ -188,7 +188,7 @@ namespace UnitStandIn
         /// Function version, hexadecimal digits as the unit reports them.
         /// </summary>
         public string FuncVersion { get; set; } = "02";
-        public string TypeName { get; set; } = LookupPacket.DEFAULT_TYPE_NAME + "N";
+        public string TypeName { get; set; } = GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess.CommunicationConst.MESIF_TYPE_NEW_NAME;
         public string ProductInfo { get; set; } = "UNIT STAND-IN";
         public string HostName { get; set; } = Environment.MachineName;
         public string Comment { get; set; } = "unit stand-in";

@@ -16,7 +16,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
         private const string RegistrySubKey = @"SOFTWARE\MELVIRIX\e-Manual Viewer";
         private const string RegistryValue = "AppMain";
         /// <summary>
-        /// {0:X} writes the window handle as uppercase hex, e.g. handle 1234 becomes "-H:4D2H".
+        /// {0:X} writes the window handle, passed as a number (an IntPtr has no hex format), as
+        /// uppercase hex, e.g. handle 1234 becomes "-H:4D2H".
         /// </summary>
         private const string ArgumentFormat = "-H:{0:X}H -L:{1} -T:RD81MES96";
         private ContainerControl m_mainForm;
@@ -48,7 +49,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main
             if (!string.IsNullOrEmpty(appMainPath))
             {
                 string cultureName = LanguageInfoDataIf.GetCultureName();
-                string argument = string.Format(ArgumentFormat, this.m_mainForm.Handle, cultureName);
+                string argument = string.Format(ArgumentFormat, this.m_mainForm.Handle.ToInt64(), cultureName);
 
                 // Any start failure, such as a missing or invalid file, shows the same message as
                 // a missing registry entry.

@@ -45,9 +45,8 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
   
         private bool Validate(string[] args)
         {
-            // One to three arguments are allowed by max, but one alone is rejected, so the input
-            // file is always required.
-            if ((null == args) || (1 >= args.Length) || (((int)ArgType.max) < args.Length))
+            // The run flag, the input file and the output file: all three are required.
+            if ((null == args) || (((int)ArgType.max) != args.Length))
             {
                 return false;
             }
@@ -64,8 +63,8 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
             {
                 return false;
             }
-            // This is always true here, because the length check above already ruled out a single
-            // argument.
+            // This and the check of the output file below are always true here, because the length
+            // check above asks for all three arguments.
             if(1 < args.Length)
             {
                 if(String.IsNullOrEmpty(args[((int)ArgType.mupfile)]))
