@@ -1,6 +1,8 @@
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using Xunit;
@@ -38,6 +40,37 @@ namespace MESInterfaceUnit.Tests
             Assert.Contains("127.0.0.1", string.Format(Messages.OnlineActionCall_ConfirmWrite_Hub, "127.0.0.1"));
             // A failed CSV import names the log file that the data access layer wrote.
             Assert.Contains("csv_open.log", string.Format(MessageHelper.GetMainMessage(0x4319, 0), "csv_open.log"));
+        }
+
+        /// <summary>The text an error box shows for an error set, as MessageHelper.ShowError makes it.</summary>
+        private static string ErrorBoxText(DataSet es)
+        {
+            MethodInfo make = typeof(MessageHelper).GetMethod("GetMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(DataSet), typeof(string) }, null);
+            return (string)make.Invoke(null, new object[] { es, string.Empty });
+        }
+
+        [Fact]
+        public void ErrorBoxesNameTheItemsTheirCallersReport()
+        {
+            // A grid refuses a pasted value: the box names the column and the pasted text.
+            using (DataSet es = MessageHelper.MakeErrorSet(0x5504, 0, 0, string.Empty, MessageHelper.MakeErrorNote("Notice data", "X9")))
+            {
+                string text = ErrorBoxText(es);
+                Assert.Contains("Notice data", text);
+                Assert.Contains("X9", text);
+            }
+
+            // The business layer refuses a second job of the same name: each line names the job and the setting.
+            TestSetup.StartWithNewProject();
+            DataSet ds;
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 1));
+            Assert.True(JobCompositionFormIF.Commit(ds.Tables["JOBS_INFO"].Rows[0].Field<ushort>("JB_ID"), ds));
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 2));
+            DataSet errors;
+            Assert.False(JobCompositionFormIF.CheckJobNameDuplicate(out errors));
+            Assert.Contains("Job [No.2: Job1]: " + PrjDataTable.PRJ_DT_JB_NM, ErrorBoxText(errors));
+            Assert.True(JobCompositionFormIF.Cancel());
         }
 
         [Fact]

@@ -327,6 +327,31 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void DeviceTagSummaryShowsTheArraySizeAndBlockSizeSetInTheTagsArrayDialog()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            Assert.Empty(InDialogs(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"),
+                On("DeviceTagSettingForm", dialog =>
+                {
+                    ((CheckBox)dialog.Controls.Find("m_checkUseArray", true).Single()).Checked = true;
+                    Press(dialog, "m_buttonArraySetting");
+                }),
+                On("DeviceTagArraySettingForm", dialog =>
+                {
+                    TypeInto(dialog, "m_numericUpDownArraySize", "10");
+                    ((ComboBox)dialog.Controls.Find("m_comboArrayType", true).Single()).SelectedValue = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CommonDefine.ArrayType.Block;
+                    ((CheckBox)dialog.Controls.Find("m_checkUseArrayBlockSize", true).Single()).Checked = true;
+                    TypeInto(dialog, "m_numericUpDownArrayBlockSize", "20");
+                    Press(dialog, "m_buttonOK");
+                }),
+                On("DeviceTagSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+
+            DataGridViewRow tag = Field<DataGridView>(CurrentPage(form), "m_grid").Rows[0];
+            Assert.Equal("10", tag.Cells["m_columnArraySize"].Value);
+            Assert.Contains("20", (string)tag.Cells["m_columnArrayType"].Value);
+        }
+
+        [Fact]
         public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
         {
             BaseForm form = StartBaseForm(string.Empty);

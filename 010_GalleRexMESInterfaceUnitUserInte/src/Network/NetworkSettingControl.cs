@@ -570,7 +570,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 						// stay blank.
 						if (m_ipAddressEmpty == m_defaultGateway.IPText)
 						{
-							es = MessageHelper.MakeErrorSet(20811ul);
+							string note = MessageHelper.MakeErrorNote(1 == (ushort)this.m_comboDefaultGateway.SelectedValue
+								? Properties.Resources.NetworkSettingControl_CH1 : Properties.Resources.NetworkSettingControl_CH2);
+							es = MessageHelper.MakeErrorSet(20811ul, 0, 0, string.Empty, note);
 							// エラー：デフォルト・ゲートウェイ未設定
 							this.m_defaultGateway.Focus();
 							ret = false;
@@ -1209,7 +1211,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Network
 			}
 			if (!IPAddressControl.CheckIPAddress(e.NextIPText))
 			{
-				DataSet es = MessageHelper.MakeErrorSet(20806ul, 0, 0, string.Empty);
+				string item = MessageHelper.MakeErrorNote(ipGateway == m_defaultGateway1
+					? Properties.Resources.NetworkSettingControl_CH1 : Properties.Resources.NetworkSettingControl_CH2);
+				DataSet es = MessageHelper.MakeErrorSet(20806ul, 0, 0, string.Empty, item);
 				using (es)
 				{
 					string title = Properties.Resources.NetworkSettingControl_m_toolTipDefaultGateway_Title;
