@@ -3,11 +3,14 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using Microsoft.Win32;
 using UnitStandIn;
 using Xunit;
@@ -47,11 +50,16 @@ namespace MESInterfaceUnit.Tests
             return unit;
         }
 
-        private static void EnterUnitAddress()
+        /// <summary>The unit's address and its sign-in, with "use authentication" ticked.</summary>
+        private static void EnterUnitAddress(string password = "XMES_PASS")
         {
             DataSet ds;
             Assert.True(ConnectionsFormIF.Init(1, out ds));
-            ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();
+            DataRow connection = ds.Tables["CONNECTIONS_INFO"].Rows[0];
+            connection["IP_ADDR"] = IPAddress.Loopback.ToString();
+            connection["AUTH_FG"] = (ushort)1;
+            connection["USR_NM"] = "XMES_USER";
+            connection["PSW"] = password;
             Assert.True(ConnectionsFormIF.Commit(1, ds));
         }
 
@@ -205,6 +213,107 @@ namespace MESInterfaceUnit.Tests
                 string licence = Path.Combine(m_Folder, "licence.lic");
                 File.WriteAllText(licence, "licence");
                 Assert.False(OptionDriverIF.RegistLicense(1, 1, licence, out es));
+                Assert.False(OptionDriverIF.CertifyProvisionally(1, 1, out ds, out es));
+                Assert.Equal((decimal)CM.ERR_MU.UNIT_STATUS_RALLEVIK_REGTMPLIC_FAILED, es.Tables["ERROR_INFO"].Rows[0].Field<decimal>("ERROR_CODE"));
+            }
+        }
+
+        [Fact]
+        public void ConnectionTestRefusesAWrongPasswordAndPassesTheRightOne()
+        {
+            using (StartUnit())
+            {
+                DataSet es;
+                EnterUnitAddress("wrong");
+                Assert.False(ConnectionsFormIF.TestConnection(1, out es));
+                Assert.Equal((decimal)CM.ERR_MU.CONNECT_FAILED_AUTHENTICAION, es.Tables["ERROR_INFO"].Rows[0].Field<decimal>("ERROR_CODE"));
+
+                EnterUnitAddress();
+                Assert.True(ConnectionsFormIF.TestConnection(1, out es));
+            }
+        }
+
+        [Fact]
+        public void ErrorLogIsFetchedWhileTheStateMonitorRuns()
+        {
+            using (StartUnit())
+            {
+                WriteToUnit();
+                // The diagnosis screen opens on the unit state; its monitor then asks for it again
+                // while the error log page fetches.
+                DataSet ds;
+                Assert.True(UnitDiagnosisFormIF.GetUnitStateData(1, out ds));
+                bool monitoring = true;
+                Thread monitor = new Thread(() =>
+                {
+                    DataSet state;
+                    while (Volatile.Read(ref monitoring))
+                    {
+                        UnitDiagnosisFormIF.GetUnitStateData(1, out state);
+                    }
+                });
+                monitor.Start();
+                try
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Assert.True(UnitDiagnosisFormIF.GetUnitStateErrLog(1, out ds));
+                    }
+                }
+                finally
+                {
+                    Volatile.Write(ref monitoring, false);
+                    monitor.Join();
+                }
+            }
+        }
+
+        [Fact]
+        public void DbBufferDiagnosisShowsTheWrittenBuffersWithNothingBuffered()
+        {
+            DataSet ds;
+            Assert.True(DBBufferFormIF.Init(out ds));
+            DataRow buffer = ds.Tables["DB_BUF"].Select("DB_BUF_ID = 1")[0];
+            buffer["DB_BUF_FG"] = (ushort)1;
+            buffer["DB_BUF_NM"] = "Buffer A";
+            buffer["DB_BUF_SZ"] = (ushort)2;
+            Assert.True(DBBufferFormIF.Commit(ds));
+            using (StartUnit())
+            {
+                WriteToUnit();
+                Assert.True(UnitDiagnosisFormIF.GetDBbufferOperation(1, out ds));
+            }
+            DataTable buffers = ds.Tables["DBBUF_DIAGNOSIS"];
+            DataRow used = buffers.Select("ID = 1")[0];
+            Assert.Equal("Buffer A", used["DB_BUF_NM"]);
+            Assert.Equal(1, Convert.ToInt32(used["ENABLE"]));
+            Assert.Equal(2 * 1024 * 1024, Convert.ToInt32(used["CAPACITY"]));
+            Assert.Equal(0, Convert.ToInt32(used["CURRENT_NUM"]));
+            Assert.Equal(0, Convert.ToInt32(buffers.Select("ID = 2")[0]["ENABLE"]));
+        }
+
+        [Fact]
+        public void ServerTestSucceedsWhereTheServerListensAndFailsAtAClosedPort()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            DataSet ds;
+            Assert.True(ServerFormIF.Init(0, out ds, "Server1", 1, 1));
+            DataRow row = ds.Tables["SRV"].Rows[0];
+            ushort serverID = row.Field<ushort>("SRV_ID");
+            row["ACS_TYP_CD"] = (ushort)1;
+            row["IP_ADDR"] = IPAddress.Loopback.ToString();
+            row["PRT_NO"] = (ushort)((IPEndPoint)server.LocalEndpoint).Port;
+            row["TMOUT"] = (ushort)5;
+            Assert.True(ServerFormIF.Commit(serverID, ds));
+            using (StartUnit())
+            {
+                Assert.True(OnlineMenuIF.TestConnection(OnlineMenuIF.TestCommuType.server, serverID, out ds));
+                Assert.Equal(0, Convert.ToInt32(ds.Tables["COMMUTESTRES"].Rows[0]["ERROR_CODE"]));
+
+                server.Stop();
+                Assert.True(OnlineMenuIF.TestConnection(OnlineMenuIF.TestCommuType.server, serverID, out ds));
+                Assert.Equal(0x1C1A, Convert.ToInt32(ds.Tables["COMMUTESTRES"].Rows[0]["ERROR_CODE"]));
             }
         }
 

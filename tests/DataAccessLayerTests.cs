@@ -62,7 +62,7 @@ namespace MESInterfaceUnit.Tests
         }
 
         /// <summary>
-        /// The connection to a unit over the network at 127.0.0.1, without the unit's authentication.
+        /// The connection to a unit over the network at 127.0.0.1, with the unit's sign-in.
         /// </summary>
         private static DataSet NewConnection()
         {
@@ -73,7 +73,7 @@ namespace MESInterfaceUnit.Tests
             table.Columns.Add("USR_NM", typeof(string));
             table.Columns.Add("PSW", typeof(string));
             table.Columns.Add("AUTH_FG", typeof(ushort));
-            table.Rows.Add((ushort)1, IPAddress.Loopback, string.Empty, string.Empty, (ushort)0);
+            table.Rows.Add((ushort)1, IPAddress.Loopback, "XMES_USER", "XMES_PASS", (ushort)1);
             return connection;
         }
 

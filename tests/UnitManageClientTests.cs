@@ -135,13 +135,20 @@ namespace MESInterfaceUnit.Tests
             DataSet ds, es;
             Assert.True(ConnectionsFormIF.Init(1, out ds));
             ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();
+            ds.Tables["CONNECTIONS_INFO"].Rows[0]["AUTH_FG"] = (ushort)1;
+            ds.Tables["CONNECTIONS_INFO"].Rows[0]["USR_NM"] = "XMES_USER";
+            ds.Tables["CONNECTIONS_INFO"].Rows[0]["PSW"] = "XMES_PASS";
             Assert.True(ConnectionsFormIF.Commit(1, ds));
 
-            // An add-in package as the Manage page unpacks it: NNN/driver.out and NNN/version.txt.
+            // An add-in package as the Manage page unpacks it: NNN/driver.out and NNN/version.txt,
+            // and its sub folder, here with the add-in's config.
             string package = Path.Combine(m_Folder, "package");
             Directory.CreateDirectory(Path.Combine(package, "007"));
+            Directory.CreateDirectory(Path.Combine(package, "sub"));
             File.WriteAllText(Path.Combine(package, "007", "driver.out"), "driver");
             File.WriteAllText(Path.Combine(package, "007", "version.txt"), "1");
+            File.WriteAllText(Path.Combine(package, "sub", "config.xml"),
+                "<AddinContextInfo><rallevikID>7</rallevikID><swVer>3</swVer><kindNameEN>Addin 7</kindNameEN></AddinContextInfo>");
 
             using (UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = Path.Combine(m_Folder, "unit") })
             {
@@ -152,6 +159,7 @@ namespace MESInterfaceUnit.Tests
                 DataRow addin = Assert.Single(ds.Tables["RALLEVIK_INFO"].AsEnumerable());
                 Assert.Equal(7, Convert.ToInt32(addin["RALLEVIK_ID"]));
                 Assert.Equal(0, Convert.ToInt32(addin["LICENSE_STATE"]));
+                Assert.Equal("Addin 7", addin["PRODUCT_NAME"]);
 
                 Assert.True(OptionDriverIF.Uninstall(1, 7, out es));
                 Assert.True(OptionDriverIF.GetInformation(1, out ds, out overLimit, out es));

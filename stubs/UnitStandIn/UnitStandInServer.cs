@@ -8,6 +8,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml;
+using System.Xml.Linq;
 using GalleRex.MESInterfaceUnit;
 
 namespace UnitStandIn
@@ -35,6 +37,7 @@ namespace UnitStandIn
         private const int HEADER_FROM_UNIT = 12;
         private const byte COMPLETE_COMMAND = 0x03;
         private const byte PROCESS_COMPLETE = 0x02;
+        private const uint PROCESS_ERROR = 0x01;        // result of a progress answer: bit 0 error
         private const int FILE_NAME_INFO_SIZE = 132;    // uint type, ushort sizeOfName, byte[126] name
         private const int NAME_RESPONSE_SIZE = 40;      // ushort result, 2 reserved, int code page, byte[32] name
         private const int CODE_PAGE_ASCII = 20127;
@@ -48,11 +51,14 @@ namespace UnitStandIn
         private const uint FROM_UNIT_UPDATE_STATUS = 0x020007;
         private const uint FROM_UNIT_SET_TEST_SETTING = 0x030007;
         private const uint FROM_UNIT_GET_TEST_SETTING = 0x030008;
+        private const uint FROM_UNIT_DIAGNOSIS_DBBUF = 0x060000;
         private const uint FROM_UNIT_DIAGNOSIS_SD = 0x090000;
         private const uint FROM_UNIT_FORMAT_SD = 0x090001;
+        private const uint FROM_UNIT_AUTHENTICATION = 0x0B0000;
         private const uint FROM_UNIT_GET_PROGRESS = 0x0C0000;
         private const uint FROM_UNIT_EXEC_ONESHOT = 0x0C0003;
         private const uint FROM_UNIT_GET_ONESHOT_LOG = 0x0C0004;
+        private const uint FROM_UNIT_COMMUTEST_SERVER = 0x0C0007;
         private const uint FROM_UNIT_FW_UPDATE_INFO = 0x0D0000;
         private const uint FROM_UNIT_FW_UPDATE_PROHIBIT = 0x0D0001;
         private const uint FROM_UNIT_FW_UPDATE_RELEASE = 0x0D0002;
@@ -109,6 +115,28 @@ namespace UnitStandIn
         private const byte UNIT_STATUS_STOP = 1;
         private const byte SDCARD_STATUS_RUNNING = 1;
 
+        // Authentication (GetAuthenticationRequest): length and Base64 text of the Shift_JIS bytes
+        // of the user, then of the password, each in a field of 254 bytes. The tool reads 10 signed
+        // in (with the AuthenticationInfo: ID, seconds, nanoseconds) and 12 wrong user or password.
+        private const int AUTH_FIELD_SIZE = 2 + 254;
+        private const uint AUTHENTICATED = 10;
+        private const uint AUTHENTICATION_REFUSED = 12;
+
+        // DB buffer diagnosis: two DBBufferDiagnosisInfo of 36 bytes (enabled, numbers, sizes and
+        // rates in use, resend state, resend timing, restore behaviour, size in bytes), from the
+        // DB buffers of the configuration (UnitDBBuffer: ID, send order in bit 0 and resend timing
+        // 0 manual / 1 fixed time / 2 immediate above it, size in MB).
+        private const ushort TABLE_DB_BUFFER = 102;
+        private const int DBBUF_DIAGNOSIS_SIZE = 36;
+
+        // Server communication test (GetCommuTestServerRequest: IP address, server type, timeout
+        // in seconds, port). A failed test gives, after the progress answer, the error code and the
+        // detail code of GetCommuTestResponse: the unit's error for a DB server (type 2) or an
+        // application server not reached, and the socket error.
+        private const byte SERVER_TYPE_DB = 0x02;
+        private const ushort DB_SERVER_NOT_REACHED = 0x1C1A;
+        private const ushort APP_SERVER_NOT_REACHED = 0x1D00;
+
         // Card diagnosis (GetSDCardDiagnosisResponse, 56 bytes): status, total, free and used size
         // (here in KB: the disk of the folder and what the folder holds) and the rate used.
         private const int SDCARD_DIAGNOSIS_SIZE = 56;
@@ -125,11 +153,15 @@ namespace UnitStandIn
 
         // Add-ins: the tool puts an add-in's files under /SD/OPDTMP/NNN and asks for the install's
         // progress, which installs them to /SD/OPD/NNN. The information of one (RallevikInfo, 420
-        // bytes) holds its ID, versions, states and names; the stand-in knows only the ID, runs no
-        // add-in (stopped) and grants no licence (not certified).
+        // bytes) holds its ID, versions, states and names (UTF-8 in 126 bytes); the stand-in takes
+        // versions and names from an add-in config (config.xml, root AddinContextInfo) among the
+        // files put to it, the name in the language of the request, runs no add-in (stopped) and
+        // grants no licence (not certified).
         private const string ADDIN_UPLOAD_FOLDER = "/SD/OPDTMP";
         private const string ADDIN_FOLDER = "/SD/OPD";
+        private const string ADDIN_CONFIG = "config.xml";
         private const int ADDIN_INFO_SIZE = 420;
+        private const int ADDIN_NAME_OFFSET = 36;
         private const byte ADDIN_STOPPED = 2;
         private const uint ADDIN_ALREADY_UNINSTALLED = 11;
 
@@ -152,6 +184,7 @@ namespace UnitStandIn
         private byte[] m_RunningConfig;
         private byte[] m_TestSettings = new byte[TEST_SETTING_JOBS * TEST_SETTING_SIZE];
         private byte[] m_FwUpdatePassword;
+        private uint m_AuthenticationID;
 
         private TcpListener m_Listener;
         private UdpClient m_Lookup;
@@ -166,6 +199,7 @@ namespace UnitStandIn
             public int ParmSize;
             public byte[] LastMode = new byte[8];
             public uint LastResult;
+            public byte[] LastData = new byte[0];
         }
 
         public IPAddress Address { get; set; } = IPAddress.Loopback;
@@ -418,7 +452,8 @@ namespace UnitStandIn
         /// <summary>
         /// Answers a unit process request: the request header comes back marked complete, with the
         /// result and data of the request. A progress query reports the last request as complete
-        /// with its result.
+        /// with its result (a refusal of the request, else what the request left for its progress)
+        /// and data.
         /// </summary>
         private byte[] ExecUnitProcess(Session s, byte[] req)
         {
@@ -440,20 +475,26 @@ namespace UnitStandIn
                         InstallAddins();
                     }
                 }
-                body = new byte[16];
+                body = new byte[16 + s.LastData.Length];
                 Buffer.BlockCopy(s.LastMode, 0, body, 0, 8);
                 body[8] = PROCESS_COMPLETE;
                 body[9] = 100;
                 UnitPacket.PutUInt(body, 12, s.LastResult);
+                Buffer.BlockCopy(s.LastData, 0, body, 16, s.LastData.Length);
             }
             else
             {
+                s.LastResult = 0;
+                s.LastData = new byte[0];
                 lock (m_State)
                 {
-                    body = ExecUnitRequest(fromUnit, req, ref result);
+                    body = ExecUnitRequest(s, fromUnit, req, ref result);
                 }
                 Buffer.BlockCopy(req, HEADER_PROCESS_MODE, s.LastMode, 0, 8);
-                s.LastResult = result;
+                if (0 != result)
+                {
+                    s.LastResult = result;
+                }
             }
 
             byte[] rsp = new byte[HEADER_SIZE + 8 + body.Length];
@@ -467,18 +508,35 @@ namespace UnitStandIn
 
         /// <summary>
         /// Carries out a unit process request on the unit's state and returns the data of its
-        /// answer. A licence registration is always refused.
+        /// answer. A licence registration is always refused; a temporary one is accepted and refused
+        /// in the progress answer.
         /// </summary>
-        private byte[] ExecUnitRequest(uint fromUnit, byte[] req, ref uint result)
+        private byte[] ExecUnitRequest(Session s, uint fromUnit, byte[] req, ref uint result)
         {
             switch (fromUnit)
             {
+                case FROM_UNIT_AUTHENTICATION:
+                    if (!IsAuthText(req, REQUEST_SIZE, UserName) || !IsAuthText(req, REQUEST_SIZE + AUTH_FIELD_SIZE, Password))
+                    {
+                        result = AUTHENTICATION_REFUSED;
+                        break;
+                    }
+                    result = AUTHENTICATED;
+                    return BitConverter.GetBytes(++m_AuthenticationID)
+                        .Concat(BitConverter.GetBytes((uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds))
+                        .Concat(new byte[4]).ToArray();
                 case FROM_UNIT_REGIST_LICENCE:
                     result = LICENCE_REFUSED;
                     break;
                 case FROM_UNIT_TEMP_LICENCE:
-                    result = TEMP_LICENCE_REFUSED;
+                    s.LastResult = TEMP_LICENCE_REFUSED;
                     break;
+                case FROM_UNIT_COMMUTEST_SERVER:
+                    s.LastData = TestServer(req);
+                    s.LastResult = (0 == s.LastData.Length) ? 0 : PROCESS_ERROR;
+                    break;
+                case FROM_UNIT_DIAGNOSIS_DBBUF:
+                    return MakeDBBufferDiagnosis();
                 case FROM_UNIT_VERIFY_PROJECT:
                     byte[] onCard = ReadUnitConfig();
                     return new byte[] { (byte)((onCard != null) ? 1 : 0), 0, 0, 0 }
@@ -546,7 +604,7 @@ namespace UnitStandIn
                     Directory.Delete(addin, true);
                     break;
                 case FROM_UNIT_ADDIN_INFO:
-                    return MakeAddinInfo();
+                    return MakeAddinInfo(Encoding.ASCII.GetString(req, REQUEST_SIZE, 8).TrimEnd('\0'));
                 default:
                     if (FROM_UNIT_FILE_LISTS.Contains(fromUnit))
                     {
@@ -582,9 +640,9 @@ namespace UnitStandIn
 
         /// <summary>
         /// The information of the installed add-ins: count, over-limit flag, reserved, then one
-        /// record per add-in.
+        /// record per add-in, with its names in the given language ("JP" or another).
         /// </summary>
-        private byte[] MakeAddinInfo()
+        private byte[] MakeAddinInfo(string langCode)
         {
             string folder = ToLocalPath(ADDIN_FOLDER);
             ushort[] ids = Directory.Exists(folder) ? Directory.GetDirectories(folder).Select(Path.GetFileName)
@@ -593,10 +651,113 @@ namespace UnitStandIn
             UnitPacket.PutUShort(info, 0, (ushort)ids.Length);
             for (int i = 0; i < ids.Length; i++)
             {
-                UnitPacket.PutUShort(info, 4 + i * ADDIN_INFO_SIZE, ids[i]);
-                UnitPacket.PutUShort(info, 4 + i * ADDIN_INFO_SIZE + 10, ADDIN_STOPPED);
+                int it = 4 + i * ADDIN_INFO_SIZE;
+                UnitPacket.PutUShort(info, it, ids[i]);
+                UnitPacket.PutUShort(info, it + 10, ADDIN_STOPPED);
+                XElement config = ReadAddinConfig(Path.Combine(folder, ids[i].ToString("000")));
+                if (config == null)
+                {
+                    continue;
+                }
+                string[] versions = { "swVer", "subVer", "rmesopdVer", "exVer" };
+                for (int v = 0; v < versions.Length; v++)
+                {
+                    ushort version;
+                    ushort.TryParse((string)config.Element(versions[v]), out version);
+                    UnitPacket.PutUShort(info, it + 2 + v * 2, version);
+                }
+                string[] names = { (langCode == "JP") ? "kindNameJP" : "kindNameEN", "publisher", "typeName" };
+                for (int n = 0; n < names.Length; n++)
+                {
+                    byte[] text = Encoding.UTF8.GetBytes((string)config.Element(names[n]) ?? string.Empty);
+                    int size = Math.Min(text.Length, PRODUCT_STRING_SIZE);
+                    UnitPacket.PutUShort(info, it + ADDIN_NAME_OFFSET + n * (2 + PRODUCT_STRING_SIZE), (ushort)size);
+                    Buffer.BlockCopy(text, 0, info, it + ADDIN_NAME_OFFSET + n * (2 + PRODUCT_STRING_SIZE) + 2, size);
+                }
             }
             return info;
+        }
+
+        /// <summary>
+        /// The add-in config among the files of an installed add-in, or null.
+        /// </summary>
+        private static XElement ReadAddinConfig(string folder)
+        {
+            foreach (string path in Directory.GetFiles(folder, ADDIN_CONFIG, SearchOption.AllDirectories))
+            {
+                try
+                {
+                    XElement config = XElement.Load(path);
+                    if (config.Name == "AddinContextInfo")
+                    {
+                        return config;
+                    }
+                }
+                catch (XmlException)
+                {
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Whether the authentication field at it holds the text as the tool sends it.
+        /// </summary>
+        private static bool IsAuthText(byte[] req, int it, string text)
+        {
+            string sent = Encoding.ASCII.GetString(req, it + 2, UnitPacket.GetUShort(req, it, req.Length));
+            return sent == Convert.ToBase64String(Encoding.GetEncoding("Shift_JIS").GetBytes(text));
+        }
+
+        /// <summary>
+        /// The server communication test: a TCP connection to the server's address and port within
+        /// its timeout. Empty on success, else the error code, 2 reserved and the socket error.
+        /// </summary>
+        private static byte[] TestServer(byte[] req)
+        {
+            IPAddress address = new IPAddress(req.Skip(REQUEST_SIZE).Take(4).ToArray());
+            int port = UnitPacket.GetUShort(req, REQUEST_SIZE + 6, req.Length);
+            SocketError error = SocketError.TimedOut;
+            using (TcpClient client = new TcpClient(address.AddressFamily))
+            {
+                try
+                {
+                    if (client.ConnectAsync(address, port).Wait(req[REQUEST_SIZE + 5] * 1000))
+                    {
+                        return new byte[0];
+                    }
+                }
+                catch (AggregateException e)
+                {
+                    SocketException refused = e.InnerException as SocketException;
+                    error = (refused != null) ? refused.SocketErrorCode : SocketError.SocketError;
+                }
+            }
+            byte[] data = new byte[8];
+            UnitPacket.PutUShort(data, 0, (req[REQUEST_SIZE + 4] == SERVER_TYPE_DB) ? DB_SERVER_NOT_REACHED : APP_SERVER_NOT_REACHED);
+            UnitPacket.PutUInt(data, 4, (uint)error);
+            return data;
+        }
+
+        /// <summary>
+        /// The DB buffer diagnosis: the DB buffers of the configuration the unit runs, enabled and
+        /// holding nothing.
+        /// </summary>
+        private byte[] MakeDBBufferDiagnosis()
+        {
+            uint count;
+            byte[] buffers = FindRecords(m_RunningConfig, TABLE_DB_BUFFER, out count);
+            byte[] rsp = new byte[2 * DBBUF_DIAGNOSIS_SIZE];
+            for (int i = 0; i < count; i++)
+            {
+                int record = i * (buffers.Length / (int)count);
+                int it = (buffers[record] - 1) * DBBUF_DIAGNOSIS_SIZE;
+                UnitPacket.PutUShort(rsp, it, 1);
+                UnitPacket.PutUShort(rsp, it + 26, (ushort)(2 - (buffers[record + 1] >> 1)));
+                UnitPacket.PutUShort(rsp, it + 28, (ushort)(buffers[record + 1] & 1));
+                UnitPacket.PutUInt(rsp, it + 32, (uint)BitConverter.ToUInt16(buffers, record + 2) * 1024 * 1024);
+            }
+            return rsp;
         }
 
         /// <summary>

@@ -1428,7 +1428,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             ProjectDataHelper projectDataHelper = new ProjectDataHelper(m_unitProjectDataManager);
             DataSet dsnameLog;
             projectDataHelper.GetData(out dsnameLog);
-            m_nameLogList = new List<DataSet>();
+            // The fetch fills a list of its own: the state monitor calls this method at the same time.
+            List<DataSet> nameLogList = new List<DataSet>();
 
             // Kinds not listed below leave kekka abnormal, so nothing is converted.
             ushort kekka = DataAccessResult.ABNORMAL;
@@ -1492,16 +1493,17 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                             dsErrorInfo.Tables.AddRange(dtArr);
 
                             // An empty project data set is supplied here. The data access layer
-                            // fills m_nameLogList with the project areas that the history refers
+                            // fills nameLogList with the project areas that the history refers
                             // to.
                             DataSet[] dsIni = new DataSet[1];
                             // 診断情報エラー情報用プロジェクトデータ
                             TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.ProjectFile, out dsIni[0]);
-                            m_nameLogList.AddRange(dsIni);
+                            nameLogList.AddRange(dsIni);
 
                         }
 
-                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)1, ref dsErrorInfo, ref m_nameLogList, ref dsErr);
+                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)1, ref dsErrorInfo, ref nameLogList, ref dsErr);
+                        m_nameLogList = nameLogList;
 
                     }
                     break;
@@ -1523,11 +1525,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                             DataSet[] dsIni = new DataSet[1];
                             // 診断情報エラー情報用プロジェクトデータ
                             TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.ProjectFile, out dsIni[0]);
-                            m_nameLogList.AddRange(dsIni);
+                            nameLogList.AddRange(dsIni);
 
                         }
 
-                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)2, ref ds, ref m_nameLogList, ref dsErr);
+                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)2, ref ds, ref nameLogList, ref dsErr);
+                        m_nameLogList = nameLogList;
 
                         if (DataAccessResult.NORMAL == kekka)
                         {
@@ -1578,11 +1581,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                             DataSet[] dsIni = new DataSet[1];
                             // 診断情報エラー情報用プロジェクトデータ
                             TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.ProjectFile, out dsIni[0]);
-                            m_nameLogList.AddRange(dsIni);
+                            nameLogList.AddRange(dsIni);
 
                         }
 
-                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)3, ref ds, ref m_nameLogList, ref dsErr);
+                        kekka = DataAccessIF.MESIFUnitAccessIf.GetHistory((ushort)3, ref ds, ref nameLogList, ref dsErr);
+                        m_nameLogList = nameLogList;
 
                         if (DataAccessResult.NORMAL == kekka)
                         {
