@@ -307,6 +307,87 @@ namespace MESInterfaceUnit.Tests
             Assert.False(ProjectMenuIF.IsUpdatedProjectData());
         }
 
+        /// <summary>Calls a combo box's event method, as the platform does for a pick from its list.</summary>
+        private static void Raise(ComboBox combo, string method)
+        {
+            typeof(ComboBox).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+            Pump();
+        }
+
+        /// <summary>Picks an item of a combo box's list as Mono does it: the list opens, the selection changes, the pick is committed.</summary>
+        private static void Pick(ComboBox combo, int index)
+        {
+            Raise(combo, "OnDropDown");
+            combo.SelectedIndex = index;
+            Raise(combo, "OnSelectionChangeCommitted");
+        }
+
+        [Fact]
+        public void RepickingTheChosenTriggerKindChangesNothingAndAnotherKindIsKeptByTheJob()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            List<int> triggerRows = new List<int>();
+            Assert.Empty(InDialogs(form, "m_nodeJob", page => Click(page, "ClickButtonEdit"),
+                On(null, dialog => Press(dialog, "m_nextButton")),
+                On(null, dialog =>
+                {
+                    ComboBox kind = (ComboBox)dialog.Controls.Find("m_comboCombinationType", true).Single();
+                    DataGridView triggers = (DataGridView)dialog.Controls.Find("m_gridTrigger", true).Single();
+                    Pick(kind, kind.SelectedIndex);
+                    triggerRows.Add(triggers.RowCount);
+                    Pick(kind, 2);   // AND of two triggers
+                    triggerRows.Add(triggers.RowCount);
+                    Press(dialog, "m_nextButton");
+                }),
+                On(null, dialog => Press(dialog, "m_okButton"))));
+
+            Assert.Equal(new[] { 1, 2 }, triggerRows);
+            System.Data.DataSet ds;
+            Assert.True(JobListFormIF.GetData(out ds));
+            Assert.Equal(3, Convert.ToInt32(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single()[BLColumn.Job.ColumnCombinationType]));
+        }
+
+        [Fact]
+        public void DataTypePickedInTheGlobalAndLocalVariableGridsIsKept()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
+            tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeVariable");
+            Pump();
+            PageControl page = CurrentPage(form);
+            TabControl tabs = (TabControl)page.Controls.Find("m_tabControl", true).Single();
+            // A pick in the drop-down of an empty slot's data type cell, and its close, which commits the edit.
+            Action<string, int, string> pick = (control, row, type) =>
+            {
+                Control variables = page.Controls.Find(control, true).Single();
+                tabs.SelectedTab = (TabPage)variables.Parent;
+                Pump();
+                DataGridView grid = Field<DataGridView>(variables, "m_grid");
+                grid.CurrentCell = grid[Field<DataGridViewColumn>(variables, "m_columnDataType").Index, row];
+                grid.BeginEdit(true);
+                ComboBox combo = (ComboBox)grid.EditingControl;
+                combo.SelectedIndex = combo.FindStringExact(type);
+                Raise(combo, "OnDropDownClosed");
+            };
+            // The local tab's second pick of the same type starts from the cell's value, not from the editor's last
+            // pick, and the two new local variables take default names of their own.
+            CloseMessageBoxesDuring(() =>
+            {
+                pick("m_variableGlobalControl", 0, Resources.DataType_StringUNICODE);
+                pick("m_variableLocalControl", 0, Resources.DataType_Bit);
+                pick("m_variableLocalControl", 1, Resources.DataType_Bit);
+                Click(page, "ClickButtonOK");
+            });
+            Assert.Empty(m_Closed);
+
+            System.Data.DataSet ds;
+            Assert.True(VariablesFormIF.GetData(out ds));
+            Func<string, int[]> types = table => ds.Tables[table].Rows.Cast<System.Data.DataRow>()
+                .Where(r => 0 == Convert.ToInt32(r["DLT_FG"])).Select(r => Convert.ToInt32(r["DT_TYP_CD"])).ToArray();
+            Assert.Equal(new[] { 301 }, types("GLOBAL_VARIABLES_LIST"));
+            Assert.Equal(new[] { 101, 101 }, types("LOCAL_VARIABLES_LIST"));
+        }
+
         [Fact]
         public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
         {

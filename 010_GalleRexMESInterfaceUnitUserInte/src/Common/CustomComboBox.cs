@@ -49,6 +49,15 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         }
 
         /// <summary>
+        /// リストを開いた時点の選択を直前の選択とする（同じ項目を選び直しても選択は変わらない）
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            m_previousIndex = m_currentIndex;
+            base.OnDropDown(e);
+        }
+
+        /// <summary>
         /// ユーザーによる選択変更を SelectionChanging に通し、キャンセル時は元に戻す
         /// </summary>
         protected override void OnSelectionChangeCommitted(EventArgs e)

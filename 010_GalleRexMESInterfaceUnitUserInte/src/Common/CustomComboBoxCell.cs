@@ -33,6 +33,17 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         }
 
         /// <summary>
+        /// 編集コントロールにセルの表示文字列を選ばせる（Monoのコンボボックスセルは項目をつなぎ直して先頭を選ぶ）
+        /// </summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            IDataGridViewEditingControl control = (IDataGridViewEditingControl)this.DataGridView.EditingControl;
+            control.EditingControlFormattedValue = initialFormattedValue;
+            control.EditingControlValueChanged = false;
+        }
+
+        /// <summary>
         /// 表示文字列をデータソースの値に戻す（Monoのコンボボックスセルはデータソースを引かずに型変換する）
         /// </summary>
         /// <returns>セルの値</returns>

@@ -683,7 +683,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
 				{
 					var rowView = this.m_view[e.RowIndex];
 					var row = rowView.Row;
-					bool result = this.SetCell(e.ColumnIndex, row, e.FormattedValue, new CellEditOption(true, false, true, false));
+					// The text the editor shows: Mono hands on the cell value parsed from it
+					bool result = this.SetCell(e.ColumnIndex, row, this.m_grid[e.ColumnIndex, e.RowIndex].EditedFormattedValue, new CellEditOption(true, false, true, false));
 					if (!result)
 					{
 						e.Cancel = true;
