@@ -46,21 +46,8 @@ namespace MESInterfaceUnit.Tests
         {
             UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = Path.Combine(m_Folder, "unit") };
             unit.Start();
-            EnterUnitAddress();
+            TestSetup.EnterUnitAddress();
             return unit;
-        }
-
-        /// <summary>The unit's address and its sign-in, with "use authentication" ticked.</summary>
-        private static void EnterUnitAddress(string password = "XMES_PASS")
-        {
-            DataSet ds;
-            Assert.True(ConnectionsFormIF.Init(1, out ds));
-            DataRow connection = ds.Tables["CONNECTIONS_INFO"].Rows[0];
-            connection["IP_ADDR"] = IPAddress.Loopback.ToString();
-            connection["AUTH_FG"] = (ushort)1;
-            connection["USR_NM"] = "XMES_USER";
-            connection["PSW"] = password;
-            Assert.True(ConnectionsFormIF.Commit(1, ds));
         }
 
         /// <summary>The project is renamed on the home screen.</summary>
@@ -135,7 +122,7 @@ namespace MESInterfaceUnit.Tests
             {
                 WriteToUnit();
                 Assert.True(ProjectMenuIF.NewProjectFile());
-                EnterUnitAddress();
+                TestSetup.EnterUnitAddress();
 
                 DataSet ds;
                 Assert.True(OnlineMenuIF.ReadUnitFile(1, out ds));
@@ -224,11 +211,11 @@ namespace MESInterfaceUnit.Tests
             using (StartUnit())
             {
                 DataSet es;
-                EnterUnitAddress("wrong");
+                TestSetup.EnterUnitAddress("wrong");
                 Assert.False(ConnectionsFormIF.TestConnection(1, out es));
                 Assert.Equal((decimal)CM.ERR_MU.CONNECT_FAILED_AUTHENTICAION, es.Tables["ERROR_INFO"].Rows[0].Field<decimal>("ERROR_CODE"));
 
-                EnterUnitAddress();
+                TestSetup.EnterUnitAddress();
                 Assert.True(ConnectionsFormIF.TestConnection(1, out es));
             }
         }

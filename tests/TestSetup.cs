@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Net;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
@@ -33,6 +35,19 @@ namespace MESInterfaceUnit.Tests
                     key.SetValue(CommonLayerConst.RegVersion2, "00");
                 }
             }
+        }
+
+        /// <summary>The unit's address (this machine) and its sign-in, with "use authentication" ticked.</summary>
+        internal static void EnterUnitAddress(string password = "XMES_PASS")
+        {
+            DataSet ds;
+            Assert.True(ConnectionsFormIF.Init(1, out ds));
+            DataRow connection = ds.Tables["CONNECTIONS_INFO"].Rows[0];
+            connection["IP_ADDR"] = IPAddress.Loopback.ToString();
+            connection["AUTH_FG"] = (ushort)1;
+            connection["USR_NM"] = "XMES_USER";
+            connection["PSW"] = password;
+            Assert.True(ConnectionsFormIF.Commit(1, ds));
         }
 
         /// <summary>

@@ -133,12 +133,7 @@ namespace MESInterfaceUnit.Tests
             // The program's start, and a unit on the tool's port entered as the project's unit.
             TestSetup.StartWithNewProject();
             DataSet ds, es;
-            Assert.True(ConnectionsFormIF.Init(1, out ds));
-            ds.Tables["CONNECTIONS_INFO"].Rows[0]["IP_ADDR"] = IPAddress.Loopback.ToString();
-            ds.Tables["CONNECTIONS_INFO"].Rows[0]["AUTH_FG"] = (ushort)1;
-            ds.Tables["CONNECTIONS_INFO"].Rows[0]["USR_NM"] = "XMES_USER";
-            ds.Tables["CONNECTIONS_INFO"].Rows[0]["PSW"] = "XMES_PASS";
-            Assert.True(ConnectionsFormIF.Commit(1, ds));
+            TestSetup.EnterUnitAddress();
 
             // An add-in package as the Manage page unpacks it: NNN/driver.out and NNN/version.txt,
             // and its sub folder, here with the add-in's config.
