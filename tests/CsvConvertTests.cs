@@ -117,44 +117,47 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void ImportOfAnotherFormatVersionAsksFirstThenGoesOnOrStops()
         {
-            string folder = Path.Combine(m_work, "newer");
-            CopyFolder(Path.Combine(DataDir(), "Project"), folder);
-            string projectFile = Path.Combine(folder, "PROJECT.CSV");
-            string[] lines = File.ReadAllLines(projectFile, Encoding.GetEncoding(932));
-            lines[1] = lines[1].TrimEnd('3') + "4";
-            File.WriteAllLines(projectFile, lines, Encoding.GetEncoding(932));
-
-            // The warning is shown over the last opened form; the timer answers it as the user would.
-            using (Form owner = new Form())
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+            TestSetup.OnWindowThread(() =>
             {
-                owner.Show();
-                DialogResult answer = DialogResult.OK;
-                string shown = null;
-                timer.Tick += (sender, e) =>
+                string folder = Path.Combine(m_work, "newer");
+                CopyFolder(Path.Combine(DataDir(), "Project"), folder);
+                string projectFile = Path.Combine(folder, "PROJECT.CSV");
+                string[] lines = File.ReadAllLines(projectFile, Encoding.GetEncoding(932));
+                lines[1] = lines[1].TrimEnd('3') + "4";
+                File.WriteAllLines(projectFile, lines, Encoding.GetEncoding(932));
+
+                // The warning is shown over the last opened form; the timer answers it as the user would.
+                using (Form owner = new Form())
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
                 {
-                    Form box = Application.OpenForms[Application.OpenForms.Count - 1];
-                    if (owner != box)
+                    owner.Show();
+                    DialogResult answer = DialogResult.OK;
+                    string shown = null;
+                    timer.Tick += (sender, e) =>
                     {
-                        shown = box.Text;
-                        box.DialogResult = answer;
-                    }
-                };
-                timer.Start();
+                        Form box = Application.OpenForms[Application.OpenForms.Count - 1];
+                        if (owner != box)
+                        {
+                            shown = box.Text;
+                            box.DialogResult = answer;
+                        }
+                    };
+                    timer.Start();
 
-                DataSet project = ImportCsv(folder);
-                Assert.Equal("CSV Import", shown);
-                Assert.Single(project.Tables["JOB"].Rows);
+                    DataSet project = ImportCsv(folder);
+                    Assert.Equal("CSV Import", shown);
+                    Assert.Single(project.Tables["JOB"].Rows);
 
-                answer = DialogResult.Cancel;
-                shown = null;
-                project = NewProjectData();
-                DataSet errorInfo = new DataSet();
-                Assert.NotEqual(0, ProjectDataAccessIf.ReadFile(CsvFolder, string.Empty, folder, ref project, ref errorInfo, 0));
-                Assert.Equal("CSV Import", shown);
-                Assert.Equal(0, ErrorCount(errorInfo));
-                Assert.Empty(project.Tables["JOB"].Rows);
-            }
+                    answer = DialogResult.Cancel;
+                    shown = null;
+                    project = NewProjectData();
+                    DataSet errorInfo = new DataSet();
+                    Assert.NotEqual(0, ProjectDataAccessIf.ReadFile(CsvFolder, string.Empty, folder, ref project, ref errorInfo, 0));
+                    Assert.Equal("CSV Import", shown);
+                    Assert.Equal(0, ErrorCount(errorInfo));
+                    Assert.Empty(project.Tables["JOB"].Rows);
+                }
+            });
         }
 
         [Fact]

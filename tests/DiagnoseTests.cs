@@ -16,41 +16,47 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void WarningCellsOfTheDiagnosisGridsShowNothingOrTheirIcon()
         {
-            // The diagnosis pages bind a warning column that holds an Icon, or DBNull for no warning.
-            using (CustomDataGridView grid = new CustomDataGridView())
+            TestSetup.OnWindowThread(() =>
             {
-                grid.Columns.Add(new DataGridViewImageColumn());
-                grid.AllowUserToAddRows = false;
-                grid.Rows.Add(DBNull.Value);
-                grid.Rows.Add(SystemIcons.Warning);
+                // The diagnosis pages bind a warning column that holds an Icon, or DBNull for no warning.
+                using (CustomDataGridView grid = new CustomDataGridView())
+                {
+                    grid.Columns.Add(new DataGridViewImageColumn());
+                    grid.AllowUserToAddRows = false;
+                    grid.Rows.Add(DBNull.Value);
+                    grid.Rows.Add(SystemIcons.Warning);
 
-                Assert.Null(grid.Rows[0].Cells[0].FormattedValue);
-                Assert.IsAssignableFrom<Image>(grid.Rows[1].Cells[0].FormattedValue);
-            }
+                    Assert.Null(grid.Rows[0].Cells[0].FormattedValue);
+                    Assert.IsAssignableFrom<Image>(grid.Rows[1].Cells[0].FormattedValue);
+                }
+            });
         }
 
         [Fact]
         public void DiagnosisWindowWithItsOwnClosingHandlerClosesWithoutError()
         {
-            // The DB buffer window leaves its page in its own FormClosing handler; the page must
-            // still be there when that handler runs.
-            Exception thrown = null;
-            ThreadExceptionEventHandler record = (sender, e) => thrown = e.Exception;
-            Application.ThreadException += record;
-            try
+            TestSetup.OnWindowThread(() =>
             {
-                using (DiagnoseDBBufForm form = new DiagnoseDBBufForm())
+                // The DB buffer window leaves its page in its own FormClosing handler; the page must
+                // still be there when that handler runs.
+                Exception thrown = null;
+                ThreadExceptionEventHandler record = (sender, e) => thrown = e.Exception;
+                Application.ThreadException += record;
+                try
                 {
-                    form.Show();
-                    form.Close();
-                    Assert.Equal(DialogResult.Cancel, form.DialogResult);
+                    using (DiagnoseDBBufForm form = new DiagnoseDBBufForm())
+                    {
+                        form.Show();
+                        form.Close();
+                        Assert.Equal(DialogResult.Cancel, form.DialogResult);
+                    }
                 }
-            }
-            finally
-            {
-                Application.ThreadException -= record;
-            }
-            Assert.Null(thrown);
+                finally
+                {
+                    Application.ThreadException -= record;
+                }
+                Assert.Null(thrown);
+            });
         }
     }
 }

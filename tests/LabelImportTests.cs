@@ -156,30 +156,33 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void TickedGlobalLabelsOfTheDevicesLabelProjectBecomeDeviceTagElements()
         {
-            string project = WriteLabels("M0");
-            ushort deviceID = AddLabelDevice(project);
+            TestSetup.OnWindowThread(() =>
+            {
+                string project = WriteLabels("M0");
+                ushort deviceID = AddLabelDevice(project);
 
-            // The project select screen lists the device with its label project.
-            DataSet devices;
-            Assert.True(LabelProjectSelectFormIF.Init(out devices));
-            Assert.True(LabelProjectSelectFormIF.GetData(out devices));
-            DataRow listed = devices.Tables["LABEL_IMPORT_DEVICES"].AsEnumerable().Single(r => deviceID == r.Field<ushort>("DEV_ID"));
-            Assert.Equal(project, listed.Field<string>("GLB_LB_PH"));
-            Assert.True(LabelProjectSelectFormIF.Commit(devices));
+                // The project select screen lists the device with its label project.
+                DataSet devices;
+                Assert.True(LabelProjectSelectFormIF.Init(out devices));
+                Assert.True(LabelProjectSelectFormIF.GetData(out devices));
+                DataRow listed = devices.Tables["LABEL_IMPORT_DEVICES"].AsEnumerable().Single(r => deviceID == r.Field<ushort>("DEV_ID"));
+                Assert.Equal(project, listed.Field<string>("GLB_LB_PH"));
+                Assert.True(LabelProjectSelectFormIF.Commit(devices));
 
-            List<LabelImportGxw3DataInfo> labels;
-            Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(project, 1, out labels));
-            Assert.Equal(new[] { "M0", "D100", "D200", "D201", "D202" }, labels.Where(l => l.IsChild).Select(l => l.Address));
+                List<LabelImportGxw3DataInfo> labels;
+                Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(project, 1, out labels));
+                Assert.Equal(new[] { "M0", "D100", "D200", "D201", "D202" }, labels.Where(l => l.IsChild).Select(l => l.Address));
 
-            ushort tagID = ImportIntoNewTag(deviceID, labels, "Start", "Data[1]");
+                ushort tagID = ImportIntoNewTag(deviceID, labels, "Start", "Data[1]");
 
-            // The DeviceTag page lists the two new elements, linked to their labels.
-            DataSet tag;
-            Assert.True(DeviceTagFormIF.GetData(tagID, out tag));
-            DataRow[] elements = tag.Tables["COMPONENTS_DEVICE_TAGS_LIST"].Select("DLT_FG = 0", "ODR");
-            Assert.Equal(new[] { "Start", "Data[1]" }, elements.Select(r => r.Field<string>("GLB_LB")));
-            Assert.Equal(new[] { "M0", "D201" }, elements.Select(r => r.Field<string>("TP_ADDR")));
-            Assert.All(elements, r => Assert.Equal(deviceID, r.Field<ushort>("DEV_ID")));
+                // The DeviceTag page lists the two new elements, linked to their labels.
+                DataSet tag;
+                Assert.True(DeviceTagFormIF.GetData(tagID, out tag));
+                DataRow[] elements = tag.Tables["COMPONENTS_DEVICE_TAGS_LIST"].Select("DLT_FG = 0", "ODR");
+                Assert.Equal(new[] { "Start", "Data[1]" }, elements.Select(r => r.Field<string>("GLB_LB")));
+                Assert.Equal(new[] { "M0", "D201" }, elements.Select(r => r.Field<string>("TP_ADDR")));
+                Assert.All(elements, r => Assert.Equal(deviceID, r.Field<ushort>("DEV_ID")));
+            });
         }
 
         [Fact]
@@ -196,25 +199,28 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void AMovedGlobalLabelIsOfferedForUpdate()
         {
-            ushort deviceID = AddLabelDevice(WriteLabels("M0"));
-            List<LabelImportGxw3DataInfo> labels;
-            Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(WriteLabels("M0"), 1, out labels));
-            ImportIntoNewTag(deviceID, labels, "Start", "Count");
-
-            // Start moves to M10 in the tool; Count stays.
-            Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(WriteLabels("M10"), 1, out labels));
-            using (LabelUpdateDataSelectControl page = new LabelUpdateDataSelectControl())
+            TestSetup.OnWindowThread(() =>
             {
-                page.updateGlobalLabelList = new Dictionary<ushort, List<LabelImportGxw3DataInfo>> { { deviceID, labels } };
-                Assert.True(page.PrepareControl());
-                page.EnterPage(null);
-                CustomDisplayFlexGrid grid = page.Controls.OfType<CustomDisplayFlexGrid>().Single();
-                // Root, the tag, and the one element whose label changed.
-                Assert.Equal(grid.Rows.Fixed + 3, grid.Rows.Count);
-                Assert.Equal("Start", grid[grid.Rows.Fixed + 2, 0]);
-                Assert.Equal("M10", grid[grid.Rows.Fixed + 2, 3]);
-                Assert.True(LabelDataUpdateFormIF.Cancel());
-            }
+                ushort deviceID = AddLabelDevice(WriteLabels("M0"));
+                List<LabelImportGxw3DataInfo> labels;
+                Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(WriteLabels("M0"), 1, out labels));
+                ImportIntoNewTag(deviceID, labels, "Start", "Count");
+
+                // Start moves to M10 in the tool; Count stays.
+                Assert.True(new LabelImportCommon().GetLabelImportGxw3DataInfoList(WriteLabels("M10"), 1, out labels));
+                using (LabelUpdateDataSelectControl page = new LabelUpdateDataSelectControl())
+                {
+                    page.updateGlobalLabelList = new Dictionary<ushort, List<LabelImportGxw3DataInfo>> { { deviceID, labels } };
+                    Assert.True(page.PrepareControl());
+                    page.EnterPage(null);
+                    CustomDisplayFlexGrid grid = page.Controls.OfType<CustomDisplayFlexGrid>().Single();
+                    // Root, the tag, and the one element whose label changed.
+                    Assert.Equal(grid.Rows.Fixed + 3, grid.Rows.Count);
+                    Assert.Equal("Start", grid[grid.Rows.Fixed + 2, 0]);
+                    Assert.Equal("M10", grid[grid.Rows.Fixed + 2, 3]);
+                    Assert.True(LabelDataUpdateFormIF.Cancel());
+                }
+            });
         }
     }
 }

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Data;
 using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
@@ -20,6 +24,42 @@ namespace MESInterfaceUnit.Tests
     /// </summary>
     internal static class TestSetup
     {
+        /// <summary>
+        /// The work of the tests' windows, run one after another on the one thread that holds the WinForms
+        /// synchronization context, as the windows of Program.Main run on its thread. Mono's context posts to a control
+        /// of the first thread that made one, so a BackgroundWorker's completion (ProgressForm closes itself in it)
+        /// reaches a window only on that thread, while the test runner may give each test a thread of its own.
+        /// </summary>
+        private static readonly BlockingCollection<Task> s_WindowWork = StartWindowThread();
+
+        private static BlockingCollection<Task> StartWindowThread()
+        {
+            BlockingCollection<Task> work = new BlockingCollection<Task>();
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Task task in work.GetConsumingEnumerable())
+                {
+                    task.RunSynchronously();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        /// <summary>
+        /// Runs a test's work with controls and windows on the window thread and waits for it; what it throws is thrown
+        /// here. Every test that makes a control goes through it.
+        /// </summary>
+        internal static void OnWindowThread(Action test)
+        {
+            Task task = new Task(test);
+            s_WindowWork.Add(task);
+            task.GetAwaiter().GetResult();
+        }
+
         /// <summary>
         /// The installed version that the common layer reads, as an install leaves it under the product key; in the
         /// tests' own registry folder (MONO_REGISTRY_PATH in test.runsettings), never the machine's.

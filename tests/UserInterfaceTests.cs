@@ -44,7 +44,7 @@ namespace MESInterfaceUnit.Tests
         {
             if (m_Form != null)
             {
-                m_Form.Dispose();
+                TestSetup.OnWindowThread(m_Form.Dispose);
             }
             if (m_RecentLines != null)
             {
@@ -150,109 +150,121 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void ProjectIsCreatedSavedAndReopenedThroughTheMenus()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            Assert.Equal("HomeControl", CurrentPage(form).GetType().Name);
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                Assert.Equal("HomeControl", CurrentPage(form).GetType().Name);
 
-            Click(form, "ClickMenuNew");
-            Assert.Equal(Resources.BaseForm_Text_New, form.Text);
-            RenameProject(form, "UiProject");
-            Assert.Equal("UiProject", ProjectName());
+                Click(form, "ClickMenuNew");
+                Assert.Equal(Resources.BaseForm_Text_New, form.Text);
+                RenameProject(form, "UiProject");
+                Assert.Equal("UiProject", ProjectName());
 
-            // Save: the file name the Save As dialog would give, then Project > Save.
-            string file = Path.Combine(m_Folder, "ui.mu2");
-            typeof(BaseForm).GetProperty("FilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file, null);
-            Click(form, "ClickMenuSave");
-            Assert.True(File.Exists(file));
-            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+                // Save: the file name the Save As dialog would give, then Project > Save.
+                string file = Path.Combine(m_Folder, "ui.mu2");
+                typeof(BaseForm).GetProperty("FilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file, null);
+                Click(form, "ClickMenuSave");
+                Assert.True(File.Exists(file));
+                Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
 
-            Click(form, "ClickMenuNew");
-            Assert.NotEqual("UiProject", ProjectName());
+                Click(form, "ClickMenuNew");
+                Assert.NotEqual("UiProject", ProjectName());
 
-            // Reopen from Project > Recent files, which the save filled.
-            Click(form, "DropDownOpeningMenuProject");
-            ToolStripMenuItem recent = (ToolStripMenuItem)Field<ToolStripMenuItem>(form, "m_menuRecentFile").DropDownItems[0];
-            Assert.Equal(file, (string)((object[])recent.Tag)[0]);
-            Click(form, "ClickMenuRecentFile", recent);
-            Assert.Equal("UiProject", ProjectName());
-            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
-            Assert.Empty(m_Closed);
+                // Reopen from Project > Recent files, which the save filled.
+                Click(form, "DropDownOpeningMenuProject");
+                ToolStripMenuItem recent = (ToolStripMenuItem)Field<ToolStripMenuItem>(form, "m_menuRecentFile").DropDownItems[0];
+                Assert.Equal(file, (string)((object[])recent.Tag)[0]);
+                Click(form, "ClickMenuRecentFile", recent);
+                Assert.Equal("UiProject", ProjectName());
+                Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+                Assert.Empty(m_Closed);
+            });
         }
 
         [Fact]
         public void StartedWithAProjectFileTheWindowOpensItAndFallsBackToANewProjectOtherwise()
         {
-            System.Data.DataSet ds;
-            Assert.True(ProjectMenuIF.NewProjectFile());
-            Assert.True(ProjectInfoFormIF.GetData(out ds));
-            ds.Tables[BLColumn.Home.TableProject].Rows[0][BLColumn.Home.ColumnProjectName] = "StartProject";
-            Assert.True(ProjectInfoFormIF.SetData(ds));
-            string file = Path.Combine(m_Folder, "start.mu2");
-            Assert.True(ProjectMenuIF.WriteProjectFile(file, out ds));
-            Assert.True(ProjectMenuIF.NewProjectFile());
+            TestSetup.OnWindowThread(() =>
+            {
+                System.Data.DataSet ds;
+                Assert.True(ProjectMenuIF.NewProjectFile());
+                Assert.True(ProjectInfoFormIF.GetData(out ds));
+                ds.Tables[BLColumn.Home.TableProject].Rows[0][BLColumn.Home.ColumnProjectName] = "StartProject";
+                Assert.True(ProjectInfoFormIF.SetData(ds));
+                string file = Path.Combine(m_Folder, "start.mu2");
+                Assert.True(ProjectMenuIF.WriteProjectFile(file, out ds));
+                Assert.True(ProjectMenuIF.NewProjectFile());
 
-            BaseForm form = StartBaseForm(file);
-            Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
-            Assert.Equal("StartProject", ProjectName());
-            form.Dispose();
+                BaseForm form = StartBaseForm(file);
+                Assert.Equal(string.Format(Resources.BaseForm_Text_Open, file), form.Text);
+                Assert.Equal("StartProject", ProjectName());
+                form.Dispose();
 
-            // A file that cannot be opened is reported, and the window starts with a new project.
-            CloseMessageBoxesDuring(() => StartBaseForm(Path.Combine(m_Folder, "missing.mu2")));
-            Assert.Equal(Resources.BaseForm_Text_New, m_Form.Text);
-            Assert.NotEqual("StartProject", ProjectName());
-            Assert.Single(m_Closed);
+                // A file that cannot be opened is reported, and the window starts with a new project.
+                CloseMessageBoxesDuring(() => StartBaseForm(Path.Combine(m_Folder, "missing.mu2")));
+                Assert.Equal(Resources.BaseForm_Text_New, m_Form.Text);
+                Assert.NotEqual("StartProject", ProjectName());
+                Assert.Single(m_Closed);
+            });
         }
 
         [Fact]
         public void EachNodeOfTheProjectTreeOpensItsPage()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
-            string[] expected =
+            TestSetup.OnWindowThread(() =>
             {
-                "HomeControl", "JobSummaryControl", "AccessDeviceSummaryControl", "DeviceTagSummaryControl",
-                "AccessServerSummaryControl", "AccessTableSummaryControl", "NetworkSettingControl",
-                "VariableSettingControl", "DBBufferSettingControl", "SecuritySettingControl", "MatrixLEDSettingControl",
-            };
-            List<string> shown = new List<string>();
-            foreach (string nodeName in new[] { "m_nodeProject", "m_nodeJob", "m_nodeAccessDevice", "m_nodeDeviceTag",
-                "m_nodeAccessServer", "m_nodeAccessTable", "m_nodeNetwork", "m_nodeVariable", "m_nodeDBBuffer",
-                "m_nodeSecurity", "m_nodeMatricLED" })
-            {
-                tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), nodeName);
-                Pump();
-                shown.Add(CurrentPage(form).GetType().Name);
-            }
-            Assert.Equal(expected, shown);
+                BaseForm form = StartBaseForm(string.Empty);
+                TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
+                string[] expected =
+                {
+                    "HomeControl", "JobSummaryControl", "AccessDeviceSummaryControl", "DeviceTagSummaryControl",
+                    "AccessServerSummaryControl", "AccessTableSummaryControl", "NetworkSettingControl",
+                    "VariableSettingControl", "DBBufferSettingControl", "SecuritySettingControl", "MatrixLEDSettingControl",
+                };
+                List<string> shown = new List<string>();
+                foreach (string nodeName in new[] { "m_nodeProject", "m_nodeJob", "m_nodeAccessDevice", "m_nodeDeviceTag",
+                    "m_nodeAccessServer", "m_nodeAccessTable", "m_nodeNetwork", "m_nodeVariable", "m_nodeDBBuffer",
+                    "m_nodeSecurity", "m_nodeMatricLED" })
+                {
+                    tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), nodeName);
+                    Pump();
+                    shown.Add(CurrentPage(form).GetType().Name);
+                }
+                Assert.Equal(expected, shown);
+            });
         }
 
         [Fact]
         public void UsersManualViewerGetsTheWindowHandleInHex()
         {
-            // A viewer registered as an install registers it: a script that writes down its arguments.
-            string viewer = Path.Combine(m_Folder, "viewer.sh");
-            string written = Path.Combine(m_Folder, "arguments.txt");
-            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + written + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
-            string subKey = (string)typeof(UsersManualHelper).GetField("RegistrySubKey", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(subKey))
+            TestSetup.OnWindowThread(() =>
             {
-                key.SetValue("AppMain", viewer);
-            }
-            try
-            {
-                BaseForm form = StartBaseForm(string.Empty);
-                CloseMessageBoxesDuring(() => Click(form, "ClickMenuUsersManual"));
-                for (int i = 0; i < 100 && !(File.Exists(written) && 0 < new FileInfo(written).Length); i++)
+                // A viewer registered as an install registers it: a script that writes down its arguments.
+                string viewer = Path.Combine(m_Folder, "viewer.sh");
+                string written = Path.Combine(m_Folder, "arguments.txt");
+                File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + written + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+                string subKey = (string)typeof(UsersManualHelper).GetField("RegistrySubKey", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(subKey))
                 {
-                    System.Threading.Thread.Sleep(50);
+                    key.SetValue("AppMain", viewer);
                 }
-                Assert.Empty(m_Closed);
-                Assert.StartsWith("-H:" + form.Handle.ToInt64().ToString("X") + "H ", File.ReadAllText(written));
-            }
-            finally
-            {
-                Registry.LocalMachine.DeleteSubKeyTree(subKey);
-            }
+                try
+                {
+                    BaseForm form = StartBaseForm(string.Empty);
+                    CloseMessageBoxesDuring(() => Click(form, "ClickMenuUsersManual"));
+                    for (int i = 0; i < 100 && !(File.Exists(written) && 0 < new FileInfo(written).Length); i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Empty(m_Closed);
+                    Assert.StartsWith("-H:" + form.Handle.ToInt64().ToString("X") + "H ", File.ReadAllText(written));
+                }
+                finally
+                {
+                    Registry.LocalMachine.DeleteSubKeyTree(subKey);
+                }
+            });
         }
 
         /// <summary>
@@ -312,29 +324,35 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void JobIsAddedFromTheJobPageThroughItsSettingForm()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            // Composition, trigger, then OK on the main process page.
-            Assert.Empty(EditFirstJob(form, "m_nextButton", "m_nextButton", "m_okButton"));
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                // Composition, trigger, then OK on the main process page.
+                Assert.Empty(EditFirstJob(form, "m_nextButton", "m_nextButton", "m_okButton"));
 
-            System.Data.DataSet ds;
-            Assert.True(JobListFormIF.GetData(out ds));
-            System.Data.DataRow job = ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single();
-            Assert.Equal("Job1", job["JB_NM"]);
-            DataGridView grid = Field<DataGridView>(CurrentPage(form), "m_grid");
-            Assert.Equal("Job1", grid.Rows[0].Cells["m_columnJobName"].Value);
+                System.Data.DataSet ds;
+                Assert.True(JobListFormIF.GetData(out ds));
+                System.Data.DataRow job = ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("Job1", job["JB_NM"]);
+                DataGridView grid = Field<DataGridView>(CurrentPage(form), "m_grid");
+                Assert.Equal("Job1", grid.Rows[0].Cells["m_columnJobName"].Value);
+            });
         }
 
         [Fact]
         public void CancelOnTheJobFormAddsNoJob()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            // The form holds the new job's name, so Cancel asks before it drops the job.
-            Assert.Single(EditFirstJob(form, "m_cancelButton"));
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                // The form holds the new job's name, so Cancel asks before it drops the job.
+                Assert.Single(EditFirstJob(form, "m_cancelButton"));
 
-            System.Data.DataSet ds;
-            Assert.True(JobListFormIF.GetData(out ds));
-            Assert.Empty(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Where(r => 0 == Convert.ToInt32(r["DLT_FG"])));
-            Assert.False(ProjectMenuIF.IsUpdatedProjectData());
+                System.Data.DataSet ds;
+                Assert.True(JobListFormIF.GetData(out ds));
+                Assert.Empty(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Where(r => 0 == Convert.ToInt32(r["DLT_FG"])));
+                Assert.False(ProjectMenuIF.IsUpdatedProjectData());
+            });
         }
 
         /// <summary>Calls a combo box's event method, as the platform does for a pick from its list.</summary>
@@ -355,80 +373,89 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void RepickingTheChosenTriggerKindChangesNothingAndAnotherKindIsKeptByTheJob()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            List<int> triggerRows = new List<int>();
-            Assert.Empty(InDialogs(form, "m_nodeJob", page => Click(page, "ClickButtonEdit"),
-                On(null, dialog => Press(dialog, "m_nextButton")),
-                On(null, dialog =>
-                {
-                    ComboBox kind = (ComboBox)dialog.Controls.Find("m_comboCombinationType", true).Single();
-                    DataGridView triggers = (DataGridView)dialog.Controls.Find("m_gridTrigger", true).Single();
-                    Pick(kind, kind.SelectedIndex);
-                    triggerRows.Add(triggers.RowCount);
-                    Pick(kind, 2);   // AND of two triggers
-                    triggerRows.Add(triggers.RowCount);
-                    Press(dialog, "m_nextButton");
-                }),
-                On(null, dialog => Press(dialog, "m_okButton"))));
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                List<int> triggerRows = new List<int>();
+                Assert.Empty(InDialogs(form, "m_nodeJob", page => Click(page, "ClickButtonEdit"),
+                    On(null, dialog => Press(dialog, "m_nextButton")),
+                    On(null, dialog =>
+                    {
+                        ComboBox kind = (ComboBox)dialog.Controls.Find("m_comboCombinationType", true).Single();
+                        DataGridView triggers = (DataGridView)dialog.Controls.Find("m_gridTrigger", true).Single();
+                        Pick(kind, kind.SelectedIndex);
+                        triggerRows.Add(triggers.RowCount);
+                        Pick(kind, 2);   // AND of two triggers
+                        triggerRows.Add(triggers.RowCount);
+                        Press(dialog, "m_nextButton");
+                    }),
+                    On(null, dialog => Press(dialog, "m_okButton"))));
 
-            Assert.Equal(new[] { 1, 2 }, triggerRows);
-            System.Data.DataSet ds;
-            Assert.True(JobListFormIF.GetData(out ds));
-            Assert.Equal(3, Convert.ToInt32(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single()[BLColumn.Job.ColumnCombinationType]));
+                Assert.Equal(new[] { 1, 2 }, triggerRows);
+                System.Data.DataSet ds;
+                Assert.True(JobListFormIF.GetData(out ds));
+                Assert.Equal(3, Convert.ToInt32(ds.Tables["JOBS_LIST"].Rows.Cast<System.Data.DataRow>().Single()[BLColumn.Job.ColumnCombinationType]));
+            });
         }
 
         [Fact]
         public void DataTypePickedInTheGlobalAndLocalVariableGridsIsKept()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
-            tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeVariable");
-            Pump();
-            PageControl page = CurrentPage(form);
-            TabControl tabs = (TabControl)page.Controls.Find("m_tabControl", true).Single();
-            // A pick in the drop-down of an empty slot's data type cell, and its close, which commits the edit.
-            Action<string, int, string> pick = (control, row, type) =>
+            TestSetup.OnWindowThread(() =>
             {
-                Control variables = page.Controls.Find(control, true).Single();
-                tabs.SelectedTab = (TabPage)variables.Parent;
+                BaseForm form = StartBaseForm(string.Empty);
+                TreeView tree = Field<TreeView>(Field<Control>(form, "m_projectTreeControl"), "m_tree");
+                tree.SelectedNode = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeVariable");
                 Pump();
-                DataGridView grid = Field<DataGridView>(variables, "m_grid");
-                grid.CurrentCell = grid[Field<DataGridViewColumn>(variables, "m_columnDataType").Index, row];
-                grid.BeginEdit(true);
-                ComboBox combo = (ComboBox)grid.EditingControl;
-                combo.SelectedIndex = combo.FindStringExact(type);
-                Raise(combo, "OnDropDownClosed");
-            };
-            // The local tab's second pick of the same type starts from the cell's value, not from the editor's last
-            // pick, and the two new local variables take default names of their own.
-            CloseMessageBoxesDuring(() =>
-            {
-                pick("m_variableGlobalControl", 0, Resources.DataType_StringUNICODE);
-                pick("m_variableLocalControl", 0, Resources.DataType_Bit);
-                pick("m_variableLocalControl", 1, Resources.DataType_Bit);
-                Click(page, "ClickButtonOK");
-            });
-            Assert.Empty(m_Closed);
+                PageControl page = CurrentPage(form);
+                TabControl tabs = (TabControl)page.Controls.Find("m_tabControl", true).Single();
+                // A pick in the drop-down of an empty slot's data type cell, and its close, which commits the edit.
+                Action<string, int, string> pick = (control, row, type) =>
+                {
+                    Control variables = page.Controls.Find(control, true).Single();
+                    tabs.SelectedTab = (TabPage)variables.Parent;
+                    Pump();
+                    DataGridView grid = Field<DataGridView>(variables, "m_grid");
+                    grid.CurrentCell = grid[Field<DataGridViewColumn>(variables, "m_columnDataType").Index, row];
+                    grid.BeginEdit(true);
+                    ComboBox combo = (ComboBox)grid.EditingControl;
+                    combo.SelectedIndex = combo.FindStringExact(type);
+                    Raise(combo, "OnDropDownClosed");
+                };
+                // The local tab's second pick of the same type starts from the cell's value, not from the editor's last
+                // pick, and the two new local variables take default names of their own.
+                CloseMessageBoxesDuring(() =>
+                {
+                    pick("m_variableGlobalControl", 0, Resources.DataType_StringUNICODE);
+                    pick("m_variableLocalControl", 0, Resources.DataType_Bit);
+                    pick("m_variableLocalControl", 1, Resources.DataType_Bit);
+                    Click(page, "ClickButtonOK");
+                });
+                Assert.Empty(m_Closed);
 
-            System.Data.DataSet ds;
-            Assert.True(VariablesFormIF.GetData(out ds));
-            Func<string, int[]> types = table => ds.Tables[table].Rows.Cast<System.Data.DataRow>()
-                .Where(r => 0 == Convert.ToInt32(r["DLT_FG"])).Select(r => Convert.ToInt32(r["DT_TYP_CD"])).ToArray();
-            Assert.Equal(new[] { 301 }, types("GLOBAL_VARIABLES_LIST"));
-            Assert.Equal(new[] { 101, 101 }, types("LOCAL_VARIABLES_LIST"));
+                System.Data.DataSet ds;
+                Assert.True(VariablesFormIF.GetData(out ds));
+                Func<string, int[]> types = table => ds.Tables[table].Rows.Cast<System.Data.DataRow>()
+                    .Where(r => 0 == Convert.ToInt32(r["DLT_FG"])).Select(r => Convert.ToInt32(r["DT_TYP_CD"])).ToArray();
+                Assert.Equal(new[] { 301 }, types("GLOBAL_VARIABLES_LIST"));
+                Assert.Equal(new[] { 101, 101 }, types("LOCAL_VARIABLES_LIST"));
+            });
         }
 
         [Fact]
         public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            Assert.Empty(PressInDialog(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"), "m_buttonOK"));
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                Assert.Empty(PressInDialog(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"), "m_buttonOK"));
 
-            TreeNode tags = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeDeviceTag");
-            Assert.Equal(new[] { "DeviceTag1" }, tags.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
-            System.Data.DataSet ds;
-            Assert.True(DeviceTagListFormIF.GetData(out ds));
-            Assert.Equal("DeviceTag1", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => 0 == Convert.ToInt32(r["DLT_FG"]))["TG_NM"]);
+                TreeNode tags = Field<TreeNode>(Field<Control>(form, "m_projectTreeControl"), "m_nodeDeviceTag");
+                Assert.Equal(new[] { "DeviceTag1" }, tags.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                System.Data.DataSet ds;
+                Assert.True(DeviceTagListFormIF.GetData(out ds));
+                Assert.Equal("DeviceTag1", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => 0 == Convert.ToInt32(r["DLT_FG"]))["TG_NM"]);
+            });
         }
 
         [Fact]
@@ -464,64 +491,70 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void DeviceTagSummaryShowsTheArraySizeAndBlockSizeSetInTheTagsArrayDialog()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            Assert.Empty(InDialogs(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"),
-                On("DeviceTagSettingForm", dialog =>
-                {
-                    ((CheckBox)dialog.Controls.Find("m_checkUseArray", true).Single()).Checked = true;
-                    Press(dialog, "m_buttonArraySetting");
-                }),
-                On("DeviceTagArraySettingForm", dialog =>
-                {
-                    TypeInto(dialog, "m_numericUpDownArraySize", "10");
-                    ((ComboBox)dialog.Controls.Find("m_comboArrayType", true).Single()).SelectedValue = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CommonDefine.ArrayType.Block;
-                    ((CheckBox)dialog.Controls.Find("m_checkUseArrayBlockSize", true).Single()).Checked = true;
-                    TypeInto(dialog, "m_numericUpDownArrayBlockSize", "20");
-                    Press(dialog, "m_buttonOK");
-                }),
-                On("DeviceTagSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                Assert.Empty(InDialogs(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"),
+                    On("DeviceTagSettingForm", dialog =>
+                    {
+                        ((CheckBox)dialog.Controls.Find("m_checkUseArray", true).Single()).Checked = true;
+                        Press(dialog, "m_buttonArraySetting");
+                    }),
+                    On("DeviceTagArraySettingForm", dialog =>
+                    {
+                        TypeInto(dialog, "m_numericUpDownArraySize", "10");
+                        ((ComboBox)dialog.Controls.Find("m_comboArrayType", true).Single()).SelectedValue = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CommonDefine.ArrayType.Block;
+                        ((CheckBox)dialog.Controls.Find("m_checkUseArrayBlockSize", true).Single()).Checked = true;
+                        TypeInto(dialog, "m_numericUpDownArrayBlockSize", "20");
+                        Press(dialog, "m_buttonOK");
+                    }),
+                    On("DeviceTagSettingForm", dialog => Press(dialog, "m_buttonOK"))));
 
-            DataGridViewRow tag = Field<DataGridView>(CurrentPage(form), "m_grid").Rows[0];
-            Assert.Equal("10", tag.Cells["m_columnArraySize"].Value);
-            Assert.Contains("20", (string)tag.Cells["m_columnArrayType"].Value);
+                DataGridViewRow tag = Field<DataGridView>(CurrentPage(form), "m_grid").Rows[0];
+                Assert.Equal("10", tag.Cells["m_columnArraySize"].Value);
+                Assert.Contains("20", (string)tag.Cells["m_columnArrayType"].Value);
+            });
         }
 
         [Fact]
         public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            // The server of the test database (stubs/MESIFLIB/setup-test-db.sh). Its stand-in opens the DSN, so the
-            // address, which the form requires, is a documentation address that is never contacted.
-            Assert.Empty(InDialogs(form, "m_nodeAccessServer", page => Click(page, "ClickButtonEdit"), On(null, dialog =>
+            TestSetup.OnWindowThread(() =>
             {
-                Field<IPAddressControl>(dialog.Controls.Find("m_accessServerSettingControl", true).Single(), "m_ipAddress").IPText = "192.0.2.1";
-                ((ComboBox)dialog.Controls.Find("m_comboDBType", true).Single()).SelectedIndex = 12;   // PostgreSQL
-                TypeInto(dialog, "m_textDataSourceName", "MESIFTEST");
-                TypeInto(dialog, "m_textUserName", "mesif_test");
-                TypeInto(dialog, "m_textPassword", "mesif_test_pw");
-                Press(dialog, "m_buttonOK");
-            })));
-
-            List<string> listed = new List<string>();
-            Action<Form> pick = dialog =>
-            {
-                DataGridView grid = (DataGridView)dialog.Controls.Find("m_grid", true).Single();
-                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
-                Press(dialog, "m_buttonOK");
-            };
-            Assert.Empty(InDialogs(form, "m_nodeAccessTable", page => Click(page, "ClickButtonEdit"),
-                On("AccessTableSettingForm", dialog =>
+                BaseForm form = StartBaseForm(string.Empty);
+                // The server of the test database (stubs/MESIFLIB/setup-test-db.sh). Its stand-in opens the DSN, so the
+                // address, which the form requires, is a documentation address that is never contacted.
+                Assert.Empty(InDialogs(form, "m_nodeAccessServer", page => Click(page, "ClickButtonEdit"), On(null, dialog =>
                 {
-                    ((ComboBox)dialog.Controls.Find("m_comboAccessServer", true).Single()).SelectedIndex = 0;
-                    Press(dialog, "m_buttonBrowseDBTable");
-                }),
-                On("DBTableBrowseForm", pick),
-                On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonBrowseDBField")), On("DBFieldBrowseForm", pick),
-                On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+                    Field<IPAddressControl>(dialog.Controls.Find("m_accessServerSettingControl", true).Single(), "m_ipAddress").IPText = "192.0.2.1";
+                    ((ComboBox)dialog.Controls.Find("m_comboDBType", true).Single()).SelectedIndex = 12;   // PostgreSQL
+                    TypeInto(dialog, "m_textDataSourceName", "MESIFTEST");
+                    TypeInto(dialog, "m_textUserName", "mesif_test");
+                    TypeInto(dialog, "m_textPassword", "mesif_test_pw");
+                    Press(dialog, "m_buttonOK");
+                })));
 
-            Assert.Equal(new[] { "production_result", "work_order", "result_id", "line_no", "good_count", "yield_rate", "recorded_at" }, listed);
-            DataGridView tables = Field<DataGridView>(CurrentPage(form), "m_grid");
-            Assert.Equal("production_result", tables.Rows[0].Cells["m_columnDBTableName"].Value);
+                List<string> listed = new List<string>();
+                Action<Form> pick = dialog =>
+                {
+                    DataGridView grid = (DataGridView)dialog.Controls.Find("m_grid", true).Single();
+                    listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+                    Press(dialog, "m_buttonOK");
+                };
+                Assert.Empty(InDialogs(form, "m_nodeAccessTable", page => Click(page, "ClickButtonEdit"),
+                    On("AccessTableSettingForm", dialog =>
+                    {
+                        ((ComboBox)dialog.Controls.Find("m_comboAccessServer", true).Single()).SelectedIndex = 0;
+                        Press(dialog, "m_buttonBrowseDBTable");
+                    }),
+                    On("DBTableBrowseForm", pick),
+                    On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonBrowseDBField")), On("DBFieldBrowseForm", pick),
+                    On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+
+                Assert.Equal(new[] { "production_result", "work_order", "result_id", "line_no", "good_count", "yield_rate", "recorded_at" }, listed);
+                DataGridView tables = Field<DataGridView>(CurrentPage(form), "m_grid");
+                Assert.Equal("production_result", tables.Rows[0].Cells["m_columnDBTableName"].Value);
+            });
         }
     }
 }
