@@ -352,6 +352,43 @@ namespace MESInterfaceUnit.Tests
             Raise(combo, "OnSelectionChangeCommitted");
         }
 
+        /// <summary>Picks an item of a grid's drop-down cell by its text, as a pick from the cell's list and its close do.</summary>
+        private static void PickInCell(DataGridView grid, DataGridViewColumn column, int row, string text)
+        {
+            grid.CurrentCell = grid[column.Index, row];
+            grid.BeginEdit(true);
+            ComboBox combo = (ComboBox)grid.EditingControl;
+            combo.SelectedIndex = combo.FindStringExact(text);
+            Raise(combo, "OnDropDownClosed");
+        }
+
+        [Fact]
+        public void ComparisonPickedInTheValueWatchGridIsKept()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            List<object> kept = new List<object>();
+            // The shown one of the buttons of that name (the job's pages each hold their own).
+            Action<Form, string> press = (dialog, button) =>
+                dialog.BeginInvoke((Action)((Button)dialog.Controls.Find(button, true).First(b => b.Visible)).PerformClick);
+            InDialogs(form, "m_nodeJob", page => Click(page, "ClickButtonEdit"),
+                On(null, dialog => Press(dialog, "m_nextButton")),
+                On(null, dialog => press(dialog, "m_editButton")),
+                On("JobConditionForm", dialog =>
+                {
+                    Control watch = dialog.Controls.Find("m_valueWatchControl", true).Single();
+                    DataGridView grid = Field<DataGridView>(watch, "m_gridTarget");
+                    DataGridViewColumn comparison = Field<DataGridViewColumn>(watch, "m_columnJobTriggerValueWatchCompareCompareCondition");
+                    PickInCell(grid, comparison, 0, Resources.CommonDefine_CompareCondition_NotEqual);
+                    grid.CurrentCell = grid[0, 0];
+                    kept.Add(grid[comparison.Index, 0].FormattedValue);
+                    kept.Add(Convert.ToInt32(Field<System.Data.DataView>(watch, "m_viewTarget")[0][BLColumn.Job.ColumnCompairingType]));
+                    press(dialog, "m_cancelButton");
+                }),
+                On(null, dialog => press(dialog, "m_cancelButton")));
+
+            Assert.Equal(new object[] { Resources.CommonDefine_CompareCondition_NotEqual, 2 }, kept);
+        }
+
         [Fact]
         public void RepickingTheChosenTriggerKindChangesNothingAndAnotherKindIsKeptByTheJob()
         {
@@ -392,12 +429,7 @@ namespace MESInterfaceUnit.Tests
                 Control variables = page.Controls.Find(control, true).Single();
                 tabs.SelectedTab = (TabPage)variables.Parent;
                 Pump();
-                DataGridView grid = Field<DataGridView>(variables, "m_grid");
-                grid.CurrentCell = grid[Field<DataGridViewColumn>(variables, "m_columnDataType").Index, row];
-                grid.BeginEdit(true);
-                ComboBox combo = (ComboBox)grid.EditingControl;
-                combo.SelectedIndex = combo.FindStringExact(type);
-                Raise(combo, "OnDropDownClosed");
+                PickInCell(Field<DataGridView>(variables, "m_grid"), Field<DataGridViewColumn>(variables, "m_columnDataType"), row, type);
             };
             // The local tab's second pick of the same type starts from the cell's value, not from the editor's last
             // pick, and the two new local variables take default names of their own.
@@ -486,12 +518,12 @@ namespace MESInterfaceUnit.Tests
             Assert.Contains("20", (string)tag.Cells["m_columnArrayType"].Value);
         }
 
-        [Fact]
-        public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
+        /// <summary>
+        /// Enters the server of the test database (stubs/MESIFLIB/setup-test-db.sh) on the Access server page. Its stand-in
+        /// opens the DSN, so the address, which the form requires, is a documentation address that is never contacted.
+        /// </summary>
+        private static void EnterTestDatabaseServer(BaseForm form)
         {
-            BaseForm form = StartBaseForm(string.Empty);
-            // The server of the test database (stubs/MESIFLIB/setup-test-db.sh). Its stand-in opens the DSN, so the
-            // address, which the form requires, is a documentation address that is never contacted.
             Assert.Empty(InDialogs(form, "m_nodeAccessServer", page => Click(page, "ClickButtonEdit"), On(null, dialog =>
             {
                 Field<IPAddressControl>(dialog.Controls.Find("m_accessServerSettingControl", true).Single(), "m_ipAddress").IPText = "192.0.2.1";
@@ -501,7 +533,15 @@ namespace MESInterfaceUnit.Tests
                 TypeInto(dialog, "m_textPassword", "mesif_test_pw");
                 Press(dialog, "m_buttonOK");
             })));
+        }
 
+        /// <summary>
+        /// Opens the first access table of the Access table page on that server, takes the first DB table and its fields
+        /// from the browse dialogs, runs <paramref name="edit"/> on the dialog and presses its OK. Returns what the browse
+        /// dialogs listed.
+        /// </summary>
+        private static List<string> BrowseFirstTableOfTestDatabase(BaseForm form, Action<Form> edit)
+        {
             List<string> listed = new List<string>();
             Action<Form> pick = dialog =>
             {
@@ -517,7 +557,44 @@ namespace MESInterfaceUnit.Tests
                 }),
                 On("DBTableBrowseForm", pick),
                 On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonBrowseDBField")), On("DBFieldBrowseForm", pick),
-                On("AccessTableSettingForm", dialog => Press(dialog, "m_buttonOK"))));
+                On("AccessTableSettingForm", dialog =>
+                {
+                    edit(dialog);
+                    Press(dialog, "m_buttonOK");
+                })));
+            return listed;
+        }
+
+        [Fact]
+        public void DbDataTypePickedInTheAccessTableFieldGridIsKept()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            EnterTestDatabaseServer(form);
+            BrowseFirstTableOfTestDatabase(form, dialog =>
+            {
+                Control setting = dialog.Controls.Find("m_accessTableSettingControl", true).Single();
+                DataGridView grid = Field<DataGridView>(setting, "m_gridDBField");
+                // A refused pick is reported in a message box.
+                CloseMessageBoxesDuring(() =>
+                {
+                    PickInCell(grid, Field<DataGridViewColumn>(setting, "m_columnDBDataType"), 0, Resources.CommonDefine_DBDataType_RealFixed);
+                    grid.CurrentCell = grid[Field<DataGridViewColumn>(setting, "m_columnDBFieldName").Index, 1];
+                });
+            });
+            Assert.Empty(m_Closed);
+
+            System.Data.DataSet ds;
+            Assert.True(TableFormIF.GetData(1, out ds));
+            System.Data.DataRow resultID = ds.Tables["FLD"].Rows.Cast<System.Data.DataRow>().Single(r => "result_id" == (string)r["DB_FLD_NM"]);
+            Assert.Equal(7, Convert.ToInt32(resultID["DB_DT_TYP_CD"]));   // Real fixed
+        }
+
+        [Fact]
+        public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
+        {
+            BaseForm form = StartBaseForm(string.Empty);
+            EnterTestDatabaseServer(form);
+            List<string> listed = BrowseFirstTableOfTestDatabase(form, dialog => { });
 
             Assert.Equal(new[] { "production_result", "work_order", "result_id", "line_no", "good_count", "yield_rate", "recorded_at" }, listed);
             DataGridView tables = Field<DataGridView>(CurrentPage(form), "m_grid");

@@ -34,7 +34,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 DataRow row = view.Row;
 
                 // 行情報を検証
-                bool result = this.SetCellDBField(e.ColumnIndex, row, e.FormattedValue, new CellEditOption(true, false, true, false));
+                bool result = this.SetCellDBField(e.ColumnIndex, row, m_gridDBField[e.ColumnIndex, e.RowIndex].EditedFormattedValue, new CellEditOption(true, false, true, false));
 
                 // 検証エラー時
                 if (!result)
@@ -880,7 +880,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 DataRow row = view.Row;
 
                 // 行情報を検証
-                bool result = this.SetCellSPField(e.ColumnIndex, row, e.FormattedValue, new CellEditOption(true, false, false, false));
+                bool result = this.SetCellSPField(e.ColumnIndex, row, m_gridSPField[e.ColumnIndex, e.RowIndex].EditedFormattedValue, new CellEditOption(true, false, false, false));
 
                 // 検証エラー時
                 if (!result)

@@ -642,7 +642,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
 				bool ret = true;
 
-				ret = this.SetCellNarrow(e.ColumnIndex, row, e.FormattedValue, new CellEditOption(true, false, false, false));
+				ret = this.SetCellNarrow(e.ColumnIndex, row, m_gridNarrow[e.ColumnIndex, e.RowIndex].EditedFormattedValue, new CellEditOption(true, false, false, false));
 
 				if (false == ret)
 				{

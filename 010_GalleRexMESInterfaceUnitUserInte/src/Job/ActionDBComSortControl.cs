@@ -1113,7 +1113,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
                 // m_clearFlag is raised around this call so that DataToView does not rebuild the
                 // grid rows while the grid is still validating a cell.
-                bool retValue = this.SetCellSort(e.ColumnIndex, rowt, e.FormattedValue,
+                bool retValue = this.SetCellSort(e.ColumnIndex, rowt, this.m_gridSort[e.ColumnIndex, e.RowIndex].EditedFormattedValue,
                     new Common.CellEditOption(true, false, false, false));
 
                 if (!retValue)

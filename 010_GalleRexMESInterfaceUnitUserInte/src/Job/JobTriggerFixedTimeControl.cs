@@ -732,7 +732,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 if (m_columnJobTriggerFixedTimeTime.Index == e.ColumnIndex)
                 {
                     short val = (short)ResourceHelper.GetComboValue<CustomComboBoxColumn>(
-                        m_columnJobTriggerFixedTimeTime, e.FormattedValue.ToString());
+                        m_columnJobTriggerFixedTimeTime, m_appointTimeDataGridView[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
 
                     bool can = CanChangeTime(val, e.RowIndex);
 
@@ -746,7 +746,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 else if (m_columnJobTriggerFixedTimeMinute.Index == e.ColumnIndex)
                 {
                     short val = (short)ResourceHelper.GetComboValue<CustomComboBoxColumn>(
-                        m_columnJobTriggerFixedTimeMinute, e.FormattedValue.ToString());
+                        m_columnJobTriggerFixedTimeMinute, m_appointTimeDataGridView[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
 
                     bool can = CanChangeMinute(val, e.RowIndex);
 
@@ -1050,8 +1050,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 if (m_columnTriggerFixedTimeMonth.Index == e.ColumnIndex)
                 {
                     short mntVal = (short)ResourceHelper.GetComboValue<CustomComboBoxColumn>(
-                        m_columnTriggerFixedTimeMonth, e.FormattedValue.ToString());
-                    // The edited value has not been pushed yet, so it comes from FormattedValue
+                        m_columnTriggerFixedTimeMonth, m_appointDateDataGridView[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
+                    // The edited value has not been pushed yet, so it comes from the edited text
                     // and the other field comes from the table.
                     short datVal = (short)vtRow["DATE"];
 
@@ -1061,7 +1061,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 {
                     short mntVal = (short)vtRow["MNTH"];
                     short datVal = (short)ResourceHelper.GetComboValue<CustomComboBoxColumn>(
-                        m_columnTriggerFixedTimeDay, e.FormattedValue.ToString());
+                        m_columnTriggerFixedTimeDay, m_appointDateDataGridView[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
 
                     can = CheckAppointDate(mntVal, datVal);     
                 }

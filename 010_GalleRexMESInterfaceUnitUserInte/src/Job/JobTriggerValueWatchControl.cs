@@ -364,7 +364,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				DataRow original = rowView.Row;
 				// SetCellTarget returns true when the value is accepted. When it returns false,
 				// e.Cancel keeps the editor open on the rejected value.
-				bool bCancel = SetCellTarget(e.ColumnIndex, original, e.FormattedValue, true);
+				bool bCancel = SetCellTarget(e.ColumnIndex, original, m_gridTarget[e.ColumnIndex, e.RowIndex].EditedFormattedValue, true);
 				if (!bCancel)
 				{
 					e.Cancel = true;
