@@ -1,9 +1,16 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
+using UnitStandIn;
 using Xunit;
 
 namespace MESInterfaceUnit.Tests
@@ -51,6 +58,84 @@ namespace MESInterfaceUnit.Tests
                 Application.ThreadException -= record;
             }
             Assert.Null(thrown);
+        }
+
+        /// <summary>Calls a protected or private member of a control, as the platform or the control's own events do.</summary>
+        private static object Call(object owner, Type type, string method, params object[] args)
+        {
+            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        [Fact]
+        public void ChangeDebugSendsTheTickedSettingAndTheJobRowShowsIt()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DiagnoseTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            TestSetup.StartWithNewProject();
+            DataSet ds, es;
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "HDJobA", 1));
+            Assert.True(JobCompositionFormIF.Commit(ds.Tables["JOBS_INFO"].Rows[0].Field<ushort>("JB_ID"), ds));
+            try
+            {
+                using (UnitStandInServer unit = new UnitStandInServer { LookupPort = 0, Folder = folder })
+                {
+                    unit.Start();
+                    TestSetup.EnterUnitAddress();
+                    Assert.True(OnlineMenuIF.WriteUnitFile(1, out es));
+                    Assert.True(OnlineMenuIF.UnitControlUpdate(1, true, out es));
+                    ChangeDebugOfTheWrittenJob();
+                    // The diagnosis screen's close drops the unit connection it keeps, off the window's thread as it does
+                    // (the layer's worker reports back to the thread that made it).
+                    System.Threading.Tasks.Task.Run(() => UnitDiagnosisFormIF.Cancel()).Wait();
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Diagnose > Job > Change debug on the job HDJobA that the unit runs: "Action log" ticked, Change, OK; the
+        /// page then reads the job's setting back from the unit. (Controls are made only after the unit calls above.)
+        /// </summary>
+        private static void ChangeDebugOfTheWrittenJob()
+        {
+            using (Form form = new Form())
+            using (DiagnoseJobControl page = new DiagnoseJobControl { ConnectionID = 1 })
+            // The confirmation and the completion notice are answered with OK.
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                form.Controls.Add(page);
+                form.Show();
+                TabControl tabs = (TabControl)page.Controls.Find("m_jobTab", true).Single();
+                tabs.SelectedTab = (TabPage)page.Controls.Find("m_changeDebug", true).Single();
+
+                // The job is picked from the list, then "Action log" ticked by a click on its check box.
+                CustomComboBox jobs = (CustomComboBox)page.Controls.Find("m_jobNameComboBox", true).Single();
+                Call(jobs, typeof(ComboBox), "OnDropDown", EventArgs.Empty);
+                jobs.SelectedIndex = jobs.FindStringExact("HDJobA");
+                Call(jobs, typeof(ComboBox), "OnSelectionChangeCommitted", EventArgs.Empty);
+                CustomDataGridView grid = (CustomDataGridView)page.Controls.Find("m_debugDataGridView", true).Single();
+                grid.CurrentCell = grid[1, 0];
+                grid.BeginEdit(false);
+                Call(grid, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(Resources.DiagnoseJobControl_m_actionLogList_Use, grid[2, 0].FormattedValue);
+
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                ((Button)page.Controls.Find("m_changeButton", true).Single()).PerformClick();
+                answer.Stop();
+
+                Assert.Equal(Resources.DiagnoseJobControl_m_actionLogList_Use, grid[0, 0].FormattedValue);
+                Assert.Equal(Resources.DiagnoseJobControl_m_actionLogList_NoChange, grid[2, 0].FormattedValue);
+            }
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common;
+using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using Microsoft.Win32;
@@ -416,6 +417,29 @@ namespace MESInterfaceUnit.Tests
                 .Where(r => 0 == Convert.ToInt32(r["DLT_FG"])).Select(r => Convert.ToInt32(r["DT_TYP_CD"])).ToArray();
             Assert.Equal(new[] { 301 }, types("GLOBAL_VARIABLES_LIST"));
             Assert.Equal(new[] { 101, 101 }, types("LOCAL_VARIABLES_LIST"));
+        }
+
+        [Fact]
+        public void AFilledDataCellOpensItsEditorOnItsDataWithNothingChanged()
+        {
+            // The data cell of the DB buffer page and of the job action grids, holding Global:gvLine.
+            Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
+            using (Form form = new Form())
+            {
+                CustomDataGridView grid = new CustomDataGridView();
+                grid.Columns.Add(new DataSelectionColumn());
+                grid.Rows.Add();
+                grid[0, 0].Value = picked;
+                form.Controls.Add(grid);
+                form.Show();
+                Pump();
+
+                grid.CurrentCell = grid[0, 0];
+                Assert.True(grid.BeginEdit(true));
+                Assert.Equal(picked, ((DataSelectionEditingControl)grid.EditingControl).Value);
+                Assert.False(grid.IsCurrentCellDirty);
+                grid.CancelEdit();
+            }
         }
 
         [Fact]

@@ -70,6 +70,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             // applied.
             if (control != null)
             {
+                // Mono hands the editing control its grid only after this call; the value set below
+                // tells the grid of its change, which is not an edit (its flag is cleared at the end).
+                control.EditingControlDataGridView = DataGridView;
+
                 // DefaultNewRowValue is always null here, so for an empty or DBNull cell the
                 // control receives a null Data value.
                 if (Value == null)
@@ -101,6 +105,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
 
                 // 設定先ノード情報
                 control.InitialSetNode = InitialSetNode;
+                control.EditingControlValueChanged = false;
             }
         }
 

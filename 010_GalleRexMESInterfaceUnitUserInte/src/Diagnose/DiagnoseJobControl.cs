@@ -86,6 +86,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             // GridDebugのビューハンドラを作成
             this.m_viewDebugList = new DataView(this.m_tableDebugList);
             this.m_debugDataGridView.RowCount = 5;
+            // Mono raises no CurrentCellDirtyStateChanged for a tick: the tick's click commits it there.
+            this.m_debugDataGridView.CellContentClick += this.CurrentCellDirtyStateChangedDebugDataGridView;
 
             //FailLogListDataGridView
             this.m_actionLogListDataGridViewFail.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
@@ -697,11 +699,24 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         }
 
         /// <summary>
+        /// Whether the current cell holds an uncommitted tick. Mono never marks the current cell dirty for a
+        /// check box (its CurrentCellDirtyStateChanged never comes): there the cell's own change mark tells it.
+        /// </summary>
+        private bool IsDebugCellDirty
+        {
+            get
+            {
+                IDataGridViewEditingCell tick = this.m_debugDataGridView.CurrentCell as IDataGridViewEditingCell;
+                return this.m_debugDataGridView.IsCurrentCellDirty || (null != tick && tick.EditingCellValueChanged);
+            }
+        }
+
+        /// <summary>
         /// 設定値チェックがついた状態とつかない状態を切り替えるときの制御
         /// </summary>
         private void CurrentCellDirtyStateChangedDebugDataGridView(object sender, EventArgs e)
         {
-            if (this.m_debugDataGridView.IsCurrentCellDirty)
+            if (this.IsDebugCellDirty)
             {
                 if (this.m_debugDataGridView.CurrentCellAddress.X == this.m_columnDiagnoseJobControlChangeFlag.Index)
                 {
@@ -723,7 +738,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private void CellValueChangedDebugDataGridView(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.m_debugDataGridView.IsCurrentCellDirty)
+            if (this.IsDebugCellDirty)
             {
                 if (this.m_columnDiagnoseJobControlChangeFlag.Index == e.ColumnIndex)
                 {
