@@ -89,10 +89,10 @@ namespace MESInterfaceUnit.Tests
                     TestSetup.EnterUnitAddress();
                     Assert.True(OnlineMenuIF.WriteUnitFile(1, out es));
                     Assert.True(OnlineMenuIF.UnitControlUpdate(1, true, out es));
-                    ChangeDebugOfTheWrittenJob();
+                    TestSetup.OnWindowThread(ChangeDebugOfTheWrittenJob);
                     // The diagnosis screen's close drops the unit connection it keeps, off the window's thread as it does
                     // (the layer's worker reports back to the thread that made it).
-                    System.Threading.Tasks.Task.Run(() => UnitDiagnosisFormIF.Cancel()).Wait();
+                    UnitDiagnosisFormIF.Cancel();
                 }
             }
             finally

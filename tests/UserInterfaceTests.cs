@@ -481,24 +481,27 @@ namespace MESInterfaceUnit.Tests
         [Fact]
         public void AFilledDataCellOpensItsEditorOnItsDataWithNothingChanged()
         {
-            // The data cell of the DB buffer page and of the job action grids, holding Global:gvLine.
-            Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
-            using (Form form = new Form())
+            TestSetup.OnWindowThread(() =>
             {
-                CustomDataGridView grid = new CustomDataGridView();
-                grid.Columns.Add(new DataSelectionColumn());
-                grid.Rows.Add();
-                grid[0, 0].Value = picked;
-                form.Controls.Add(grid);
-                form.Show();
-                Pump();
+                // The data cell of the DB buffer page and of the job action grids, holding Global:gvLine.
+                Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
+                using (Form form = new Form())
+                {
+                    CustomDataGridView grid = new CustomDataGridView();
+                    grid.Columns.Add(new DataSelectionColumn());
+                    grid.Rows.Add();
+                    grid[0, 0].Value = picked;
+                    form.Controls.Add(grid);
+                    form.Show();
+                    Pump();
 
-                grid.CurrentCell = grid[0, 0];
-                Assert.True(grid.BeginEdit(true));
-                Assert.Equal(picked, ((DataSelectionEditingControl)grid.EditingControl).Value);
-                Assert.False(grid.IsCurrentCellDirty);
-                grid.CancelEdit();
-            }
+                    grid.CurrentCell = grid[0, 0];
+                    Assert.True(grid.BeginEdit(true));
+                    Assert.Equal(picked, ((DataSelectionEditingControl)grid.EditingControl).Value);
+                    Assert.False(grid.IsCurrentCellDirty);
+                    grid.CancelEdit();
+                }
+            });
         }
 
         [Fact]

@@ -45,6 +45,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // nullでなければ、値を设定する
             if (editingControl != null)
             {
+                // Mono hands the editing control its grid only after this call; the value set below
+                // tells the grid of its change, which is not an edit (its flag is cleared at the end).
+                editingControl.EditingControlDataGridView = this.DataGridView;
                 editingControl.DataSource = this.DataSource;
                 editingControl.DisplayMember = this.DisplayMember;
                 editingControl.ValueMember = this.ValueMember;
@@ -63,6 +66,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                 {
                     editingControl.Value = (UInt16)this.Value;
                 }
+                editingControl.EditingControlValueChanged = false;
             }
         }
 
