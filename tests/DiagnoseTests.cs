@@ -66,10 +66,10 @@ namespace MESInterfaceUnit.Tests
             });
         }
 
-        /// <summary>Calls a protected or private member of a control, as the platform or the control's own events do.</summary>
-        private static object Call(object owner, Type type, string method, params object[] args)
+        /// <summary>Calls a protected member of a grid, as the platform does for a click on a cell.</summary>
+        private static void Call(DataGridView grid, string method, params object[] args)
         {
-            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, args);
         }
 
         [Fact]
@@ -119,13 +119,11 @@ namespace MESInterfaceUnit.Tests
 
                 // The job is picked from the list, then "Action log" ticked by a click on its check box.
                 CustomComboBox jobs = (CustomComboBox)page.Controls.Find("m_jobNameComboBox", true).Single();
-                Call(jobs, typeof(ComboBox), "OnDropDown", EventArgs.Empty);
-                jobs.SelectedIndex = jobs.FindStringExact("HDJobA");
-                Call(jobs, typeof(ComboBox), "OnSelectionChangeCommitted", EventArgs.Empty);
+                UserInterfaceTests.Pick(jobs, jobs.FindStringExact("HDJobA"));
                 CustomDataGridView grid = (CustomDataGridView)page.Controls.Find("m_debugDataGridView", true).Single();
                 grid.CurrentCell = grid[1, 0];
                 grid.BeginEdit(false);
-                Call(grid, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
+                Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal(Resources.DiagnoseJobControl_m_actionLogList_Use, grid[2, 0].FormattedValue);
 
                 answer.Tick += (sender, e) =>

@@ -364,7 +364,7 @@ namespace MESInterfaceUnit.Tests
         }
 
         /// <summary>Picks an item of a combo box's list as Mono does it: the list opens, the selection changes, the pick is committed.</summary>
-        private static void Pick(ComboBox combo, int index)
+        internal static void Pick(ComboBox combo, int index)
         {
             Raise(combo, "OnDropDown");
             combo.SelectedIndex = index;
