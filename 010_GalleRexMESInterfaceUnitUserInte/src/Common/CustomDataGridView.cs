@@ -42,14 +42,17 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 
         /// <summary>
         /// Whether the current cell holds an uncommitted change. Mono never sets the grid's own mark (its
-        /// NotifyCurrentCellDirty only repaints the cell): there the editing control's changed flag tells it.
+        /// NotifyCurrentCellDirty only repaints the cell): there the editing control's changed flag tells it,
+        /// or, for a cell that edits itself (a check box), the cell's own.
         /// </summary>
         public new Boolean IsCurrentCellDirty
         {
             get
             {
                 IDataGridViewEditingControl editing = this.EditingControl as IDataGridViewEditingControl;
-                return base.IsCurrentCellDirty || (this.IsCurrentCellInEditMode && null != editing && editing.EditingControlValueChanged);
+                IDataGridViewEditingCell cell = this.CurrentCell as IDataGridViewEditingCell;
+                return base.IsCurrentCellDirty || (this.IsCurrentCellInEditMode && null != editing && editing.EditingControlValueChanged)
+                    || (null != cell && cell.EditingCellValueChanged);
             }
         }
 

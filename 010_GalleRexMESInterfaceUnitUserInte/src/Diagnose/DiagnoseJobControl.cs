@@ -699,24 +699,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         }
 
         /// <summary>
-        /// Whether the current cell holds an uncommitted tick. Mono never marks the current cell dirty for a
-        /// check box (its CurrentCellDirtyStateChanged never comes): there the cell's own change mark tells it.
-        /// </summary>
-        private bool IsDebugCellDirty
-        {
-            get
-            {
-                IDataGridViewEditingCell tick = this.m_debugDataGridView.CurrentCell as IDataGridViewEditingCell;
-                return this.m_debugDataGridView.IsCurrentCellDirty || (null != tick && tick.EditingCellValueChanged);
-            }
-        }
-
-        /// <summary>
         /// 設定値チェックがついた状態とつかない状態を切り替えるときの制御
         /// </summary>
         private void CurrentCellDirtyStateChangedDebugDataGridView(object sender, EventArgs e)
         {
-            if (this.IsDebugCellDirty)
+            if (this.m_debugDataGridView.IsCurrentCellDirty)
             {
                 if (this.m_debugDataGridView.CurrentCellAddress.X == this.m_columnDiagnoseJobControlChangeFlag.Index)
                 {
@@ -738,7 +725,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private void CellValueChangedDebugDataGridView(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.IsDebugCellDirty)
+            if (this.m_debugDataGridView.IsCurrentCellDirty)
             {
                 if (this.m_columnDiagnoseJobControlChangeFlag.Index == e.ColumnIndex)
                 {
