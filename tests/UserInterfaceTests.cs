@@ -653,6 +653,32 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void UseDefaultValuePickedInTheAccessTableFieldGridProposesAConstantOfTheFieldsTypeAndOkKeepsIt()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                EnterTestDatabaseServer(form);
+                BrowseFirstTableOfTestDatabase(form, dialog =>
+                {
+                    Control setting = dialog.Controls.Find("m_accessTableSettingControl", true).Single();
+                    PickInCell(Field<DataGridView>(setting, "m_gridDBField"), Field<DataGridViewColumn>(setting, "m_columnDBUseDefaultValue"), 0,
+                        Resources.ResourceManager.GetString("CommonDefine_UseDefaultValue_Use"));
+                    // A refused OK leaves the dialog open: then Cancel, so that the test fails instead of waiting.
+                    Timer cancel = new Timer { Interval = 3000, Enabled = true };
+                    cancel.Tick += (sender, e) => { cancel.Stop(); if (dialog.Visible) Press(dialog, "m_buttonCancel"); };
+                });
+
+                System.Data.DataSet ds;
+                Assert.True(TableFormIF.GetData(1, out ds));
+                System.Data.DataRow resultID = ds.Tables["FLD"].Rows.Cast<System.Data.DataRow>().Single(r => "result_id" == (string)r["DB_FLD_NM"]);
+                // The integer constant 0, with the data type code the constant dialog gives it.
+                Assert.Equal(new object[] { 1, 101, "0", 105 }, new object[] { Convert.ToInt32(resultID["DFLT_VL_FG"]),
+                    Convert.ToInt32(resultID["DFLT_CLS_CD"]), resultID["DFLT_CNST"], Convert.ToInt32(resultID["DFLT_DT_TYP_CD"]) });
+            });
+        }
+
+        [Fact]
         public void AccessTableTakesItsDbTableAndFieldsFromTheBrowseOfItsServersDatabase()
         {
             TestSetup.OnWindowThread(() =>

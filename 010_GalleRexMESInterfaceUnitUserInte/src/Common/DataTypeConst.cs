@@ -9,12 +9,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         public const ushort NotSet = 0x00;
 
         /// <summary>「Integer」</summary>
-        public const ushort Integer = 0x01;
+        public const ushort Integer = 105;
 
         /// <summary>「Real」</summary>
-        public const ushort Real = 0x02;
+        public const ushort Real = 202;
 
         /// <summary>「StringUNICODE」</summary>
-        public const ushort StringUNICODE = 0x03;
+        public const ushort StringUNICODE = 301;
     }
 }
