@@ -505,6 +505,34 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void ATreeClosedByTheKeyboardOnAFilledDataCellKeepsItsDataAndGivesTheFocusBackToTheGrid()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
+                using (Form form = new Form())
+                {
+                    CustomDataGridView grid = new CustomDataGridView();
+                    grid.Columns.Add(new DataSelectionColumn());
+                    grid.Rows.Add();
+                    grid[0, 0].Value = picked;
+                    form.Controls.Add(grid);
+                    form.Show();
+                    Pump();
+
+                    // Right gives the tree the focus, Return closes the drop-down (Mono takes it as a click on the tree).
+                    grid.CurrentCell = grid[0, 0];
+                    Assert.True(grid.BeginEdit(true));
+                    Field<ToolStripControlHost>(grid.EditingControl, "m_treeStrip").Control.Focus();
+                    Field<ToolStripDropDown>(grid.EditingControl, "m_dropDown").Close();
+                    Pump();
+                    Assert.Equal(picked, grid[0, 0].Value);
+                    Assert.True(grid.Focused);
+                }
+            });
+        }
+
+        [Fact]
         public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
         {
             TestSetup.OnWindowThread(() =>

@@ -1106,6 +1106,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             {
                 this.CancelEdit();
                 this.EndEdit();
+                // CancelEdit does not take the focus back as EndEdit does; under Mono it stays on the tree in the closed
+                // drop-down (Return there closes it as an item click), where the next key fails
+                this.Focus();
             }
             else
             {
