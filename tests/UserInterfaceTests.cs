@@ -505,6 +505,34 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void ATreeClosedByTheKeyboardOnAFilledDataCellKeepsItsDataAndGivesTheFocusBackToTheGrid()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
+                using (Form form = new Form())
+                {
+                    CustomDataGridView grid = new CustomDataGridView();
+                    grid.Columns.Add(new DataSelectionColumn());
+                    grid.Rows.Add();
+                    grid[0, 0].Value = picked;
+                    form.Controls.Add(grid);
+                    form.Show();
+                    Pump();
+
+                    // Right gives the tree the focus, Return closes the drop-down (Mono takes it as a click on the tree).
+                    grid.CurrentCell = grid[0, 0];
+                    Assert.True(grid.BeginEdit(true));
+                    Field<ToolStripControlHost>(grid.EditingControl, "m_treeStrip").Control.Focus();
+                    Field<ToolStripDropDown>(grid.EditingControl, "m_dropDown").Close();
+                    Pump();
+                    Assert.Equal(picked, grid[0, 0].Value);
+                    Assert.True(grid.Focused);
+                }
+            });
+        }
+
+        [Fact]
         public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
         {
             TestSetup.OnWindowThread(() =>
@@ -649,6 +677,32 @@ namespace MESInterfaceUnit.Tests
                 Assert.True(TableFormIF.GetData(1, out ds));
                 System.Data.DataRow resultID = ds.Tables["FLD"].Rows.Cast<System.Data.DataRow>().Single(r => "result_id" == (string)r["DB_FLD_NM"]);
                 Assert.Equal(7, Convert.ToInt32(resultID["DB_DT_TYP_CD"]));   // Real fixed
+            });
+        }
+
+        [Fact]
+        public void UseDefaultValuePickedInTheAccessTableFieldGridProposesAConstantOfTheFieldsTypeAndOkKeepsIt()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                EnterTestDatabaseServer(form);
+                BrowseFirstTableOfTestDatabase(form, dialog =>
+                {
+                    Control setting = dialog.Controls.Find("m_accessTableSettingControl", true).Single();
+                    PickInCell(Field<DataGridView>(setting, "m_gridDBField"), Field<DataGridViewColumn>(setting, "m_columnDBUseDefaultValue"), 0,
+                        Resources.ResourceManager.GetString("CommonDefine_UseDefaultValue_Use"));
+                    // A refused OK leaves the dialog open: then Cancel, so that the test fails instead of waiting.
+                    Timer cancel = new Timer { Interval = 3000, Enabled = true };
+                    cancel.Tick += (sender, e) => { cancel.Stop(); if (dialog.Visible) Press(dialog, "m_buttonCancel"); };
+                });
+
+                System.Data.DataSet ds;
+                Assert.True(TableFormIF.GetData(1, out ds));
+                System.Data.DataRow resultID = ds.Tables["FLD"].Rows.Cast<System.Data.DataRow>().Single(r => "result_id" == (string)r["DB_FLD_NM"]);
+                // The integer constant 0, with the data type code the constant dialog gives it.
+                Assert.Equal(new object[] { 1, 101, "0", 105 }, new object[] { Convert.ToInt32(resultID["DFLT_VL_FG"]),
+                    Convert.ToInt32(resultID["DFLT_CLS_CD"]), resultID["DFLT_CNST"], Convert.ToInt32(resultID["DFLT_DT_TYP_CD"]) });
             });
         }
 
