@@ -478,58 +478,49 @@ namespace MESInterfaceUnit.Tests
             });
         }
 
+        /// <summary>Opens the editor of a data cell holding Global:gvLine (the data cell of the DB buffer page and of the job action grids).</summary>
+        private static void OnFilledDataCell(Action<CustomDataGridView, Data> job)
+        {
+            Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
+            using (Form form = new Form())
+            {
+                CustomDataGridView grid = new CustomDataGridView();
+                grid.Columns.Add(new DataSelectionColumn());
+                grid.Rows.Add();
+                grid[0, 0].Value = picked;
+                form.Controls.Add(grid);
+                form.Show();
+                Pump();
+
+                grid.CurrentCell = grid[0, 0];
+                Assert.True(grid.BeginEdit(true));
+                job(grid, picked);
+            }
+        }
+
         [Fact]
         public void AFilledDataCellOpensItsEditorOnItsDataWithNothingChanged()
         {
-            TestSetup.OnWindowThread(() =>
+            TestSetup.OnWindowThread(() => OnFilledDataCell((grid, picked) =>
             {
-                // The data cell of the DB buffer page and of the job action grids, holding Global:gvLine.
-                Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
-                using (Form form = new Form())
-                {
-                    CustomDataGridView grid = new CustomDataGridView();
-                    grid.Columns.Add(new DataSelectionColumn());
-                    grid.Rows.Add();
-                    grid[0, 0].Value = picked;
-                    form.Controls.Add(grid);
-                    form.Show();
-                    Pump();
-
-                    grid.CurrentCell = grid[0, 0];
-                    Assert.True(grid.BeginEdit(true));
-                    Assert.Equal(picked, ((DataSelectionEditingControl)grid.EditingControl).Value);
-                    Assert.False(grid.IsCurrentCellDirty);
-                    grid.CancelEdit();
-                }
-            });
+                Assert.Equal(picked, ((DataSelectionEditingControl)grid.EditingControl).Value);
+                Assert.False(grid.IsCurrentCellDirty);
+                grid.CancelEdit();
+            }));
         }
 
         [Fact]
         public void ATreeClosedByTheKeyboardOnAFilledDataCellKeepsItsDataAndGivesTheFocusBackToTheGrid()
         {
-            TestSetup.OnWindowThread(() =>
+            TestSetup.OnWindowThread(() => OnFilledDataCell((grid, picked) =>
             {
-                Data picked = new Data(DataCategory.Global, 0, 1, string.Empty, 0, "gvLine", string.Empty);
-                using (Form form = new Form())
-                {
-                    CustomDataGridView grid = new CustomDataGridView();
-                    grid.Columns.Add(new DataSelectionColumn());
-                    grid.Rows.Add();
-                    grid[0, 0].Value = picked;
-                    form.Controls.Add(grid);
-                    form.Show();
-                    Pump();
-
-                    // Right gives the tree the focus, Return closes the drop-down (Mono takes it as a click on the tree).
-                    grid.CurrentCell = grid[0, 0];
-                    Assert.True(grid.BeginEdit(true));
-                    Field<ToolStripControlHost>(grid.EditingControl, "m_treeStrip").Control.Focus();
-                    Field<ToolStripDropDown>(grid.EditingControl, "m_dropDown").Close();
-                    Pump();
-                    Assert.Equal(picked, grid[0, 0].Value);
-                    Assert.True(grid.Focused);
-                }
-            });
+                // Right gives the tree the focus, Return closes the drop-down (Mono takes it as a click on the tree).
+                Field<ToolStripControlHost>(grid.EditingControl, "m_treeStrip").Control.Focus();
+                Field<ToolStripDropDown>(grid.EditingControl, "m_dropDown").Close();
+                Pump();
+                Assert.Equal(picked, grid[0, 0].Value);
+                Assert.True(grid.Focused);
+            }));
         }
 
         [Fact]
