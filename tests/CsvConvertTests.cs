@@ -25,7 +25,8 @@ namespace MESInterfaceUnit.Tests
 
         public CsvConvertTests()
         {
-            // The item rules the import checks against come from the common layer.
+            // The item rules the import checks against come from the common layer; it reads the installed version.
+            TestSetup.SetInstalledVersion();
             Assert.True(CommonLayerController.InitObjects());
             Directory.CreateDirectory(m_work);
         }
