@@ -524,6 +524,26 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void AKeyInTheOpenTreeOfAFilledDataCellGoesToTheTreeAndLeavesTheDropDownOpen()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                // The main window's menu items, which Mono asks about a key the focused control does not take.
+                StartBaseForm(string.Empty);
+                OnFilledDataCell((grid, picked) =>
+                {
+                    TreeView tree = Field<TreeView>(Field<ToolStripControlHost>(grid.EditingControl, "m_treeStrip").Control, "m_tree");
+                    tree.Focus();
+                    // F2 as Mono's message loop hands it to the focused control before it dispatches it.
+                    Message key = Message.Create(tree.Handle, 0x100, (IntPtr)Keys.F2, IntPtr.Zero);
+                    Assert.Equal(PreProcessControlState.MessageNeeded, tree.PreProcessControlMessage(ref key));
+                    Assert.True(Field<ToolStripDropDown>(grid.EditingControl, "m_dropDown").Visible);
+                    Assert.Equal(picked, grid[0, 0].Value);
+                });
+            });
+        }
+
+        [Fact]
         public void DeviceTagIsAddedThroughEditAddItemOnItsTreeNode()
         {
             TestSetup.OnWindowThread(() =>

@@ -37,6 +37,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // Mono aligns the tree in the drop-down before it takes the new size: kept at the top left
             this.m_treeStrip.ControlAlign = ContentAlignment.TopLeft;
             this.m_treeStrip.NodeSelected += new ActionCommon.OperationTreeEventHandler(this.NodeSelectedTree);
+            // Mono hands a key that is no input key of the tree to the main window's menu items, which fail on the
+            // drop-down (not a form) and end the dialog: every key of the tree is its input
+            this.m_treeStrip.Control.Controls[0].PreviewKeyDown += (sender, e) => e.IsInputKey = true;
             this.m_dropDown = new ToolStripDropDown();
             this.m_dropDown.Padding = Padding.Empty;
             this.m_dropDown.Items.Add(this.m_treeStrip);
