@@ -11,14 +11,15 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AMInterface
     public static class AMOptionDriverInfoIF
     {
         /// <summary>
-        /// fileNameList is passed by value, so the list found by the lookup stays local and the
-        /// caller's list is never filled.
+        /// fileNameList is passed by value, so the files found by the lookup are copied into the
+        /// caller's list.
         /// </summary>
         public static bool GetInstallFilePath( string rallevikDirPath,
                                                List<string> fileNameList,
                                                ref DataSet errorInfo )
         {
-            var ret = AddinManager.GetInstallFilesFromRootPath( rallevikDirPath, out fileNameList );
+            var foundFileList = null as List<string>;
+            var ret = AddinManager.GetInstallFilesFromRootPath( rallevikDirPath, out foundFileList );
             if( ret != AMResult.OK )
             {
                 AddinError.CreateErrorInfo( ref errorInfo,
@@ -26,6 +27,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AMInterface
                 return false;
             }
 
+            fileNameList.AddRange( foundFileList );
             return true;
         }
 
