@@ -458,9 +458,14 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
             {
                 DataView sortDv = new DataView(accessory);
                 sortDv.Sort = AddinDB.AccessoryCol.DEV_ID.ToString();
-                // ToTable returns a new table assigned only to the local variable. The table held
-                // in toolAddinData keeps its row order.
-                accessory = sortDv.ToTable();
+                // ToTable returns a new sorted table. Its rows are copied back so the table held
+                // in toolAddinData takes the sorted row order.
+                DataTable sortedAccessory = sortDv.ToTable();
+                accessory.Rows.Clear();
+                foreach (DataRow sortedRow in sortedAccessory.Rows)
+                {
+                    accessory.ImportRow(sortedRow);
+                }
             }
 
             return result;
