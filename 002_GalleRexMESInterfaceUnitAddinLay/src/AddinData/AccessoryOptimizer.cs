@@ -199,6 +199,8 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
                     if (removeResult != AMResult.OK)
                     {
                         //Error when deleting accessory data.
+                        tempAccessoryTable.Rows.Remove(newRow);
+                        RestoreAccessory(toolAddinData);
                         result = false;
                         // This early return and the ones below skip the sort and the final clear.
                         // The clear at the start of the next call removes any leftover temporary
@@ -209,6 +211,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
                 else
                 {
                     //Failed to get accessory data.
+                    RestoreAccessory(toolAddinData);
                     result = false;
                     return result;
                 }
@@ -241,6 +244,22 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
             //End of Finalization  
 
             return result;
+        }
+
+        /// <summary>
+        /// Write accessory rows already removed back under their pre-change device IDs.
+        /// </summary>
+        /// <param name="toolAddinData">Target tool add-in data.</param>
+        private void RestoreAccessory(ToolAddinData toolAddinData)
+        {
+            DataTable tempAccessoryTable = m_optimizeAccessoryData.Tables["ACS"];
+            DataTable changedDevTable = m_optimizeAccessoryData.Tables["CHANGE_DEV"];
+            for (int i = 0; i < tempAccessoryTable.Rows.Count; i++)
+            {
+                DataRow row = tempAccessoryTable.Rows[i];
+                AccessoryAccessor.SetData(toolAddinData, (UInt16)changedDevTable.Rows[i]["PRE_ID"], (UInt16)row["RALLEVIK_ID"], (byte[])row["DATA"]);
+            }
+            tempAccessoryTable.Clear();
         }
 
         /// <summary>
