@@ -239,7 +239,12 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
             {
                 DataView dataView = new DataView(table);
                 dataView.Sort = string.Format("{0},{1}", "TAG_ID", "COMP_ID");
-                table = dataView.ToTable();
+                DataTable sortedTable = dataView.ToTable();
+                table.Rows.Clear();
+                foreach (DataRow sortedRow in sortedTable.Rows)
+                {
+                    table.Rows.Add(sortedRow.ItemArray);
+                }
             }
 
             return result;
