@@ -240,6 +240,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
                     if (removeResult != AMResult.OK)
                     {
                         //Error when deleting tag data.
+                        tempTagTable.Rows.Remove(newRow);
                         result = false;
                         break;
                     }
@@ -253,10 +254,10 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
             }
 
             //Store tag data in DataAddress table, where was re-defined.
-            if (result == true)
+            if (m_optimizeDataAddressData.Tables["DADDR"].Rows.Count > 0)
             {
-                // Write-back runs only if every lookup and removal succeeded. The sort below runs
-                // either way.
+                // Write-back runs for every entry that was removed, even if a later lookup or
+                // removal failed. The sort below runs either way.
                 foreach (DataRow row in m_optimizeDataAddressData.Tables["DADDR"].Rows)
                 {
                     UInt16 tagID = (UInt16)row["TAG_ID"];
@@ -323,6 +324,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
 
                 if (getDataResult == AMResult.OK && changedTagArray != null)
                 {
+                    int keptRowCount = m_optimizeDataAddressData.Tables["DADDR"].Rows.Count;
                     foreach (DataRow changedTagRow in changedTagArray)
                     {
                         //Store the result in temporary table.
@@ -348,6 +350,10 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
                     if (removeResult != AMResult.OK)
                     {
                         //Error when deleting tag data.
+                        while (m_optimizeDataAddressData.Tables["DADDR"].Rows.Count > keptRowCount)
+                        {
+                            m_optimizeDataAddressData.Tables["DADDR"].Rows.RemoveAt(keptRowCount);
+                        }
                         result = false;
                         break;
                     }
@@ -361,10 +367,10 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AddinData
             }
 
             //Store tag data in DataAddress table, where was re-defined.
-            if (result == true)
+            if (m_optimizeDataAddressData.Tables["DADDR"].Rows.Count > 0)
             {
-                // Write-back runs only if every lookup and removal succeeded. The sort below runs
-                // either way.
+                // Write-back runs for every entry that was removed, even if a later lookup or
+                // removal failed. The sort below runs either way.
                 foreach (DataRow row in m_optimizeDataAddressData.Tables["DADDR"].Rows)
                 {
                     UInt16 tagID = (UInt16)row["TAG_ID"];
