@@ -962,6 +962,8 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.Process
             }
 
             //バージョン情報の初期化
+            DataTable storedVersionInfo;
+            VersionInfoAccessor.GetAllData(ToolAddinData(use), out storedVersionInfo);
             ret = VersionInfoAccessor.RemoveAllData(ToolAddinData(use));
             if (ret != AMResult.OK)
             {
@@ -972,9 +974,17 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.Process
             foreach (UInt16 rallevikId in rallevikIds)
             {
                 DataRow addinRow;
-                AddinInfoAccessor.GetRow(this.m_toolAddinInfo, rallevikId, out addinRow);
+                if (AddinInfoAccessor.GetRow(this.m_toolAddinInfo, rallevikId, out addinRow) != AMResult.OK)
+                {
+                    // An add-in that is not installed keeps the version row stored with the data.
+                    addinRow = storedVersionInfo.Rows.Find(rallevikId);
+                    if (addinRow == null)
+                    {
+                        continue;
+                    }
+                }
                 // The version fields are read as UInt16 and the names as strings from the install
-                // info row for each ID.
+                // info row, or the stored row, for each ID.
                 UInt16 swVer = addinRow.Field<UInt16>("SW_VER");
                 UInt16 sbVer = addinRow.Field<UInt16>("SB_VER");
                 UInt16 roVer = addinRow.Field<UInt16>("RO_VER");
