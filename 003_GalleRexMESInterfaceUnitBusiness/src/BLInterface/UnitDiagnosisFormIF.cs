@@ -524,13 +524,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
         public static bool SetJobDiagnosisDebug(ushort connectionID, DataSet ds, out DataSet dsErr)
         {
             UnitDiagnosis unitDiag = BusinessManager.Instance().UnitDiagnosis;
-            // Unlike the rest, the error check below reads the input DataSet ds, not the returned
-            // dsErr.
+            // The error check below reads the returned dsErr, not the input DataSet ds.
             bool result = unitDiag.ChangeTestSetting(connectionID, ds, out dsErr);
-            if (ErrorInfo.IsContainErrorInfo(ds))
+            if (ErrorInfo.IsContainErrorInfo(dsErr))
             {
                 result = false;
-                if (ErrorInfo.IsMismatchProject(ds))
+                if (ErrorInfo.IsMismatchProject(dsErr))
                 {
                     unitDiag.IsNeedGetProject = true;
                 }
