@@ -828,8 +828,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                     
                     // 最適化後のアドレス情報とアクセサリカラム情報をDataSet内のデータテーブルに書き込む
                     bool bWtGet = AMDataAddressIF.OptimizeData();
-                    // bRet from GetData stays as it is when the address optimisation succeeds but
-                    // the accessory optimisation fails.
+                    // bRet becomes false when either the address or the accessory optimisation
+                    // fails.
                     if (bWtGet)
                     {
                         bool attachmentResult = AMAccessoryIF.OptimizeData();
@@ -837,6 +837,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         if (attachmentResult)
                         {
                             bRet = true;
+                        }
+                        else
+                        {
+                            bRet = false;
                         }
                     }
                     else
@@ -1216,7 +1220,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 bool bCheck2 = wtpdh.OptimizeData();
 
                 // 最適化後のアドレス情報とアクセサリカラム情報をDataSet内のデータテーブルに書き込む
-                bool bWtGet = AMDataAddressIF.OptimizeData();
+                bool bWtGet = bCheck2 && AMDataAddressIF.OptimizeData();
                 if (bWtGet)
                 {
                     bool bAtGet = AMAccessoryIF.OptimizeData();
