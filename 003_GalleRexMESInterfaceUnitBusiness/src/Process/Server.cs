@@ -181,11 +181,20 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // 取得した値をキャッシュに保存する
                         m_dtFieldList = dtResField.Copy();
                         m_EL_Field = dsErr.Tables["ERROR_INFO"].Copy();
-                        // The server ID is shared by all four caches. Storing it here can make a
-                        // later table or procedure list request with the same ID look cached, even
-                        // though that list was fetched for a different server. A value above
+                        // The server ID is shared by all four caches. When it changes here, the
+                        // table and procedure list caches belong to another server and are dropped.
+                        // A value above
                         // Int16.MaxValue wraps negative in this cast and never matches the next
                         // request, so the cache is always rebuilt.
+                        if (serverId != m_serverId)
+                        {
+                            m_dtTableList = null;
+                            m_EL_Table = null;
+                            m_dbErrInfo_Table = null;
+                            m_dtProcedureList = null;
+                            m_EL_Proc = null;
+                            m_dbErrInfo_Proc = null;
+                        }
                         m_serverId = (Int16)serverId;
                         m_tableName = tableName;
                         m_prevFieldConnectionPath = connectionPath;
@@ -394,7 +403,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             ds = new DataSet();
 
             // 要求してきた値がローカルに持ってたキャッシュの有無
-            if (force || (serverId != m_serverId))
+            if (force || (serverId != m_serverId) || (this.m_dtProcedureList == null))
             {
                 // サーバーIDが異なるまたはルートが違った場合、キャッシュの作成
                 if ((serverId != m_serverId) || (IsUnitRouteChange(m_prevProcConnectionPath, connectionPath) == true))
@@ -532,7 +541,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             ds = new DataSet();
 
             // 要求してきた値がローカルに持ってたキャッシュの有無
-            if (force || (serverId != m_serverId))
+            if (force || (serverId != m_serverId) || (this.m_dtTableList == null))
             {
                 // サーバーIDが異なるまたはルートが違った場合、キャッシュの作成
                 if ((serverId != m_serverId) || (IsUnitRouteChange(m_prevTableConnectionPath, connectionPath) == true))
