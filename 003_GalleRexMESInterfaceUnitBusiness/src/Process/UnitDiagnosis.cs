@@ -1278,10 +1278,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         uint actionLogId = logRows[dLCnt].Field<uint>("ACTION_LOG_ID");
                         DataRow[] apActLogRows = localAllLog.Tables[TableDefinition.TABLE_NAME_AP_ACTION_LOG].Select("ID =" + actionLogId);
 
-                        if (0 < apActLogRows.Length)
+                        if (0 < apActLogRows.Length && 0 < extRows.Length)
                         {
 
-                            // This reads extRows[0] without checking that an EXT_COM row exists.
+                            // The AP details are read only when an EXT_COM row exists.
                             if (extRows[0].Field<ushort>("RSLT_DT_ID") == 0)
                             {
                                 jobDtlInfo["RETURN"] = "-";
@@ -1866,6 +1866,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 }
 
             }
+            else
+            {
+                ret = false;
+            }
 
             // エラーコード情報確定
             ErrorInfo.Copy(plDs, ds);
@@ -1984,6 +1988,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             ret = this.CheckUnitConnect(connectId, out ds);
             if (ret)
             {
+                ret = false;
                 switch (opeType)
                 {
                     // プロジェクト情報読込
@@ -2019,6 +2024,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                     // 操作ログ、異常ログクリア
                     case MES_IF_BL_UnitDiagnosticsDataController.OPE_TYP_CLEAR_LOG:
                         retUShort = MESIFUnitAccessIf.ClearErrorInfo(ref ds);
+                        break;
+                    // Kinds without a unit request, such as the connection test (7), return the
+                    // connection check result.
+                    default:
+                        ret = true;
                         break;
                 }
 
