@@ -185,7 +185,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         {
             // Zero is the value this class uses for an unset server link, as InitializeData also
             // shows.
-            if (infos.Exists(info => info.Equals(new ServersReferenceIDInfo(this.ServerId, "SRV_ID"))))
+            if (infos != null && infos.Exists(info => info.Equals(new ServersReferenceIDInfo(this.ServerId, "SRV_ID"))))
             {
                 /// 相違していたらnullを代入
                 ServerId = 0;
