@@ -629,7 +629,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                 // The error is raised only when the deletion would remove every DB communication
                 // action from a buffered job; deleting some of them is allowed. Duplicate IDs in
                 // actionID join more than once and can inflate deleteData.Count().
-                if (dbData.Count() == deleteData.Count())
+                if (0 < deleteData.Count() && dbData.Count() == deleteData.Count())
                 {
                     //「トリガバッファリング中は操作できません」
                     m_errorInfo.Add(9508, jobData, "DB_BUF_CD");
