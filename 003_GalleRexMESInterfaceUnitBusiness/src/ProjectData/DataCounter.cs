@@ -1184,12 +1184,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                     const UInt16 DB_COMMUNICATION_TYPE_MULTI_SELECT = 5;
 
                     // 判定
+                    isChecked = true;
                     if (DB_COMMUNICATION_TYPE_INSERT != dataCommunicationType)
                     {
                         if (DB_COMMUNICATION_TYPE_MULTI_INSERT == dataCommunicationType)
                         {
                             // Limits: multi-insert 20000, select and multi-select 90000, and any
-                            // other type other than insert 10000. All are inclusive.
+                            // other type but 6 (a stored procedure) 10000. All are inclusive.
                             isChecked = calcValue <= MAX_ACTIONDBCOM_MULTI_INSERT_STRING_MAX_STRING_LENGTH;
                             failedTestCode = 9242;
                         }
@@ -1478,8 +1479,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         private bool IsUsedJobsData()
         {
             bool retValue = false;
-            // Project-level categories are included because GetComponentsScore and
-            // GetHighSpeedComponentScore read per-job entries.
+            // Project-level categories are included because GetComponentsScore,
+            // GetHighSpeedComponentScore and GetDbFieldNum read per-job entries.
             if (m_calcCategorys.Exists(calcCategory
                 => calcCategory.Equals(CalcCategory.JobsComponentNum)
                 || calcCategory.Equals(CalcCategory.JobsComponentScore)
@@ -1490,6 +1491,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                 || calcCategory.Equals(CalcCategory.JobsHighSpeedComponentScore)
                 || calcCategory.Equals(CalcCategory.ProjComponentScore)
                 || calcCategory.Equals(CalcCategory.ProjHighSpeedComponentScore)
+                || calcCategory.Equals(CalcCategory.ProjectDbFieldNum)
                 || calcCategory.Equals(CalcCategory.ActionDBComStringLength)
                 )
                 )
@@ -1501,8 +1503,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 
 
         /// <summary>
-        /// JobsHighSpeedComponentScore is not in this list, so requesting only that category leaves
-        /// the per-job pass in CalcDataCount skipped.
+        /// Decides whether the per-job pass in CalcDataCount runs, based on the requested per-job
+        /// categories.
         /// </summary>
         private bool IsCalcJobsData()
         {
@@ -1514,7 +1516,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                                        calcCategory.Equals(CalcCategory.JobsDateDbFieldNum) ||
                                        calcCategory.Equals(CalcCategory.JobsDbFieldNum) ||
                                        calcCategory.Equals(CalcCategory.JobsGlobalVariableSize) ||
-                                       calcCategory.Equals(CalcCategory.JobsStringLength)
+                                       calcCategory.Equals(CalcCategory.JobsStringLength) ||
+                                       calcCategory.Equals(CalcCategory.JobsHighSpeedComponentScore)
                                        )
                 )
             {
