@@ -56,12 +56,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <returns>並び順(作成したSOTT文の文字列)</returns>
         protected override string GetOrderString()
         {
-            // The format has two placeholders, so the order is "JB_ID, RTN_TYP_CD".
+            // DB_COM has no ODR column; rows are ordered by their key "JB_ID, RTN_TYP_CD, ACT_ID".
             string order = string.Format(
-                         "{0}, {1}"
+                         "{0}, {1}, {2}"
                          , "JB_ID"
                          , "RTN_TYP_CD"
-                         , "ODR"
+                         , "ACT_ID"
                          );
             return order;
         }
