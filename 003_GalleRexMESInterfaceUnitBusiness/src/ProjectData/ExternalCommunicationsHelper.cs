@@ -238,7 +238,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         public bool GetExternalNoticeData(ushort jobID, ushort routineTypeCode, ushort actionID, ushort externalNoticeCode, out DataTable dt)
         {
             // 外部通報データテーブルを取得
-            dt = m_externalNoticeDataAccessor.GetDataByKey(jobID, routineTypeCode, actionID, 0, 0);
+            dt = m_externalNoticeDataAccessor.GetDataByKey(jobID, routineTypeCode, actionID, externalNoticeCode, 0);
 
             return true;
         }
