@@ -69,9 +69,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                                           UInt16 noticeCode = 0,
                                           UInt16 noticeID = 0)
         {
-            // Each nonzero part replaces the filter with a longer one that always carries the
-            // earlier parts, even at 0: job 1, code 0, notice 4 gives "JB_ID=1 and JB_NTC_CD=0 and
-            // NTC_ID=4".
+            // Each nonzero part replaces the filter with a longer one that carries the earlier
+            // parts, even at 0, except that a notice code alone is not joined to a job ID of 0:
+            // job 1, code 0, notice 4 gives "JB_ID=1 and JB_NTC_CD=0 and NTC_ID=4".
             string filter = null;
 
             if (jobID != 0)
@@ -81,7 +81,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 
             if (noticeCode != 0)
             {
-                filter = String.Format("{0}={1} and {2}={3}", "JB_ID", jobID, "JB_NTC_CD", noticeCode);
+                filter = jobID != 0
+                    ? String.Format("{0}={1} and {2}={3}", "JB_ID", jobID, "JB_NTC_CD", noticeCode)
+                    : String.Format("{0}={1}", "JB_NTC_CD", noticeCode);
             }
 
             if (noticeID != 0)
