@@ -426,7 +426,7 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.Process
             new AttributeInfoData("DB_BUF_SZ", new int?(2), "[0-9]+", null, new int?(4), new int?(64), new int?(1024), string.Empty, false),
             new AttributeInfoData("RESEND", new int?(3), string.Empty, null, null, null, null, "DISABLE,ENABLE", false),
             new AttributeInfoData("RESEND_TIMING", new int?(3), string.Empty, null, null, null, null, "AT ONCE,PERIODIC", false),
-            new AttributeInfoData("RSND_HR", new int?(1), "{[0-9]+|EVERY}", null, null, new int?(0), new int?(23), "EVERY,0～23", false),
+            new AttributeInfoData("RSND_HR", new int?(1), "^([0-9]+|EVERY)$", null, null, new int?(0), new int?(23), "EVERY,0～23", false),
             new AttributeInfoData("RSND_MIN", new int?(1), "[0-9]+", null, null, new int?(0), new int?(59), "0～59", false),
             new AttributeInfoData("RECOVERY_BEHAVIOR", new int?(3), string.Empty, null, null, null, null, "BUFFERING,SEND", false),
             new AttributeInfoData("RESEND_REQUEST_TYPE", new int?(3), string.Empty, null, null, null, null, "DEVICE TAG,GLOBAL VAR", true),
