@@ -82,9 +82,8 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.Process
                 catch (AbandonedMutexException)
                 {
                    // An abandoned mutex is acquired by this thread, so it is released; the loop
-                   // then stops, and later slots are not checked.
+                   // then goes on, and later slots are still checked.
                    _mutex[LockId].ReleaseMutex();
-                   break;
                 }
                 }
             }
