@@ -388,7 +388,7 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.Process
 
             // ALLOC
             IEnumerable<IGrouping<string, DataRow>> allocList = m_baseData.Tables["ALLOC"].AsEnumerable()
-                .Where(sel => !((((ushort)sel["ALLOC_DT_ID"] == 0) && ((ushort)sel["ALLOC_DT_TYP_CD"] == 0)) && (((ushort)sel["ALLOC_CLS_CD"] != 203) && ((ushort)sel["ALLOC_CLS_CD"] != 204) && ((ushort)sel["ALLOC_CLS_CD"] != DataTypeServer))) && ((ushort)sel["DLT_FG"] == 0))
+                .Where(sel => !((((ushort)sel["ALLOC_DT_ID"] == 0) && ((ushort)sel["ALLOC_DT_TYP_CD"] == 0)) && (((ushort)sel["ALLOC_CLS_CD"] != 203) && ((ushort)sel["ALLOC_CLS_CD"] != 204) && ((ushort)sel["ALLOC_CLS_CD"] != DataTypeServer) && ((ushort)sel["ALLOC_CLS_CD"] != 206))) && ((ushort)sel["DLT_FG"] == 0))
                 .GroupBy(sel => string.Format("{0}_{1}_{2}_{3}", "ALLOC", sel["JB_ID"], sel["RTN_TYP_CD"], sel["ACT_ID"]));
             foreach (IGrouping<string, DataRow> item in allocList)
             {
@@ -2061,8 +2061,8 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.Process
         private ushort GetCategoryCode(ushort detailTypeCode)
         {
             ushort type = 0;
-            // The categories are: 1 integer, 2 floating point, 3 string, 5 date and time with
-            // offset. Both 401 and 402 map to 5. Any other code gives 0.
+            // The categories are: 1 integer, 2 floating point, 3 string, 4 date and time, 5 date
+            // and time with offset. 401 maps to 4 and 402 maps to 5. Any other code gives 0.
             if ((101 <= detailTypeCode) && (107 >= detailTypeCode))
             {
                 // 数値
@@ -2081,7 +2081,7 @@ namespace GalleRex.MESInterfaceUnit.CommonLayer.Process
             else if (401 == detailTypeCode)
             {
                 // 日付時刻型
-                type = 5;
+                type = 4;
             }
             else if (402 == detailTypeCode)
             {
