@@ -69,8 +69,8 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
         internal ushort DBNoticeCode{get; private set;}
 
         /// <summary>
-        /// Notice properties keep their last assigned value when the current key has no notice row
-        /// of that kind, so they can carry over from an earlier directory.
+        /// Notice properties are cleared before the notice rows are applied, so a kind with no
+        /// notice row for the current key stays at its default value.
         /// </summary>
         internal ushort NoTargetSrcClassCode { get; private set; }
         internal ushort NoTargetSrcDataTagId { get; private set; }
@@ -189,6 +189,10 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
         /// </summary>
         private void SetPropertyDBNotice()
         {
+            NoTargetSrcClassCode = NoTargetSrcDataTagId = NoTargetSrcDataId = NoTargetSrcDataTypeCode = NoTargetDstClassCode = NoTargetDstDataTagId = NoTargetDstDataId = 0;
+            MultiSrcClassCode = MultiSrcDataTagId = MultiSrcDataId = MultiSrcDataTypeCode = MultiDstClassCode = MultiDstDataTagId = MultiDstDataId = 0;
+            OverflowSrcClassCode = OverflowSrcDataTagId = OverflowSrcDataId = OverflowSrcDataTypeCode = OverflowDstClassCode = OverflowDstDataTagId = OverflowDstDataId = 0;
+            NoTargetSrcConst = MultiSrcConst = OverflowSrcConst = null;
             // If two rows share a notice code, the later row in the view order overwrites the
             // earlier one.
             foreach (DataRowView row in m_rowsDBNotice)
