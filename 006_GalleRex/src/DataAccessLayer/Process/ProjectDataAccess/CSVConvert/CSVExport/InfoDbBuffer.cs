@@ -207,8 +207,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             // it.
             this.SetPropertyRequest(this.DbBufferId);
 
-            // Properties not matched by a child row keep their previous value, since nothing
-            // resets them per row.
+            // Properties not matched by a child row are reset to 0 for each row.
             this.SetPropertyNotice(this.DbBufferId);
         }
 
@@ -237,6 +236,9 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             ushort colReqData;
             ushort colReqDataOrder;
             ushort colReqCode;
+
+            this.ResendRequestClassCode = this.ResendRequestDataTagId = this.ResendRequestDataId = 0;
+            this.ClearRequestClassCode = this.ClearRequestDataTagId = this.ClearRequestDataId = 0;
 
             // With several rows of the same request code, the last one wins; e.g. two code-1 rows
             // leave only the second in the Resend properties.
@@ -296,6 +298,11 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
             ushort coButNtData;
             ushort coButNtDataOrder;
             ushort coButNtCode;
+
+            this.StatusNoticeClassCode = this.StatusNoticeDataTagId = this.StatusNoticeDataId = 0;
+            this.NumNoticeClassCode = this.NumNoticeDataTagId = this.NumNoticeDataId = 0;
+            this.FullNoticeClassCode = this.FullNoticeDataTagId = this.FullNoticeDataId = 0;
+            this.UseRateNoticeClassCode = this.UseRateNoticeDataTagId = this.UseRateNoticeDataId = 0;
 
             // If a code repeats for the same buffer, the later row overwrites the earlier one.
             foreach (DataRow drNest in result)
