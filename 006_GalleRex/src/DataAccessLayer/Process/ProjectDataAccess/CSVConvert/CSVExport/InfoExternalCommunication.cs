@@ -332,8 +332,15 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
         private void SetPropertyExtComNotice()
         {
             // Every notice row of the action is scanned; if more than one has code 1, the last one
-            // wins. If none matches, the Unmatch properties keep the values of an earlier row or
-            // action.
+            // wins. If none matches, the Unmatch properties stay at their cleared values.
+            UnmatchSrcClassCode = 0;
+            UnmatchSrcDataTagId = 0;
+            UnmatchSrcDataId = 0;
+            UnmatchSrcConst = String.Empty;
+            UnmatchSrcDataTypeCode = 0;
+            UnmatchDstClassCode = 0;
+            UnmatchDstDataTagId = 0;
+            UnmatchDstDataId = 0;
             foreach (DataRowView data in m_rowsExComNotice)
             {
                 UInt16 sourceClassCode = data.Row.Field<UInt16>("SRC_CLS_CD");
