@@ -549,8 +549,13 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                 {
                     //データ行を追加
                     dr = SetDataRowValue(fid, dt, line, titleName, columnList, jobNo, actionNo);
-                    // Two rows with the same key (file line, job, action) in one table make
-                    // Rows.Add throw a ConstraintException.
+                    // A row with the same key (file line, job, action) already in the table is
+                    // replaced by the new row.
+                    DataRow oldDr = dt.Rows.Find(GetPrimaryValues(fid, dr));
+                    if (oldDr != null)
+                    {
+                        dt.Rows.Remove(oldDr);
+                    }
                     dt.Rows.Add(dr);
                 }
             }
@@ -577,8 +582,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
             List<string> readColumnList = CSVFormatVersionManager.Instance.GetColumnNameList(fid);
 
             int i;
-            // A data row longer than the header row throws at columnList[i]. A shorter data row
-            // leaves its extra columns null.
+            // The callers check first that every data row has as many items as the header row.
             for (i = 0; i < columnList.Count; i++)
             {
                 columnName = columnList[i];
