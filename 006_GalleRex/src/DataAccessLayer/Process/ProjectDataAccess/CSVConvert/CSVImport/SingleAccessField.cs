@@ -143,9 +143,8 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                    from dr in m_dtAccessTable.AsEnumerable()
                    where dr.Field<string>("ACCESS TABLE NO") == this.m_csvDataRow.Field<string>("ACCESS TABLE NO")
                    select dr;
-                // SingleOrDefault throws InvalidOperationException if two ACCESS_TABLE rows share
-                // one number.
-                var dr1 = foundRow.SingleOrDefault();
+                // When two ACCESS_TABLE rows share one number, no row is used.
+                var dr1 = (foundRow.Count() == 1) ? foundRow.Single() : null;
 
                 // 単項目チェックが正常の場合
                 if ( (dr1 != null) && dr1.Field<bool>("COL CHECK RESULT"))
