@@ -136,14 +136,6 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Common
             accessor = new MESIFUnitAccessor(helper);
             lock (thislock)
             {
-                // Any existing helper is replaced and the state forced back to DISCONNECT, so the
-                // CONNECT and EXECREQ cases below are reached only while CurrentHelper is null.
-                if (this.CurrentHelper != null)
-                {
-                    this.CurrentHelper = helper;
-                    this.Status = MESIfUnitAccessStatus.DISCONNECT;
-                }
-
                 switch (this.Status)
                 {
                     case MESIfUnitAccessStatus.DISCONNECT:
