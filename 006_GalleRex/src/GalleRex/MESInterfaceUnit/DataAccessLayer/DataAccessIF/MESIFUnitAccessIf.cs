@@ -1202,9 +1202,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF
                     helper.AccessType = IfID.READ_ERROR_LOG_DO;
                     result = ExecRequestProc(ref helper);
                 }
-                // After a type is skipped, Buffer may still hold the previous file's data, which
-                // would then be appended a second time.
-                if (1 != result && helper.ReadFileParameter.Buffer != null)
+                // Only a file read in this pass is appended, so a skipped type adds nothing.
+                if (1 != result && helper.ReadFileParameter.FileTypeList.Contains(log) && helper.ReadFileParameter.Buffer != null)
                 {
                     allBuffer = allBuffer.Concat(helper.ReadFileParameter.Buffer).ToArray();
                 }
@@ -1270,7 +1269,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF
                     helper.AccessType = IfID.READ_EVENT_LOG_DO;
                     result = ExecRequestProc(ref helper);
                 }
-                if (1 != result && helper.ReadFileParameter.Buffer != null)
+                if (1 != result && helper.ReadFileParameter.FileTypeList.Contains(log) && helper.ReadFileParameter.Buffer != null)
                 {
                     allBuffer = allBuffer.Concat(helper.ReadFileParameter.Buffer).ToArray();
                 }
@@ -1340,7 +1339,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF
                     helper.AccessType = IfID.READ_FAIL_LOG_DO;
                     result = ExecRequestProc(ref helper);
                 }
-                if (1 != result && helper.ReadFileParameter.Buffer != null)
+                if (1 != result && helper.ReadFileParameter.FileTypeList.Contains(log) && helper.ReadFileParameter.Buffer != null)
                 {
                     allBuffer = allBuffer.Concat(helper.ReadFileParameter.Buffer).ToArray();
                 }
