@@ -621,16 +621,18 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF
             if (!isConvOK)
             {
                 DataAccessError.CreateErrorInfo(ref errorInfo, 16911UL, 811860579UL);
+                MESIFUnitAccessIf.CompleteWriteFile(dataType, ref errorInfo);
                 return ((ushort)Protocol.ERROR.SEQ_ERROR);
             }
             // The write goes ahead only if the project's major version is accepted for the head
             // unit type reported by PrepareWriteFile. On refusal, the functions the project uses
-            // are reported as unsupported, and CompleteWriteFile is not called on this path.
+            // are reported as unsupported, and the write session is closed with CompleteWriteFile.
             canWrite = VersionInfo.CanWriteBin(major, headUnitType);
             if (!canWrite)
             {
                 usedFuncs = dataVer.GetUsedFunction();
                 VersionInfo.SetUnsupportedFuncError(usedFuncs, headUnitType, ref errorInfo);
+                MESIFUnitAccessIf.CompleteWriteFile(dataType, ref errorInfo);
                 return ((ushort)Protocol.ERROR.SEQ_ERROR);
 			}
 
