@@ -440,8 +440,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 
             // detail1, 2, 3
             row["DETAIL1_INFO"] = e.detailInfo[0].type;
-            row["DETAIL2_INFO"] = e.detailInfo[0].type;
-            row["DETAIL3_INFO"] = e.detailInfo[0].type;
+            row["DETAIL2_INFO"] = e.detailInfo[1].type;
+            row["DETAIL3_INFO"] = e.detailInfo[2].type;
 
             TblUnitErrorInfo.Rows.Add(row);
         }
