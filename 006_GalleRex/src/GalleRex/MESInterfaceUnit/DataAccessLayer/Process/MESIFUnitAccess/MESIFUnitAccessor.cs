@@ -278,8 +278,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
         internal ushort AsyncRequestProcess(object arg, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler runWorkerCompleted)
         {
             // This returns 0 as soon as the worker has started, without waiting. The outcome is
-            // written to UnitProcessControl.status later by the completed handler, and nothing
-            // here waits for it.
+            // handled later by the completed handler, and nothing here waits for it.
             using (BackgroundWorker worker = new BackgroundWorker())
             {
                 worker.WorkerReportsProgress = true;
@@ -494,7 +493,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 }
                 else
                 {
-                    result = AsyncStatus.SUCCESS_COMPLETED;
+                    result = AsyncStatus.ERROR_COMPLETED;
                 }
             }
             else if (!UnitTypeName.Equals("RD81MES96") && 
@@ -715,7 +714,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             {
                 result = AsyncStatus.SUCCESS_COMPLETED;
             }
-            this.UnitProcessControl.status = result;
+            // Nothing waits for the disconnect, so its result is not stored in
+            // UnitProcessControl.status, where the next request would read it as its own.
         }
 
         /// <summary>
