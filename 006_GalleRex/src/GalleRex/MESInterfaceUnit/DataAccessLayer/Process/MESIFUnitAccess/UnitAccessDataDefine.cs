@@ -511,7 +511,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
 
         /// パスワード（文字列）
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 254)]
-        byte[]                  password;
+        internal byte[]         password;
     }
 
     /// <summary>
