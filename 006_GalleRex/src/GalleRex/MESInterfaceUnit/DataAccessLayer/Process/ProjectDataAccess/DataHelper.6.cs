@@ -128,7 +128,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess
                 if ((0 != dbType) && (0 != dbDataType))
                 {
                     param.valueOffset = (uint)m_actionParamValStream.Length;
-                    string timeStr = Parser.ToUnit.ActionParam.DateTime_Format(dbType, dbDataType, TYPE_UNIT_SERVER_TIME.SERVER_DATETIMESEC);
+                    string timeStr = Parser.ToUnit.ActionParam.DateTime_Format(dbType, dbDataType, TYPE_UNIT_SERVER_TIME.SERVER_DATETIMEMILI);
                     param.valueSize = Parser.WriteMemoryStream(ref this.m_actionParamValStream, timeStr);
                 }
             }
