@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 using System.IO;
 
@@ -919,7 +920,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
             {
                 //種類別=>Dataタイプ
                 XElement str2numElem = new XElement(XMLTAG_POSGRE_NUM2CODE, str2num.Select(
-                    keyValue => new XElement(keyValue.Key.ToString(), keyValue.Value.ToString())));
+                    keyValue => new XElement(XmlConvert.EncodeName(keyValue.Key), keyValue.Value.ToString())));
                 str2numElem.Save(path + FILENAME_POSGRE_STR2NUM);
 
                 //Dataタイプ=>MESIFデータタイプ
@@ -942,7 +943,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
                     {
                         // Duplicates and unknown member names throw, in the same way as for
                         // Oracle.
-                        str2num.Add(elem.Name.LocalName, (PosgreType)Enum.Parse(typeof(PosgreType), elem.Value));
+                        str2num.Add(XmlConvert.DecodeName(elem.Name.LocalName), (PosgreType)Enum.Parse(typeof(PosgreType), elem.Value));
                     }
                 }
 
