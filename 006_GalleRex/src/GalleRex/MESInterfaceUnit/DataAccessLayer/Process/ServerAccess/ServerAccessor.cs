@@ -475,7 +475,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
                 }
 
                 // The list is then fetched in batches with the count as the total.
-                GetRecords(AllRecNum);
+                rc = GetRecords(AllRecNum);
             }
             return rc;
         }
@@ -601,7 +601,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
                     return 1;
                 }
 
-                GetRecords(AllRecNum);
+                rc = GetRecords(AllRecNum);
             }
 
             return rc;
@@ -723,7 +723,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
                     return 1;
                 }
 
-                GetRecords(AllRecNum);
+                rc = GetRecords(AllRecNum);
             }
             return rc;
         }
@@ -841,7 +841,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
                     return 0;
                 }
 
-                GetRecords(AllRecNum);
+                rc = GetRecords(AllRecNum);
             }
 
             return rc;
@@ -981,7 +981,12 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ServerAccess
             ushort rc = AsyncProcess(new Tuple<int, int, IntPtr>(AllRecordNum, recordsize, IOParamPtr), GetRecords_DoWork, GetRecords_RunWorkerCompleted);
 
             // 確保したUnmanagedMemoryは開放しておく
-            FreeCoTaskMem(UnmanagedMemoryList);
+            // When the poll budget ran out the worker may still be inside the library call, so the
+            // blocks are kept in that case.
+            if (Helper.ServerTimeout > 0)
+            {
+                FreeCoTaskMem(UnmanagedMemoryList);
+            }
             return rc;
         }
         #region 結果取得処理
