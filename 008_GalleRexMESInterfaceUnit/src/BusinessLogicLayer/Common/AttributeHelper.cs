@@ -85,14 +85,15 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
             {
                 AttributeDataIf.GetItemAttrInfoData(key, out dataSet);
 
-                // 属性テーブルが無かった場合
-                if (null == dataSet.Tables[CommonLayerConst.AttrInfoDataTableName])
+                // 属性テーブルが無い、または行が無かった場合
+                if ((null == dataSet.Tables[CommonLayerConst.AttrInfoDataTableName])
+                    || (0 == dataSet.Tables[CommonLayerConst.AttrInfoDataTableName].Rows.Count))
                 {
                     // 入力値の範囲外として取り扱わない
                     return true;
                 }
 
-                // Only the first row is used; an empty table throws here.
+                // Only the first row is used.
                 row = dataSet.Tables[CommonLayerConst.AttrInfoDataTableName].Rows[0];
                 // 属性情報をキャッシュ
                 m_AttributeData.Add(key, row);
