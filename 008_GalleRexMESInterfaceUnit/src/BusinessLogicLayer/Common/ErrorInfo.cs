@@ -477,10 +477,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common
 
             DataTable errorTable = from.Tables["ERROR_INFO"].Copy();
 
-            // If the target lacks the table, or holds it with zero rows, the copy is added whole.
-            // Adding a second ERROR_INFO when an empty one already exists throws a
-            // DuplicateNameException.
-            if (!IsContainErrorInfo(to))
+            // If the target lacks the table, the copy is added whole; an existing table, even an
+            // empty one, receives the rows.
+            if (!to.Tables.Contains("ERROR_INFO"))
             {
                 to.Tables.Add(errorTable);
             }
