@@ -260,6 +260,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
       {
         sumValue = 0;
         updateDate = new DateTime(0);
+        retVal = false;
       }
       #endregion
 
