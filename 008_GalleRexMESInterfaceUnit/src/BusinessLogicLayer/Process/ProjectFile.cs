@@ -176,12 +176,20 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         isSuccess = false;
                     }
 
-                    // The transaction is committed even when an optimisation step failed; the
-                    // method then returns false without any rollback.
-                    bool isDBRollbacked = false;
-                    this.m_projectDataManager.CommitProjectDataTransaction(out isDBRollbacked);
-                    AMAccessoryIF.FinishEdit(TransactionDefinitions.USE_TYPE.EDIT);
-                    this.m_projectDataManager.InitializeProjectDataTransaction();
+                    // The transaction is committed only when every optimisation step succeeded;
+                    // otherwise it is rolled back.
+                    if (isSuccess)
+                    {
+                        bool isDBRollbacked = false;
+                        this.m_projectDataManager.CommitProjectDataTransaction(out isDBRollbacked);
+                        AMAccessoryIF.FinishEdit(TransactionDefinitions.USE_TYPE.EDIT);
+                        this.m_projectDataManager.InitializeProjectDataTransaction();
+                    }
+                    else
+                    {
+                        this.m_projectDataManager.RollbackProjectDataTransaction();
+                        AMAccessoryIF.CancelEdit(TransactionDefinitions.USE_TYPE.EDIT);
+                    }
                 }
                 else
                 {
@@ -883,12 +891,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                     {
                         //変数データが最適化される前にアクセサリシート参照データを更新する。
                         bool retMdlVar = AMAccessoryIF.OptimizeData();
-                        // isSuccess already holds the GetData result, so it is set to true again
-                        // here only when both optimisations succeed; a failed GetData followed by
-                        // successful optimisations still reports success.
-                        if (retMdlVar)
+                        // isSuccess already holds the GetData result, so it stays true only when
+                        // GetData and both optimisations succeed.
+                        if (!retMdlVar)
                         {
-                            isSuccess = true;
+                            isSuccess = false;
                         }
                     }
                     else
