@@ -25,6 +25,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     public DataTable m_dtProcedureList;
     public DataTable m_dtTableList;
     public string    m_tableName    = string.Empty;
+    private short    m_tableListServerId = -1;
     /// <summary>
     /// The four connection paths are 0 until the matching getter succeeds once, and
     /// IsUnitRouteChange treats 0 as "never fetched".
@@ -532,15 +533,16 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     {
       ds = new DataSet();
 
-      // The cache key is the server only, and it is the same m_serverId that the procedure list
-      // uses.
-      if (force || serverId != m_serverId)
+      // The cache key is the server only. m_tableListServerId keeps it apart from m_serverId,
+      // which the other lists set as well.
+      if (force || serverId != m_serverId || serverId != m_tableListServerId)
       {
-        if (serverId != m_serverId || IsUnitRouteChange(m_prevTableConnectionPath, connectionPath) == true)
+        if (serverId != m_serverId || serverId != m_tableListServerId || IsUnitRouteChange(m_prevTableConnectionPath, connectionPath) == true)
         {
           // Clearing the shared m_serverId invalidates the field, argument and procedure caches as
           // well.
           m_serverId = -1;
+          m_tableListServerId = -1;
           m_dtTableList = null;
           m_EL_Table = null;
           m_dbErrInfo_Table = null;
@@ -622,6 +624,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
             m_EL_Table = dsResult.Tables[0].Copy();
             m_serverId = (Int16)serverId;
+            m_tableListServerId = (Int16)serverId;
             m_prevTableConnectionPath = connectionPath;
           }
           else
