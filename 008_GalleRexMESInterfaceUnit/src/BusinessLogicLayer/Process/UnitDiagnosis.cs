@@ -692,7 +692,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                                 }
                                 else
                                 {
-                                    dtrActDetail["TARGET_RCD_NUM"] = drss[0]["TARGET_RCD_NUM"];
+                                    dtrActDetail["TARGET_RCD_NUM"] = 0 < drss.Length ? drss[0]["TARGET_RCD_NUM"] : dtrActDetail["TARGET_RCD_NUM"];
                                 }
                                 // セレクトレコード
                                 if ((ushort)ProcedureType.SELECT == comType && 0 == drs3[0].Field<UInt16>("SLCT_NM_DT_ID"))
@@ -701,7 +701,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                                 }
                                 else
                                 {
-                                    dtrActDetail["GET_RCD_NUM"] = drss[0]["GET_RCD_NUM"];
+                                    dtrActDetail["GET_RCD_NUM"] = 0 < drss.Length ? drss[0]["GET_RCD_NUM"] : dtrActDetail["GET_RCD_NUM"];
                                 }
                             }
                             else
@@ -794,7 +794,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
 
                         // Allocations are listed unless an insert or select fetched no rows.
-                        if ((ushort)ProcedureType.INSERT != comType && (ushort)ProcedureType.SELECT != comType || "0" != drss[0]["GET_RCD_NUM"].ToString())
+                        if ((ushort)ProcedureType.INSERT != comType && (ushort)ProcedureType.SELECT != comType || (0 < drss.Length && "0" != drss[0]["GET_RCD_NUM"].ToString()))
                         {
                             // Only allocations with a data target or one of the row-count kinds
                             // are listed, ordered by ODR.
