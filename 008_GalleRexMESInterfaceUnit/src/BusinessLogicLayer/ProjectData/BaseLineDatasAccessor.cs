@@ -86,24 +86,24 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             if (0 != jobID)
             {
                 filter = string.Format("{0}={1}",
-                    "JOB_ID", jobID);
+                    "JB_ID", jobID);
             }
 
             if (0 != routineTypeCode)
             {
-                // When routineTypeCode is nonzero, JOB_ID is always included, even if it is 0,
-                // e.g. (0, 2) gives "JOB_ID=0 and ROUTINE_TYPE_CODE=2".
+                // When routineTypeCode is nonzero, JB_ID is always included, even if it is 0,
+                // e.g. (0, 2) gives "JB_ID=0 and RTN_TYP_CD=2".
                 filter = string.Format("{0}={1} and {2}={3}",
-                    "JOB_ID", jobID, "ROUTINE_TYPE_CODE", routineTypeCode);
+                    "JB_ID", jobID, "RTN_TYP_CD", routineTypeCode);
             }
 
             if (0 != actionID)
             {
-                // A nonzero actionID always yields all three terms, e.g. (1, 0, 4) gives "JOB_ID=1
-                // and ROUTINE_TYPE_CODE=0 and ACTION_ID=4".
+                // A nonzero actionID always yields all three terms, e.g. (1, 0, 4) gives "JB_ID=1
+                // and RTN_TYP_CD=0 and ACT_ID=4".
                 filter = string.Format("{0}={1} and {2}={3} and {4}={5}",
-                    "JOB_ID", jobID, "ROUTINE_TYPE_CODE", routineTypeCode,
-                    "ACTION_ID", actionID
+                    "JB_ID", jobID, "RTN_TYP_CD", routineTypeCode,
+                    "ACT_ID", actionID
                     );
             }
 
