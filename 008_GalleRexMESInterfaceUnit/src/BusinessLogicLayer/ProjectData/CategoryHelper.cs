@@ -207,9 +207,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 			if (referenceIDInfo is GlobalVariablesReferenceIDInfo)
 			{
 				GlobalVariablesReferenceIDInfo refInfo = (GlobalVariablesReferenceIDInfo)referenceIDInfo;
-				// Global and local variable lookups pass their ID, but those getters return the
-				// whole cache when it is valid. With an ID given, [0] is then the first cached
-				// variable, not necessarily the one asked for.
+				// Global and local variable lookups pass their ID. Those getters use the whole
+				// cache only when no ID is given.
 				ColumnsData column = GetGlobalVariablesValidData(refInfo.GlobalVariableID)[0];
 				errorInfo.Add(errorCode, column, String.Empty, referenceIDInfo);
 			}
@@ -1339,9 +1338,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 		/// <returns>有効値な変数情報のリスト</returns>
 		protected List<LocalVariablesColumnsData> GetLocalVariablesValidData(UInt16 localVariableID = 0)
 		{
-			// When the cache is valid, localVariableID is ignored and the full cached list is
-			// returned.
-			if (m_projectDataCashe.IsValidLocalVariables)
+			// When the cache is valid and no ID is given, the full cached list is returned.
+			if (localVariableID == 0 && m_projectDataCashe.IsValidLocalVariables)
 			{
 				return m_projectDataCashe.LocalVariables;
 			}
@@ -1356,7 +1354,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 			 where loc.DeleteFlg == 0
 			 select loc;
 
-			if (m_projectDataCashe.IsValidCache)
+			if (localVariableID == 0 && m_projectDataCashe.IsValidCache)
 			{
 				m_projectDataCashe.LocalVariables = query.ToList<LocalVariablesColumnsData>();
 			}
@@ -1373,9 +1371,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 		/// <returns>有効値な変数情報のリスト</returns>
 		protected List<GlobalVariablesColumnsData> GetGlobalVariablesValidData(UInt16 globalVariableID = 0)
 		{
-			// When the cache is valid, globalVariableID is ignored and the full cached list is
-			// returned.
-			if (m_projectDataCashe.IsValidGlobalVariables)
+			// When the cache is valid and no ID is given, the full cached list is returned.
+			if (globalVariableID == 0 && m_projectDataCashe.IsValidGlobalVariables)
 			{
 				return m_projectDataCashe.GlobalVariables;
 			}
@@ -1390,7 +1387,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 			 where glo.DeleteFlg == 0
 			 select glo;
 
-			if (m_projectDataCashe.IsValidCache)
+			if (globalVariableID == 0 && m_projectDataCashe.IsValidCache)
 			{
 				m_projectDataCashe.GlobalVariables = query.ToList<GlobalVariablesColumnsData>();
 			}
@@ -1407,9 +1404,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 		/// <returns>有効値な変数情報のリスト</returns>
 		protected List<SystemVariablesColumnsData> GetSystemVariablesValidData(UInt16 SystemVariableID = 0)
 		{
-			// When the cache is valid, SystemVariableID is ignored and the full cached list is
-			// returned.
-			if (m_projectDataCashe.IsValidSystemVariables)
+			// When the cache is valid and no ID is given, the full cached list is returned.
+			if (SystemVariableID == 0 && m_projectDataCashe.IsValidSystemVariables)
 			{
 				return m_projectDataCashe.SystemVariables;
 			}
@@ -1422,7 +1418,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 			 where sys.DeleteFlg == 0
 			 select sys;
 
-			if (m_projectDataCashe.IsValidCache)
+			if (SystemVariableID == 0 && m_projectDataCashe.IsValidCache)
 			{
 				m_projectDataCashe.SystemVariables = query.ToList<SystemVariablesColumnsData>();
 			}
