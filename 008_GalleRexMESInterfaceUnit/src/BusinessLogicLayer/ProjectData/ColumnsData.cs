@@ -276,10 +276,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <returns></returns>
         public bool IsFloat(string value)
         {
-            ushort ushortValue;
-            // Any text that passes the ushort parse also parses as int, so this method never
-            // returns true for such input.
-            if (!ushort.TryParse(value, out ushortValue))
+            float floatValue;
+            // Text that does not parse as float is rejected; text that also parses as int is
+            // treated as an integer below.
+            if (!float.TryParse(value, out floatValue))
             {
                 return false;
             }
