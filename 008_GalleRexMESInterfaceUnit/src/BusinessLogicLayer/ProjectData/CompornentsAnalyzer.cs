@@ -574,8 +574,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <returns></returns>        
         public bool CheckDeviceAddressDuplicate(List<CompornentsColumnsData> componentList)
         {
-            // The block checks run first. Each of them rebuilds the address list, so the list used
+            // The block checks run first. The address list is rebuilt for them, so the list used
             // below reflects only the components passed in here.
+            m_isDeviceAddressValidity = false;
             if (CheckUseDeviceBlockArray(componentList) && CheckBlockArraySize(componentList))
             {
                 DeviceTagsColumnsData tagsData = componentList[0].DeviceTagsData;
@@ -766,7 +767,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         /// <returns></returns>
         private bool CheckDeviceAddressValidity(List<CompornentsColumnsData> componentList)
         {
-            // The flag is set at the start of the method and is never cleared in this class. After
+            // The flag is set at the start of the method and is cleared only by the duplicate check. After
             // the first call, the public checks reuse the existing list instead of parsing again,
             // even if that parse found errors.
             m_isDeviceAddressValidity = true;
