@@ -1318,6 +1318,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                         || ((object)calcCategory).Equals(CalcCategory.JobsDbFieldNum)
                         || ((object)calcCategory).Equals(CalcCategory.JobsGlobalVariableSize)
                         || ((object)calcCategory).Equals(CalcCategory.JobsStringLength)
+                        || ((object)calcCategory).Equals(CalcCategory.JobsHighSpeedComponentScore)
                         ))
             {
                 ret = true;
