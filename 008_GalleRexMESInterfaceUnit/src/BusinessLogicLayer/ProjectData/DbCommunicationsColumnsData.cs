@@ -1352,12 +1352,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 
                 CheckHighSpeedAccess(this.m_maxRecordDataSelect);
                 // A constant must be a whole number from 1 to 1000. "0" or "1001" adds 9239, while
-                // "1" and "1000" pass. Text that is not a number makes Convert.ToInt64 throw
-                // instead of adding an error.
+                // "1" and "1000" pass. Empty text or text that is not a number also adds 9239.
                 if ((int)DataSelectClassEnum.ConstantData == this.m_maxRecordDataSelect.ClassCode)
                 {
-                    if (1 > Convert.ToInt64(this.m_maxRecordDataSelect.ConstData)
-                        || 1000 < Convert.ToInt64(this.m_maxRecordDataSelect.ConstData))
+                    long maxRecordConst;
+                    if (!Int64.TryParse(Convert.ToString(this.m_maxRecordDataSelect.ConstData), out maxRecordConst)
+                        || 1 > maxRecordConst
+                        || 1000 < maxRecordConst)
                     {
                         this.m_errorInfo.Add(9239, null, this.m_maxRecordDataSelect.ColumnName);
                     }
