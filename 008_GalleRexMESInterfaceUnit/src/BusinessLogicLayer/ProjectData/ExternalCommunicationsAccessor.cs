@@ -82,7 +82,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 						private string CreateFilterString(UInt16 jobID = 0, UInt16 routineTypeCode = 0, UInt16 actionID = 0)
 						{
 								// Each non-zero key replaces the whole filter with a longer one
-								// that keeps the earlier keys, even when they are 0; with all keys
+								// that keeps the earlier keys, even when they are 0, except that a
+								// job ID of 0 is left out of the routine type filter; with all keys
 								// 0 the filter stays null.
 								string filter = null;
 								if (jobID != 0)
@@ -91,7 +92,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 								}
 								if (routineTypeCode != 0)
 								{
-										filter = string.Format("JB_ID={0} and RTN_TYP_CD={1}", jobID, routineTypeCode);
+										filter = jobID != 0
+												? string.Format("JB_ID={0} and RTN_TYP_CD={1}", jobID, routineTypeCode)
+												: string.Format("RTN_TYP_CD={0}", routineTypeCode);
 								}
 								if (actionID != 0)
 								{
