@@ -127,9 +127,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
          */
         public bool GetExternalNoticeData(ushort jobID, ushort routineTypeCode, ushort actionID, ushort externalNoticeCode, out DataTable dt)
         {
-            // externalNoticeCode is not forwarded. The last two keys are zero, so the result is
-            // the same as the three-key overload.
-            dt = m_externalNoticeDataAccessor.GetDataByKey(jobID, routineTypeCode, actionID, 0, 0);
+            // externalNoticeCode is forwarded as the fourth key. The last key is zero, so every
+            // row of that notice code is returned.
+            dt = m_externalNoticeDataAccessor.GetDataByKey(jobID, routineTypeCode, actionID, externalNoticeCode, 0);
             return true;
         }
 
