@@ -221,7 +221,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         public bool IsValidData()
         {
             // Checks are skipped and pass when this is false.
-            return m_externalCommunicationsData.IsValidNotice(1);
+            return m_externalCommunicationsData.IsValidNotice(ExternalNoticeCode);
         }
 
         public bool CheckTriggerBuffering()
