@@ -81,11 +81,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
         filter = string.Format( "JB_ID={0}", jobID );
       }
 
-      // JB_ID is always included here, even when jobID is 0. For example, jobID 0 and noticeCode 5
-      // give "JB_ID=0 and JB_NTC_CD=5".
+      // JB_ID is included here only when jobID is not 0. For example, jobID 0 and noticeCode 5
+      // give "JB_NTC_CD=5".
       if( noticeCode != 0 )
       {
-        filter = string.Format( "JB_ID={0} and JB_NTC_CD={1}", jobID, noticeCode );
+        filter = jobID != 0 ? string.Format( "JB_ID={0} and JB_NTC_CD={1}", jobID, noticeCode ) : string.Format( "JB_NTC_CD={0}", noticeCode );
       }
 
       if( noticeID != 0 )
