@@ -195,12 +195,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             List<ushort> tmp = new List<ushort>();
             // Candidates are tested in ascending order, so the result holds the lowest unused IDs.
             // It may be shorter than count if fewer are free.
-            for (ushort i = 1; i <= IDMax; i++)
+            for (int i = 1; i <= IDMax; i++)
             {
-                keys[forKeyCnt] = i;
+                keys[forKeyCnt] = (ushort)i;
                 if (!IsValidData(keys))
                 {
-                    tmp.Add(i);
+                    tmp.Add((ushort)i);
                     if (tmp.Count() >= count)
                     {
                         break;
