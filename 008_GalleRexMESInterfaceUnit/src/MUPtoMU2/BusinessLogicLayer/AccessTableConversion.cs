@@ -245,10 +245,10 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                                         }
                                         else
                                         {
-                                            // The value at the field's position in referencedField
-                                            // is used as a row index into m_dtCATF, and the newest
-                                            // mapping row takes the FLD_ID found there.
-                                            this.m_dtCATF.Rows[this.m_dtCATF.Rows.Count - 1][ColumnFieldId] = this.m_dtCATF.Rows[referencedField.IndexOf(condition[ConstNameMup.ColumnField].ToString())][ColumnFieldId];
+                                            // The field's position in referencedField gives its
+                                            // provisional ID past the existing fields, and the newest
+                                            // mapping row takes that FLD_ID.
+                                            this.m_dtCATF.Rows[this.m_dtCATF.Rows.Count - 1][ColumnFieldId] = fieldNum + referencedField.IndexOf(condition[ConstNameMup.ColumnField].ToString()) + 1;
                                         }
                                     }
                                 }
@@ -274,7 +274,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                                         }
                                         else
                                         {
-                                            this.m_dtCATF.Rows[this.m_dtCATF.Rows.Count - 1][ColumnFieldId] = this.m_dtCATF.Rows[referencedField.IndexOf(orderby[ConstNameMup.ColumnField].ToString())][ColumnFieldId];
+                                            this.m_dtCATF.Rows[this.m_dtCATF.Rows.Count - 1][ColumnFieldId] = fieldNum + referencedField.IndexOf(orderby[ConstNameMup.ColumnField].ToString()) + 1;
                                         }
                                     }
                                 }
