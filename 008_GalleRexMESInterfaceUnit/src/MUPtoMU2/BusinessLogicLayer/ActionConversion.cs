@@ -1196,7 +1196,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                                         {
                                             allocationsData.DbCommunicationsData = dcColumns;
                                             //トリガ・ジョブ設定（SQLタイポし情報.触発型バッファリング利用有無＝「利用」への設定）
-                                            if (allocationsData.CheckTriggerBufferring())
+                                            if (!allocationsData.CheckTriggerBufferring())
                                             {
                                                 jobsData.TriggerBufferingFlg = 0;
                                                 jobHelper.SetJobData(jobTable);
