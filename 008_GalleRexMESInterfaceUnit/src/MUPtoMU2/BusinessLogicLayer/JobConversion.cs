@@ -136,8 +136,13 @@ internal class JobConversion : MUPtoMU2.BusinessLogicLayer.Conversion
                         jobsColumnsData.FailedPreBehoviorCode = 3;
                     }
                 }
+                if (IsValidColumn(row, ConstNameMup.ColumnTrgbuffering) && 0 < row[ConstNameMup.ColumnTrgbuffering].ToString().Length )
+                {
+                    jobsColumnsData.TriggerBufferingFlg = Convert.ToUInt16(row[ConstNameMup.ColumnTrgbuffering].ToString());
+                }
+
                 // The job is saved here so that the trigger converters below, which re-read the
-                // job by iIndex, see the name and routine settings.
+                // job by iIndex, see the name, routine and buffering settings.
                 jobsHelper.SetJobData(dataTable);
 
                 if (IsValidColumn(row, ConstNameMup.ColumnJobsId)  && mupProjectData.Tables.Contains(ConstNameMup.TableJCONDITIONS))
@@ -167,12 +172,15 @@ internal class JobConversion : MUPtoMU2.BusinessLogicLayer.Conversion
 
                             // Two monitor triggers (type 3) take their join code from the source
                             // Combination column plus 1. For example, a Combination value of 0
-                            // gives a join code of 1. The Combination column is read here without
-                            // IsValidColumn.
+                            // gives a join code of 1. An empty or missing Combination value keeps
+                            // the default join code.
                             if ("3" == trigger1 && "3" == trigger2)
                             {
                                 jobsColumnsData.TriggerCombinationCode = 3;
-                                jobsColumnsData.TriggerJoinCode = Convert.ToUInt16(Convert.ToInt32(row[ConstNameMup.ColumnCombination].ToString()) + 1);
+                                if (IsValidColumn(row, ConstNameMup.ColumnCombination) && 0 < row[ConstNameMup.ColumnCombination].ToString().Length)
+                                {
+                                    jobsColumnsData.TriggerJoinCode = Convert.ToUInt16(Convert.ToInt32(row[ConstNameMup.ColumnCombination].ToString()) + 1);
+                                }
                                 ConvertTrigger(trgRows[0], iIndex, trigger1, jobsColumnsData.TriggerCombinationCode);
                                 ConvertTrigger(trgRows[1], iIndex, trigger2, jobsColumnsData.TriggerCombinationCode);
                             }
@@ -276,12 +284,11 @@ internal class JobConversion : MUPtoMU2.BusinessLogicLayer.Conversion
                 }
 
 
-                // TriggerBufferingFlg is assigned after the last SetJobData for triggers. It is
-                // only stored by a later SetJobData call on dataTable.
-                if (IsValidColumn(row, ConstNameMup.ColumnTrgbuffering) && 0 < row[ConstNameMup.ColumnTrgbuffering].ToString().Length )
-                {
-                    jobsColumnsData.TriggerBufferingFlg = Convert.ToUInt16(row[ConstNameMup.ColumnTrgbuffering].ToString());
-                }
+                // The handshake converter may clear TriggerBufferingFlg in the stored job, so the
+                // stored value is read back before the final SetJobData call on dataTable.
+                DataTable bufferingTable = new DataTable();
+                jobsHelper.GetJobData(iIndex, out bufferingTable);
+                jobsColumnsData.TriggerBufferingFlg = JobsColumnsData.GetLists(bufferingTable, new DataLinkHelper(m_Manager))[0].TriggerBufferingFlg;
 
                 // Interval settings come from the first condition of type 3 or 5, and only that
                 // first one, because of the break. Unlike the earlier trigger block, this one does
@@ -1018,9 +1025,10 @@ internal class JobConversion : MUPtoMU2.BusinessLogicLayer.Conversion
             //Check Type code
             DeviceTagsHelper helper = new DeviceTagsHelper(m_Manager);
             DataTable tagData = new DataTable();
-            // The type is taken from the compare component when that column exists and the compare
-            // tag is not empty. This overrides the watched component's type.
-            if (IsValidColumn(trgRow, ConstNameMup.ColumnCompareelement) && 0 < trgRow[ConstNameMup.ColumnComparetag].ToString().Length)
+            // The type is taken from the compare component when the compare tag and element are
+            // both present and not empty. This overrides the watched component's type.
+            if (IsValidColumn(trgRow, ConstNameMup.ColumnComparetag) && 0 < trgRow[ConstNameMup.ColumnComparetag].ToString().Length
+                && IsValidColumn(trgRow, ConstNameMup.ColumnCompareelement) && 0 < trgRow[ConstNameMup.ColumnCompareelement].ToString().Length)
             {
                 iImport = Convert.ToUInt16(trgRow[ConstNameMup.ColumnComparetag].ToString());
                 UInt16 iComponetTagId = ++iImport;
@@ -1168,12 +1176,12 @@ internal class JobConversion : MUPtoMU2.BusinessLogicLayer.Conversion
         }
 
         // If trigger buffering is not allowed with this handshake, the flag is cleared and error
-        // 30000008 is added. Only the in-memory rsGJC is changed here, and handshakeTable is never
-        // saved.
+        // 30000008 is added. The job is saved with the cleared flag.
         if (!rsTriggerHelper.CheckTriggerBuffering(jobid))
         {
             //Hazard-7
             rsGJC.TriggerBufferingFlg = 0;
+            rsJobHelper.SetJobData(handshakeTable);
             m_CtErrWarningCollection.AddErrorInfo(CTErrWarningCollection.CreateErrorInfo(ConstErrorCode.ERR_CODE_30000008, new string[] { rsGJC.JobName }));
         }
 
