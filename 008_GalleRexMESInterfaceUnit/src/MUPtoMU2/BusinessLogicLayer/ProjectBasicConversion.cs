@@ -56,7 +56,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
             #region プロジェクト情報テーブルへの変換処理
 
             // Every source row writes into the same target row, so a later row overwrites the name
-            // and adds to the comment.
+            // and the comment.
             foreach (DataRow row in mupProjectData.Tables[ConstNameMup.TablePROJECT].Rows)
             {
                 //プロジェクト名
@@ -88,16 +88,16 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                             tempCmmnt = tempCmmnt.Substring(0, 399);
                         }
 
-                        // The truncated text replaces any comment already present, while the else
-                        // branch appends to it.
+                        // The truncated text replaces any comment already present, as in the else
+                        // branch.
                         projectInfo.Comment = tempCmmnt;
 
                         m_CtErrWarningCollection.AddErrorInfo(CTErrWarningCollection.CreateErrorInfo(ConstErrorCode.ERR_CODE_40000017, null));
                     }
                     else
                     {
-                        // Appended with no separator, so comments from several rows run together.
-                        projectInfo.Comment += tempCmmnt;
+                        // Replaces any comment already present.
+                        projectInfo.Comment = tempCmmnt;
                     }
                 }
             }
