@@ -73,7 +73,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.DataAccessLayer
                 return returnResult ;
             }
 
-            m_MupProjectDs.Clear();
+            m_MupProjectDs.Reset();
 			try
 			{
 				using (XmlTextReader reader = new XmlTextReader(mupFileName))
