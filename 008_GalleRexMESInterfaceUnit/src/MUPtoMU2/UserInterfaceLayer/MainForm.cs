@@ -375,9 +375,8 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
             if (DialogResult.OK == openDialog.ShowDialog())
             {
                 m_ConvertBeforeTextBox.Text = openDialog.FileName;
-                // The comparison is case-sensitive, so a name ending in ".MUP" also gets ".mup"
-                // appended.
-                if (EXTENSION_MUP != Path.GetExtension(openDialog.FileName))
+                // The comparison ignores letter case, so a name ending in ".MUP" is kept as is.
+                if (!String.Equals(EXTENSION_MUP, Path.GetExtension(openDialog.FileName), StringComparison.InvariantCultureIgnoreCase))
                 {
                     m_ConvertBeforeTextBox.Text += EXTENSION_MUP;
                 }
