@@ -522,8 +522,8 @@ namespace GalleRex.MESInterfaceUnit
 
         /// <summary>
         /// Worker for ConnectAsync. csucc starts true and is cleared only when Connect returns or
-        /// is canceled. While it is still true, the finally block drops Communicator, and it is
-        /// passed on unchanged as the second argument of ConnectCompleted.
+        /// is canceled. While it is still true, or after a cancel, the finally block drops
+        /// Communicator, and it is passed on unchanged as the second argument of ConnectCompleted.
         /// </summary>
         protected void ConnectAsyncSub()
         {
@@ -550,6 +550,11 @@ namespace GalleRex.MESInterfaceUnit
                         {
                             this.Communicator = new EtherCommunicator(this.Port, this.LookupTimeout);
                         }
+                    }
+                    else
+                    {
+                        csucc = false;
+                        ccanc = true;
                     }
                 }
                 // Null here means a cancel arrived before the communicator was created, so nothing
@@ -604,7 +609,7 @@ namespace GalleRex.MESInterfaceUnit
             {
                 lock (this.StatusMutex)
                 {
-                    if (csucc)
+                    if (csucc || ccanc)
                     {
                         this.Communicator = null;
                     }
@@ -710,7 +715,10 @@ namespace GalleRex.MESInterfaceUnit
                     }
 
                     // execute disconnection 
-                    this.Communicator.Disconnect(this.DisconnectTimeout);
+                    if (this.Communicator != null)
+                    {
+                        this.Communicator.Disconnect(this.DisconnectTimeout);
+                    }
                 }
                 catch (UnitManageClientException uce)
                 {
