@@ -669,7 +669,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
         private void RemoveAddinControls()
         {
             // Every control on the same-network tab except the Melsec panel is taken off the tab.
-            foreach (Control ctrl in m_tabPageNetworkSame.Controls)
+            Control[] ctrls = new Control[m_tabPageNetworkSame.Controls.Count];
+            m_tabPageNetworkSame.Controls.CopyTo(ctrls, 0);
+            foreach (Control ctrl in ctrls)
             {
                 if (!ctrl.Equals(m_panelForMelsec))
                 {
