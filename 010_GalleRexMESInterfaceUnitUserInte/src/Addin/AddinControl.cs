@@ -191,6 +191,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Addin
             bool ret = AMAddinInfoIF.GetAddinInfo(out m_amTable);
             ushort i = 0;
 
+            // Empties every row first, so rows past the new count do not keep earlier add-ins.
+            foreach (DataRow clearRow in m_tableAddinsList.Rows)
+            {
+                clearRow.ItemArray = new object[] { DBNull.Value, DBNull.Value, DBNull.Value };
+            }
+
             if (ret)
             {
                 DataRow row;
