@@ -105,6 +105,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Addin
 			this.m_addinsVersionControl.Name = "m_addinsVersionControl";
 			this.m_addinsVersionControl.Size = new System.Drawing.Size(450, 280);
 			this.m_addinsVersionControl.TabIndex = 0;
+			this.m_addinsVersionControl.PageClosed += new System.EventHandler(this.PageClosedAddinsVersionControl);
 			// 
 			// AddinVersionForm
 			// 
