@@ -1421,8 +1421,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             public const string ColumnBaselineDataCategory = "BSLN_CLS_CD";
             public const string ColumnBaselineDataValue = "BSLN_CNST";
             public const string ColumnBaselineDataType = "BSLN_DT_TYP_CD";
-            public const string ColumnBaselineDataID = "BSLN_DT_TG_ID";
-            public const string ColumnBaselineDataTagID = "BSLN_DT_ID";
+            public const string ColumnBaselineDataID = "BSLN_DT_ID";
+            public const string ColumnBaselineDataTagID = "BSLN_DT_TG_ID";
 
             public const string TableServerNameList = "SERVER_NAME_LIST";
             public const string TableTableNameList = "TABLE_NAME_LIST";
