@@ -35,7 +35,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
            }
            set {
                //Ensure that the cell used for the template is a CustomComboBoxCell.
-               if (value != null && !value.GetType().IsAssignableFrom(typeof(CustomComboBoxCell))) {
+               if (value != null && !typeof(CustomComboBoxCell).IsAssignableFrom(value.GetType())) {
                    throw new InvalidCastException();
                }
                base.CellTemplate = value;
