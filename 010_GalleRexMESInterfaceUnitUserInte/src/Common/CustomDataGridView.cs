@@ -561,7 +561,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         foreach (DataGridViewRow r in this.SelectedRows)
                         {
                             r.Selected = false;
-                            if (CurrentCell.RowIndex <= r.Index)
+                            if (null != CurrentCell && CurrentCell.RowIndex <= r.Index)
                             {
                                 for (Int32 i = 0; i <= CurrentCell.ColumnIndex; ++i)
                                 {
@@ -742,7 +742,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         {
             if (selectedCells.Count > 0)
             {
-                // Each entry is {column, row}. The last entry is selected first together with the
+                // Each entry is {row, column}, as the callers build it, so columnIndex holds the
+                // row and rowIndex the column. The last entry is selected first together with the
                 // current address, and the remaining entries are added in reverse order.
                 Int32 columnIndex = selectedCells[selectedCells.Count - 1][0];
                 Int32 rowIndex = selectedCells[selectedCells.Count - 1][1];
