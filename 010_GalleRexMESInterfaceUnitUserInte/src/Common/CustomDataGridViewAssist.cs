@@ -140,12 +140,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 for (int i = 0; i < rowList.Count; i++)
                 {
                     int itemCntl = rowList.Keys[i];
-                    // Rows are fetched by grid index from m_view.Table, not from the view. This
-                    // only moves the intended rows while the view order matches the table order,
-                    // which is why moves are refused under any sort other than ascending by
-                    // ColumnOrder.
-                    DataRow currentDataRow = table.Rows[itemCntl];
-                    DataRow replaceDataRow = table.Rows[itemCntl - 1];
+                    // Rows are fetched by grid index through the view, so they match the displayed
+                    // rows. Moves are refused under any sort other than ascending by ColumnOrder.
+                    DataRow currentDataRow = m_view[itemCntl].Row;
+                    DataRow replaceDataRow = m_view[itemCntl - 1].Row;
                     // With no SwapRow handler nothing moves, but the selection still shifts.
                     if (this.SwapRow != null)
                     {
@@ -238,8 +236,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 for (int i = rowList.Count - 1; i >= 0; i--)
                 {
                     int itemCntl = rowList.Keys[i];
-                    DataRow currentDataRow = table.Rows[itemCntl];
-                    DataRow replaceDataRow = table.Rows[itemCntl + 1];
+                    DataRow currentDataRow = m_view[itemCntl].Row;
+                    DataRow replaceDataRow = m_view[itemCntl + 1].Row;
                     if (this.SwapRow != null)
                     {
                         this.SwapRow(currentDataRow, replaceDataRow);
@@ -347,8 +345,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 {
                     int itemCntl = target.Keys[i];
                     //Rowを取得して交換スワップ
-                    DataRow currentDataRow = table.Rows[itemCntl];
-                    DataRow replaceDataRow = table.Rows[itemCntl - 1];
+                    DataRow currentDataRow = m_view[itemCntl].Row;
+                    DataRow replaceDataRow = m_view[itemCntl - 1].Row;
                     if (this.SwapRow != null)
                     {
                         this.SwapRow(currentDataRow, replaceDataRow);
@@ -448,8 +446,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 {
                     int itemCntl = target.Keys[i];
                     //Rowを取得して交換スワップ
-                    DataRow currentDataRow = table.Rows[itemCntl];
-                    DataRow replaceDataRow = table.Rows[itemCntl + 1];
+                    DataRow currentDataRow = m_view[itemCntl].Row;
+                    DataRow replaceDataRow = m_view[itemCntl + 1].Row;
                     if(this.SwapRow != null)
                     {
                         this.SwapRow(currentDataRow, replaceDataRow);
@@ -651,7 +649,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 // Copies the grid's selected cells in the formats DataGridView provides, following
                 // the grid's ClipboardCopyMode.
                 DataObject dataObject = m_grid.GetClipboardContent();
-                Clipboard.SetDataObject(dataObject);
+                if (dataObject != null)
+                {
+                    Clipboard.SetDataObject(dataObject);
+                }
             }
         }
 
@@ -720,7 +721,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 // Clipboard lines beyond the last grid row are dropped. Rows are fetched through
                 // the view, so pasting follows the displayed order.
                 int rowIndex = columnOffset + i;
-                if (m_grid.RowCount <= rowIndex)
+                if (m_view.Count <= rowIndex)
                 {
                     break;
                 }
@@ -1153,10 +1154,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 {
                     if (!rows.ContainsKey(cell.RowIndex))
                     {
-                        // Looks rows up by grid index in m_view.Table, not in the view, so the
-                        // result matches the displayed rows only while the view order matches the
-                        // table order.
-                        rows.Add(cell.RowIndex, m_view.Table.Rows[cell.RowIndex]);
+                        // Looks rows up by grid index through the view, so the result matches the
+                        // displayed rows.
+                        rows.Add(cell.RowIndex, m_view[cell.RowIndex].Row);
                     }
                 }
                 // ユーザ定義セルデータクリア
