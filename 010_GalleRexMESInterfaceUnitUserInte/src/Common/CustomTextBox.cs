@@ -171,7 +171,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                     {
                         string pasteString = Clipboard.GetText();
 
-                        if (pasteString != null)
+                        if (pasteString != null && !this.ReadOnly)
                         {
                             // IPAddressControl時かどうか
                             if (this.Parent.Parent is IPAddressControl)
@@ -185,7 +185,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                                 OnTextValidating(ee);
 
                                 // イベントをキャンセルしてるかどうかチェック
-                                if (!ee.Cancel)
+                                if (!ee.Cancel && ee.NextText.Length <= this.MaxLength)
                                 {
                                     // カーソルポジション
                                     int selectionStart = this.SelectionStart;
@@ -230,7 +230,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                                         OnTextChanging(eee);
 
                                         // イベントをキャンセルしてるかどうかチェック
-                                        if (!eee.Cancel)
+                                        if (!eee.Cancel && eee.NextText.Length <= this.MaxLength)
                                         {
                                             // カーソルポジション
                                             int eSelectionStart = this.SelectionStart;
@@ -247,8 +247,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                             }
                             return;
                         }
-                        // When Clipboard.GetText returns null, processing falls through to the
-                        // default handling.
+                        // When Clipboard.GetText returns null or the box is read-only, processing
+                        // falls through to the default handling.
                         break;
                     }
                 default:
@@ -292,7 +292,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         {
             base.OnMouseEnter(e);
             // Password boxes never show a tooltip, so the hidden text is not revealed.
-            if (!UseSystemPasswordChar)
+            if (!UseSystemPasswordChar && PasswordChar == '\0')
             {
                 Size areaSize = ClientSize;
                 Size viewSize = TextRenderer.MeasureText(Text, Font);
