@@ -922,9 +922,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         min = decimal.ToInt32((decimal)numObj);
                     }
                     numObj = row[ColumnUpperLimit];
-                    // A null UpperLimit leaves max at 0, so any parsed address above the minimum
-                    // is clamped to "0" or to min.
-                    int max = 0;
+                    // A null UpperLimit leaves max at int.MaxValue, so no upper clamp applies.
+                    int max = int.MaxValue;
                     if (DBNull.Value != numObj)
                     {
                         max = decimal.ToInt32((decimal)numObj);
