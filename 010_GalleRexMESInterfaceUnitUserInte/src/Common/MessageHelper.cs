@@ -408,7 +408,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 for (uint i = 0; i < messNr; i++)
                 {
                     // Delete marks Added rows as detached, which removes them from Rows. Rows from
-                    // a loaded source stay with a Deleted state, and the while test counts them.
+                    // a loaded source stay with a Deleted state until AcceptChanges below removes them.
                     rows[i].Delete();
                 }
 
@@ -423,6 +423,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         row.Delete();
                     }
                 }
+                table.AcceptChanges();
             }
         }
 
