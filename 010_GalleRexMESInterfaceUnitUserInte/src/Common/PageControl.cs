@@ -697,8 +697,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 row.Delete();
             }
 
-            // Rows deleted in tbl stay in the copied table with the Deleted state, so the row
-            // indexes still line up with tbl.
+            // Rows deleted in tbl are removed from it before the copy, so the row indexes still
+            // line up with tbl.
+            RemoveDeletedRows(tbl);
             errTbl = tbl.Copy();
             rows = new List<DataRow>();
 
@@ -739,6 +740,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                 row.Delete();
             }
 
+            RemoveDeletedRows(tbl);
             errTbl = tbl.Copy();
 
             // 一時的に入れたテーブルをそのままマージ変更すると一部存在していない物が消えないため、削除してからもう一度マージしなおす
@@ -749,6 +751,18 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             esDst.Merge(errTbl);
 
             return errTbl.Rows.Count == 0;
+        }
+
+        /// <summary>
+        /// 削除状態の行をテーブルから取り除く
+        /// </summary>
+        /// <param name="table">対象のテーブル</param>
+        private static void RemoveDeletedRows(DataTable table)
+        {
+            foreach (DataRow row in table.Select(null, null, DataViewRowState.Deleted))
+            {
+                row.AcceptChanges();
+            }
         }
 
         /// <summary>
