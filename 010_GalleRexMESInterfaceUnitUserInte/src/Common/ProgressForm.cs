@@ -136,9 +136,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
 
         void FormClosingProgressForm(object sender, FormClosingEventArgs e)
         {
-            // Refuses every close while the worker runs, including user attempts; closing happens
-            // only through the completion handler or the timeout handler.
-            if (m_backgroundWorker.IsBusy)
+            // Refuses every close while the worker runs and no timeout has fired, including user
+            // attempts; closing happens only through the completion handler or the timeout handler.
+            if (m_backgroundWorker.IsBusy && !isTimeout)
             {
                 e.Cancel = true;
             }
@@ -200,9 +200,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         ds = new System.Data.DataSet()
                     };
 
-                    // IsBusy is still true at this point, so this Close is cancelled by
-                    // FormClosingProgressForm; the dialog actually closes when the worker
-                    // completes.
+                    // IsBusy is still true at this point; isTimeout lets this Close pass
+                    // FormClosingProgressForm so the dialog closes on timeout.
                     isTimeout = true;
                     this.Close();
                     return;
