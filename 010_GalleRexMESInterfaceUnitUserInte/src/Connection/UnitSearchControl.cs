@@ -765,6 +765,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
 
                 object[] results = (object[])progressForm.Result;
                 bool succeeded = (bool)results[0];
+                if (false == succeeded)
+                {
+                    DataSet messageSet = (DataSet)results[1];
+                    MessageHelper.ShowError(this, messageSet, string.Empty);
+                }
             }
         }
 
@@ -780,7 +785,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             DataSet messageSet;
             bool result = BLInterface.UnitSearchFormIF.UnitConfirmation(ipAddress, waitTime, out messageSet);
 
-            e.Result = new object[] { result };
+            e.Result = new object[] { result, messageSet };
         }
 
         /// <summary>
