@@ -39,9 +39,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DBBuffer
         if (m_owner.TopLevelControl is DialogForm)
         {
           DialogForm owner = (DialogForm)m_owner.TopLevelControl;
-          // The dialog's key list is the owner's own list object, so the page keys appended below
-          // also land in the owner's list, and repeated calls add duplicates.
-          formDbBuf.GetFormKeyList = owner.GetFormKeyList;
+          // The dialog's key list is a copy of the owner's list, so the page keys appended below
+          // stay in the dialog's list only.
+          formDbBuf.GetFormKeyList = owner.GetFormKeyList.GetRange(0, owner.GetFormKeyList.Count);
           foreach (PageControl page in owner.GetPageControlList())
           {
             formDbBuf.GetFormKeyList.AddRange(page.GetErrorFromData());
