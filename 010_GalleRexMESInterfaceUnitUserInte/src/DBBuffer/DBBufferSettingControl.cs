@@ -113,6 +113,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DBBuffer
       }
 
       m_editing = false;
+      m_workPageResult = PageResult.None;
     }
 
     #endregion
