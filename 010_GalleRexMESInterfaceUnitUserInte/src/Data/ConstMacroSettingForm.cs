@@ -124,8 +124,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
         // ---------------------------------------------------
         public bool DisableMacroSetting
         {
-            get;
-            set;
+            get
+            {
+                return this.m_constMacroSettingControl.DisableMacroSetting;
+            }
+            set
+            {
+                this.m_constMacroSettingControl.DisableMacroSetting = value;
+            }
         }
 
         /// ---------------------------------------------------
