@@ -89,6 +89,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             m_nodeVariableLocal.Nodes.Clear();
             m_nodeVariableGlobal.Nodes.Clear();
             m_nodeVariableSystem.Nodes.Clear();
+            m_checkTagElementCount = 0;
+            m_tagID = 0;
             if (ShowDeviceTag)
             {
                 LoadDeviceTag(m_nodeDeviceTag);
@@ -109,6 +111,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             // The tree is filled only after loading. Only the categories enabled by the Show flags
             // appear. The Variable group is shown only if at least one of its three subcategories
             // is enabled.
+            m_dataMultiSelectTree.Nodes.Clear();
+            m_nodeVariable.Nodes.Clear();
             if (ShowDeviceTag)
             {
                 m_dataMultiSelectTree.Nodes.Add(m_nodeDeviceTag);
