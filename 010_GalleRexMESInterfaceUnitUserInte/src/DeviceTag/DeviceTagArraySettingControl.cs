@@ -327,7 +327,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                     }
                 }
             }
-            else if(m_checkUseArrayBlockSize.Enabled)
+            if(m_checkUseArrayBlockSize.Enabled)
             {
                 //ブロック配列のサイズのチェック
                 bool isEdited;
