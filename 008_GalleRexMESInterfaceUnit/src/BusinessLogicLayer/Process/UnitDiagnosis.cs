@@ -333,6 +333,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                     DataTable d_perDev;
                     TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.NoType, "PERFORMANCE_DEVICE_JOB", out d_perJob);
                     TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.NoType, "PERFORMANCE_DEVICE_DEVICE", out d_perDev);
+                    // The IDs are the targets of the pages' peak clear requests.
+                    d_perJob.Columns.Add("JB_ID", typeof(ushort));
+                    d_perDev.Columns.Add("DEV_ID", typeof(ushort));
 
                     foreach (DataRow row in dsPer[0].Tables[0].Rows)
                     {
@@ -343,6 +346,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         if (jslt.Length > 0 && org_jslt.Length > 0)
                         {
                             DataRow jrow = d_perJob.NewRow();
+                            jrow["JB_ID"] = row["ID"];
                             jrow["JB_NM"] = jslt[0]["JB_NM"];
                             jrow["ODR"] = jslt[0]["ODR"];
                             jrow["CURRENT_TIME"] = row["CURRENT_TIME"];
@@ -361,6 +365,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         if (jslt.Length > 0 && org_jslt.Length > 0)
                         {
                             DataRow jrow = d_perDev.NewRow();
+                            jrow["DEV_ID"] = row["ID"];
                             jrow["DEV_NM"] = jslt[0]["DEV_NM"];
                             jrow["ODR"] = jslt[0]["ODR"];
                             jrow["CURRENT_TIME"] = row["CURRENT_TIME"];
@@ -380,6 +385,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                     DataTable d_perSrv;
                     TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.NoType, "PERFORMANCE_SERVER_JOB", out d_perJob);
                     TableDefinition.CreateDataTable((ushort)ProjectFileCsvKind.NoType, "PERFORMANCE_SERVER_SERVER", out d_perSrv);
+                    d_perJob.Columns.Add("JB_ID", typeof(ushort));
+                    d_perSrv.Columns.Add("SRV_ID", typeof(ushort));
 
 
                     foreach (DataRow row in dsPer[0].Tables[0].Rows)
@@ -388,6 +395,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         if (jslt.Length > 0)
                         {
                             DataRow jrow = d_perJob.NewRow();
+                            jrow["JB_ID"] = row["ID"];
                             jrow["JB_NM"] = jslt[0]["JB_NM"];
                             jrow["ODR"] = jslt[0]["ODR"];
                             jrow["CURRENT_TIME"] = row["CURRENT_TIME"];
@@ -403,6 +411,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         if (jslt.Length > 0)
                         {
                             DataRow jrow = d_perSrv.NewRow();
+                            jrow["SRV_ID"] = row["ID"];
                             jrow["SRV_NM"] = jslt[0]["SRV_NM"];
                             jrow["ODR"] = jslt[0]["ODR"];
                             jrow["CURRENT_TIME"] = row["CURRENT_TIME"];
