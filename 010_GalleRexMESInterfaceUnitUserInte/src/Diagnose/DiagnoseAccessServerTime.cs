@@ -80,6 +80,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             m_tableJob.Columns.Add("JB_NM", typeof(string));
             m_tableJob.Columns.Add("CURRENT_TIME", typeof(ulong));
             m_tableJob.Columns.Add("MAX_TIME", typeof(ulong));
+            m_tableJob.Columns.Add("JB_ID", typeof(ushort));
 
             // view定義
             m_viewJob = new DataView(m_tableJob);
@@ -109,6 +110,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             m_tableServer.Columns.Add("SRV_NM", typeof(string));
             m_tableServer.Columns.Add("CURRENT_TIME", typeof(ulong));
             m_tableServer.Columns.Add("MAX_TIME", typeof(ulong));
+            m_tableServer.Columns.Add("SRV_ID", typeof(ushort));
 
             // view定義
             m_viewServer = new DataView(m_tableServer);
@@ -315,8 +317,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             {
                 DataRow row = m_tableJob.Rows[i];
                 // The order of the item array must match the column order set in Initialize: ODR,
-                // JB_NM, CURRENT_TIME, MAX_TIME.
-                row.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value };
+                // JB_NM, CURRENT_TIME, MAX_TIME, JB_ID.
+                row.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value };
             }
         }
 
@@ -329,8 +331,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             for (int i = 0; i < 16; i++)
             {
                 DataRow row = m_tableServer.Rows[i];
-                // Same column order as the server table: ODR, SRV_NM, CURRENT_TIME, MAX_TIME.
-                row.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value };
+                // Same column order as the server table: ODR, SRV_NM, CURRENT_TIME, MAX_TIME, SRV_ID.
+                row.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value };
             }
         }
 
@@ -375,7 +377,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                             row["ODR"],
                             jobName,
                             row["CURRENT_TIME"],
-                            row["MAX_TIME"]
+                            row["MAX_TIME"],
+                            row["JB_ID"]
                         };
                     }
 
@@ -403,7 +406,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                             row["ODR"],
                             serverName,
                             row["CURRENT_TIME"],
-                            row["MAX_TIME"]
+                            row["MAX_TIME"],
+                            row["SRV_ID"]
                         };
                     }
 
@@ -427,10 +431,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private void CellContentClickGridJob(object sender, DataGridViewCellEventArgs e)
         {
-            // Only the clear-button column reacts. Clicks on other cells are ignored.
-            if (e.ColumnIndex == m_columnDiagnoseServerAccessTimeJobMaxClear.Index)
+            // Only the clear-button column of a row that shows a job reacts. Clicks on other cells
+            // are ignored.
+            if (e.ColumnIndex == m_columnDiagnoseServerAccessTimeJobMaxClear.Index && e.RowIndex >= 0
+                && !m_viewJob[e.RowIndex].Row.IsNull("JB_ID"))
             {
-                // The reset request sends the JobID property, not the clicked row's index.
+                // The reset request sends the clicked row's job ID as the JobID property.
+                this.JobID = m_viewJob[e.RowIndex].Row.Field<ushort>("JB_ID");
                 ClearMaxServerTimeFromJobPerformance();
                 return;
             }
@@ -441,9 +448,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private void CellContentClickGridServer(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == m_columnDiagnoseServerAccessTimeServerMaxClear.Index)
+            if (e.ColumnIndex == m_columnDiagnoseServerAccessTimeServerMaxClear.Index && e.RowIndex >= 0
+                && !m_viewServer[e.RowIndex].Row.IsNull("SRV_ID"))
             {
-                // The reset request sends the ServerID property, not the clicked row's index.
+                // The reset request sends the clicked row's server ID as the ServerID property.
+                this.ServerID = m_viewServer[e.RowIndex].Row.Field<ushort>("SRV_ID");
                 ClearMaxServerTimeFromServerPerformance();
                 return;
             }
@@ -566,7 +575,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// </summary>
         private bool BLInterfaceCall_SetClearMaxServerTimeFromServerPerformance(AsyncProcessControl e, out DataSet ds)
         {
-            // The page's ServerID identifies which server's peak value is cleared.
+            // The ServerID set from the clicked row identifies which server's peak value is cleared.
             return BLInterface.PerformanceFormIF.SetClearMaxServerTimeFromServerPerformance(this.ConnectionID, this.ServerID, out ds);
         }
         /// <summary>
