@@ -1600,6 +1600,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             actionResult = m_actionResultTextBoxInFile.Text;
 
             // 作成用テーブルをクリア
+            m_detailDBListDataGridViewInCreateFile.RowCount = 0;
             m_tableInCreateFile.Rows.Clear();
 
             return ds;
