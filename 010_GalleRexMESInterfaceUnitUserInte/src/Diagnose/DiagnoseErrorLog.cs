@@ -1058,18 +1058,20 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
             // エラー情報詳細項目を追加
             DataTable errorDetailInfo = m_dataSet.Tables["UNIT_ERROR_DETAIL_INFO"];
-            // With no detail table the export stops here, before the HISTORY_VALUE table is added,
-            // so the returned set holds only the title table.
-            if (null == errorDetailInfo)
-            {
-                return ds;
-            }
             // csvテーブルに詳細情報の列を追加
             csvTable.Columns.Add("UI_DETAIL_INFO_1", typeof(string));
             csvTable.Columns.Add("UI_DETAIL_INFO_2", typeof(string));
             csvTable.Columns.Add("UI_DETAIL_INFO_3", typeof(string));
             csvTable.Columns.Add("UI_DETAIL_FACTOR", typeof(string));
             csvTable.Columns.Add("UI_DETAIL_TREATMENT", typeof(string));
+            // With no detail table the HISTORY_VALUE table is added with its detail columns left
+            // empty.
+            if (null == errorDetailInfo)
+            {
+                csvTable.Columns.Remove("ROW");
+                ds.Tables.Add(csvTable);
+                return ds;
+            }
 
             var detailInfo = from csv in csvTable.AsEnumerable()
                              join errInfo in errorDetailInfo.AsEnumerable()
