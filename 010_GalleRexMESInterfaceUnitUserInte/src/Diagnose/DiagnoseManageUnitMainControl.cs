@@ -140,13 +140,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         {
 			if(this.m_fwUpdate == this.m_manageTab.SelectedTab)
             {
-                // The result of the child's CanLeavePage is ignored, so this page always reports
-                // that it may be closed.
-                this.m_diagnosefwUpdateControl.CanLeavePage( null );
+                // The result of the child's CanLeavePage decides whether this page may be
+                // closed.
+                return this.m_diagnosefwUpdateControl.CanLeavePage( null );
 			}
             else if (this.m_rallevikManage == this.m_manageTab.SelectedTab)
 			{
-                this.m_diagnoseRALLEVIKManageControl.CanLeavePage(null);
+                return this.m_diagnoseRALLEVIKManageControl.CanLeavePage(null);
             }
 			return true;
         }
@@ -206,19 +206,23 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
             if ((pageLeave != null) && (pageEnter != null))
             {
-                // The old tab is left before the new tab loads, and the current reconnect flag is
-                // passed on so the new tab can retry inside its LoadPageData loop.
-                pageLeave.CanLeavePage(null);
-                pageLeave.LeavePage(null);
-
-                pageEnter.CommonConnectionReconnected = CommonConnectionReconnected;
-                bRet = pageEnter.LoadPageData(this);
+                // The old tab is left only once the new tab has loaded, and the current reconnect
+                // flag is passed on so the new tab can retry inside its LoadPageData loop.
+                if (pageLeave.CanLeavePage(null))
+                {
+                    pageEnter.CommonConnectionReconnected = CommonConnectionReconnected;
+                    bRet = pageEnter.LoadPageData(this);
+                    if (bRet)
+                    {
+                        pageLeave.LeavePage(null);
+                    }
+                }
             }
 
             if (!bRet)
             {
                 // If the new tab fails to load or the user cancels reconnection, the tab switch is
-                // stopped; the old tab has already run LeavePage by this point.
+                // stopped and the old tab stays as it was.
                 e.Cancel = true;
             }
 
