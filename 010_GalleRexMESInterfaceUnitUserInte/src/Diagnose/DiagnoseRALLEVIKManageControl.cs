@@ -910,7 +910,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 			string rallevikId = param[1].ToString();
 			string rallevikKindName = param[2].ToString();
 
-			DataSet result = null;
+			DataSet result = new DataSet();
 
 			ushort rallevikIdValue = 0;
 			// The id travels as a string in e.obj. Install is called only if it parses as a
