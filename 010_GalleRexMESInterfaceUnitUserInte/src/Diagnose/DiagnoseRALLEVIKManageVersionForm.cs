@@ -56,6 +56,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             this.m_RALLEVIKManageVersionControl.ParentDiagnosePage = null;
             this.m_RALLEVIKManageVersionControl.Size = new System.Drawing.Size(450, 280);
             this.m_RALLEVIKManageVersionControl.TabIndex = 0;
+            this.m_RALLEVIKManageVersionControl.PageClosed += new System.EventHandler(this.PageClosedRALLEVIKManageVersionControl);
             //
             // DiagnoseRALLEVIKManageVersionForm
             //
