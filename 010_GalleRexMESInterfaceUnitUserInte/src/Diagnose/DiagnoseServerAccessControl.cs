@@ -199,8 +199,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                 int dispIndex = 0;
                 foreach( DataRow bl in tableServerDiagnosis.Rows )
                 {
-                    // dispIndex is never bounded: a server table with more than 16 rows throws
-                    // here, because only 16 display rows are created and SetView never adds rows.
+                    // Only 16 display rows are created and SetView never adds rows, so servers
+                    // beyond the last display row are not shown.
+                    if( dispIndex >= m_tableAccessServerList.Rows.Count )
+                    {
+                        break;
+                    }
                     DataRow ui = m_tableAccessServerList.Rows[dispIndex++];
 
                     String srvNm      = bl.Field<String>( "SRV_NM" );
