@@ -1240,6 +1240,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Import
 		/// <param name="tableResult">プロジェクト構成情報テーブル</param>
 		private void DataToViewResult(DataTable tableResult)
 		{
+			m_nodeResultMap.Clear();
+
 			DataToViewResultProject(tableResult);
 			DataToViewResultJob(tableResult);
 			DataToViewResultAccessDevice(tableResult);
@@ -2670,16 +2672,18 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Import
 			// ネットワーク・DBバッファは名前ではなくIDで一意性をもたせる
 			string exampleKey = dataResult.Name;
 			// Network and DB buffer entries are keyed by ID, so the same name under one parent
-			// does not collide. Every other category relies on names being unique under one
-			// parent, because Add throws on a duplicate key.
+			// does not collide. For every other category only the first result with a name under
+			// one parent is registered.
 			if (TypeCodeNetwork == dataResult.Category || TypeCodeDBBuffer == dataResult.Category)
 			{
 				exampleKey = dataResult.ID.ToString();
 			}
 
-			// Dictionary.Add throws if a result with the same key is already registered under this
-			// parent.
-			exampleNodeMap.Add(exampleKey, nodeResult);
+			// A result with the same key already registered under this parent is kept.
+			if (!exampleNodeMap.ContainsKey(exampleKey))
+			{
+				exampleNodeMap.Add(exampleKey, nodeResult);
+			}
 		}
 
 		/// <summary>
