@@ -300,25 +300,32 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             bool ret = true;
 
-            DataSet dataset;
-            // The query uses tag 0, not a tag taken from ALLOC, so the result does not depend on
-            // the rows in ds.
-            BusinessLogicLayer.BLInterface.DeviceTagFormIF.GetData(0, out dataset);
-            DataTable dataTable = dataset.Tables["DEVICE_TAGS_ARRAY"];
-
-            // When no array row exists, the check passes.
-            if (dataTable.Rows.Count != 0)
+            foreach (DataRow dr in ds.Tables["ALLOC"].Rows)
             {
-                DataRow blRow = dataTable.Rows[0];
-                decimal arySetting  = (ushort)blRow["ARY_SZ"];
-
-                decimal i = (decimal)1000;
-                // This uses the same inclusive 1000 limit as AddMInsertData, so the two checks
-                // agree on the boundary value.
-                if (i<arySetting)
+                if (false == IsDeviceTag(dr))
                 {
-                   ret = false;
-                   return ret;
+                    continue;
+                }
+
+                DataSet dataset;
+                // The query uses the device tag allocated in each ALLOC row.
+                BusinessLogicLayer.BLInterface.DeviceTagFormIF.GetData(dr.Field<ushort>("ALLOC_DT_TG_ID"), out dataset);
+                DataTable dataTable = dataset.Tables["DEVICE_TAGS_ARRAY"];
+
+                // When no array row exists, the check passes.
+                if (dataTable.Rows.Count != 0)
+                {
+                    DataRow blRow = dataTable.Rows[0];
+                    decimal arySetting  = (ushort)blRow["ARY_SZ"];
+
+                    decimal i = (decimal)1000;
+                    // This uses the same inclusive 1000 limit as AddMInsertData, so the two checks
+                    // agree on the boundary value.
+                    if (i<arySetting)
+                    {
+                       ret = false;
+                       return ret;
+                    }
                 }
             }
 
