@@ -2507,9 +2507,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// <returns>true:SUM INSERT可能 false:SUM INSERT不可能</returns>
         private bool CanSumInsertAssign()
         {
-            // Sum insert needs all selected cells on a single row; no selection also counts as
-            // allowed.
-            bool isOK = true;
+            // Sum insert needs at least one selected cell, with all selected cells on a single
+            // row.
+            bool isOK = (0 < m_gridAssign.SelectedCells.Count);
 
             // 行の選択切り替わり
             var selectedRows = new HashSet<int>();
