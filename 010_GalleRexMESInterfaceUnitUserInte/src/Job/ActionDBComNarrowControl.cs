@@ -491,10 +491,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 					{
 						// -絞込み検索の次の行(0番)を追加
 						DataRow gridNewRow = grid.NewRow();
-						// The new rows built here are never added to the table, so this loop does
-						// not change the data.
+						// Each row built here is added to the table with its delete flag set.
+						gridNewRow.SetField<ushort>("JB_ID", JobID);
+						gridNewRow.SetField<ushort>("RTN_TYP_CD", RoutineType);
+						gridNewRow.SetField<ushort>("ACT_ID", ActionID);
 						gridNewRow.SetField<ushort>("WHR_ID", beforeWHR_ID);
 						gridNewRow.SetField<ushort>("DLT_FG", 1);
+						grid.Rows.Add(gridNewRow);
 					}
 
 					// 絞込み検索内容更新
@@ -1688,7 +1691,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 		/// <returns>ݒł悤true</returns>
 		private bool CanSumInsertNarrow()
 		{
-			bool ret = true;
+			bool ret = 0 < m_gridNarrow.SelectedCells.Count;
 
 			HashSet<int> rows = new HashSet<int>();
 			foreach (DataGridViewCell cell in m_gridNarrow.SelectedCells)
@@ -1696,7 +1699,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 				rows.Add(cell.RowIndex);
 
 				// Bulk insert is allowed only when the selected cells lie on a single row; an
-				// empty selection also passes.
+				// empty selection does not pass.
 				if (rows.Count > 1)
 				{
 					ret = false;
@@ -1721,8 +1724,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
 			m_dataHelper = new DataHelper();
 
-			// CanSumInsertNarrow lets an empty selection through, so this line depends on the
-			// selection holding at least one cell.
+			// CanSumInsertNarrow rejects an empty selection, so the selection holds at least
+			// one cell here.
 			int beginRow = m_gridNarrow.SelectedCells[0].RowIndex;
 
 			bool cotinue = true;
