@@ -262,7 +262,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // ファイル一覧画面表示中コントロールのバルーンをGridFile画面側から消去できないので
             // ActionExternalComFormのアクションによって消去できるようにし対応
             // なぜかFileControlにDeactivateが拾えなかった為Formイベント利用
-            m_actionExternalComControl.HideBalloon();
+            if (m_actionExternalComControl != null)
+            {
+                m_actionExternalComControl.HideBalloon();
+            }
         }
         /// <summary>
         /// Form.Deactivateイベントで非表示
