@@ -1222,8 +1222,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 					DataTable dtInput = m_dataSet.Tables["OP"];
 					foreach (ushort id in idList) {
 						DataRow dr = dtInput.NewRow();
+						dr.SetField("JB_ID", JobID);
+						dr.SetField("RTN_TYP_CD", RoutineType);
+						dr.SetField("ACT_ID", ActionID);
 						dr.SetField("OP_ID", id);
 						dr.SetField("DLT_FG", (ushort)1);
+						dtInput.Rows.Add(dr);
 					}
 					ViewToData();
 					DataToView();
