@@ -159,6 +159,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             // 編集フラグをクリア
             this.m_editing = false;
+
+            this.m_workPageResult = PageResult.None;
         }
         /// <summary>
         /// PanelSeparatorとパーツの再配置。
