@@ -871,8 +871,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             object[] temp2 = (object[])row2.ItemArray.Clone();
             object[] temp1 = (object[])row1.ItemArray.Clone();
 
-            temp2[0] = row1.ItemArray[0];
-            temp1[0] = row2.ItemArray[0];
+            temp2[0] = row2.ItemArray[0];
+            temp1[0] = row1.ItemArray[0];
 
             row1.ItemArray = temp2;
             row2.ItemArray = temp1;
