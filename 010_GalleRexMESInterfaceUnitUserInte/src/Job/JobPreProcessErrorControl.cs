@@ -583,12 +583,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// <param name="row2">入れ替え先行</param>
         private void SwapRow(DataRow row1, DataRow row2)
         {
-            // Each row takes the other row's items except element 0, which stays with its own row.
-            // In this table element 0 is the UI_DST_DATA column.
+            // Each row takes all of the other row's items, including element 0.
+            // In this table element 0 is the UI_DST_DATA column, so it moves with its type.
             object[] row2Item = (object[])row2.ItemArray.Clone();
             object[] row1Item = (object[])row1.ItemArray.Clone();
-            row2Item[0] = row1.ItemArray[0]; //ID
-            row1Item[0] = row2.ItemArray[0]; //ID
+            row2Item[0] = row2.ItemArray[0]; //表示データ
+            row1Item[0] = row1.ItemArray[0]; //表示データ
             // The clones are taken before either row is written, so the second assignment still
             // reads the first row's old values.
             row1.ItemArray = row2Item;
