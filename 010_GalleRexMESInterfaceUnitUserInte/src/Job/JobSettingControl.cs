@@ -555,8 +555,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
             if (run)
             {
-                // The state's CurrentPage is used here, while LeavePage uses m_currentPage, which
-                // is never changed from Composition in this class.
+                // The state's CurrentPage is used here, as it is in LeavePage.
                 PageControl currentPage = m_pageList[m_jobSettingState.CurrentPage];
                 if (currentPage != null)
                 {
@@ -587,7 +586,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// </summary>
         public override void LeavePage(PageData pageData)
         {
-            PageControl currentPage = m_pageList[m_currentPage];
+            PageControl currentPage = m_pageList[m_jobSettingState.CurrentPage];
             if (currentPage != null)
             {
                 currentPage.LeavePage(null);
