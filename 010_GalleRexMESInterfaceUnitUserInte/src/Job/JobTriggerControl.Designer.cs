@@ -741,6 +741,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         /// ハンドシェイクのトリガ定義用グリッド支援クラス
         /// </summary>
         private GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CustomDataGridViewAssist m_gridAssistHandshake = null;
+
+        /// <summary>
+        /// 選択変更中のトリガ動作の値（変更中でない場合はnull）
+        /// </summary>
+        private object m_nextTriggerBuffering = null;
         #endregion
 
 
@@ -1890,7 +1895,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             {
                 System.Data.DataRow conditionRow = conditionData.Rows[0];
                 // トリガ動作
-                conditionRow["TRG_BUF_FG"] = m_triggerBufferingComboBox.SelectedValue;
+                conditionRow["TRG_BUF_FG"] = m_nextTriggerBuffering ?? m_triggerBufferingComboBox.SelectedValue;
                 // 組み合わせ条件
                 conditionRow["TRG_CMBNTN_CD"] = m_comboCombinationType.SelectedValue;
                 // 結合条件
@@ -2187,6 +2192,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         private void SelectionChangingComboTriggerBuffering(object sender, GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CustomComboBoxSelectionChangingEventArgs e)
         {
             // トリガバッファ有効時のジョブ構成チェック
+            m_nextTriggerBuffering = e.NextSelectedValue;
             bool result = this.CheckChangeTriggerBuffering();
             if (true == result)
             {
@@ -2200,8 +2206,11 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             }
             else
             {
+                m_nextTriggerBuffering = e.PrevSelectedValue;
+                ViewToData();
                 e.Cancel = true;
             }
+            m_nextTriggerBuffering = null;
         }
 
         /// <summary>
@@ -2212,7 +2221,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         {
             bool result = true;
 
-            ushort selectedTriggerBuffering = (ushort)m_triggerBufferingComboBox.SelectedValue;
+            ushort selectedTriggerBuffering = (ushort)(m_nextTriggerBuffering ?? m_triggerBufferingComboBox.SelectedValue);
             if (1 == selectedTriggerBuffering)
             {
                 ViewToData();
