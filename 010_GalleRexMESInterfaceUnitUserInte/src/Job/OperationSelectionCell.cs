@@ -54,13 +54,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
 
                 if (this.Value == null)
                 {
-                    // DefaultNewRowValue returns null, so this unboxing cast throws when the cell
-                    // has no value.
-                    editingControl.Value = (UInt16)this.DefaultNewRowValue;
+                    // DefaultNewRowValue returns null, so it is converted rather than unboxed when
+                    // the cell has no value.
+                    editingControl.Value = Convert.ToUInt16(this.DefaultNewRowValue);
                 }
                 else if (DBNull.Value == this.Value)
                 {
-                    editingControl.Value = (UInt16)this.DefaultNewRowValue;
+                    editingControl.Value = Convert.ToUInt16(this.DefaultNewRowValue);
                 }
                 else
                 {
