@@ -248,6 +248,10 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             this.LoadBit(this.m_nodeBit);
             this.m_tree.Nodes.Add(this.m_nodeBit);
 
+            // DateTime operation
+            this.LoadDateTime(this.m_nodeDateTime);
+            this.m_tree.Nodes.Add(this.m_nodeDateTime);
+
             // conversion
             this.LoadConvert(this.m_nodeConvert);
             this.m_tree.Nodes.Add(this.m_nodeConvert);
