@@ -923,13 +923,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
                         labelInfo.Address = workAddress;
                         labelInfo.DataTypeName = GetResurvedTypeString(dataTypeName);
                         // 子ラベル情報を取得し、構造体ラベル情報に格納
-                        isRange = isRange && GetResurvedData(workAddress, dataTypeName, eleStruct, nodeDep, out workChildLabelList);
+                        bool resurvedRet = GetResurvedData(workAddress, dataTypeName, eleStruct, nodeDep, out workChildLabelList);
 
                         // 予約語取得に失敗した場合は通常のDEVICEとして保持
-                        if (!isRange)
+                        if (!resurvedRet)
                         {
-                            isRange = isRange && SetLabelData(workAddress, typeBase, ref labelInfo);
+                            resurvedRet = SetLabelData(workAddress, typeBase, ref labelInfo);
                         }
+                        isRange = isRange && resurvedRet;
                     }
                     else
                     {
