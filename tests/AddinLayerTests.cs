@@ -191,6 +191,25 @@ public class TestAddin : IToolAddin, ICommonInfo, IAccessoryInfo
         }
 
         [Fact]
+        public void SavingDataOfAnAddinNotInstalledKeepsItsStoredVersion()
+        {
+            // Data made with add-in 9, which is not installed here.
+            DataSet data;
+            AMAddinDataIF.GetEmptyAddinData(out data);
+            data.Tables["ACS"].Rows.Add((ushort)1, (ushort)9, new byte[0]);
+            data.Tables["VER"].Rows.Add((ushort)9, (ushort)2, (ushort)0, (ushort)3, "Device 9", "Addin 9", "Addin 9", "Test", "T9");
+            DataSet errorInfo = null;
+            Assert.True(AMAddinDataIF.SetAddinData(data, ref errorInfo, TAUse.IMPORT));
+
+            AMTransactionIF.TransactionStart(TAUse.IMPORT);
+            AMTransactionIF.TransactionCommit(TAUse.IMPORT);
+
+            DataTable versionInfo;
+            Assert.True(AMAddinDataIF.GetVersionInfo(out versionInfo, TAUse.IMPORT));
+            Assert.Equal("Addin 9", Assert.Single(versionInfo.AsEnumerable())["PD_NM_EN"]);
+        }
+
+        [Fact]
         public void PrepareAddRefusesBadConfigXmlWrongVersionAndBrokenDll()
         {
             // Package folder and the error code expected: INF_ADD_CONTEXT_ERR, INF_ADD_VERSION_ERR,

@@ -63,6 +63,17 @@ namespace MESInterfaceUnit.Tests
             Assert.Equal(DBNull.Value, rule[CommonLayerConst.UpperLimitColumn]);
         }
 
+        [Fact]
+        public void TheResendHourRuleTakesAnHourOrEvery()
+        {
+            InitCommonLayer();
+
+            Assert.True(AttributeDataIf.GetItemAttrInfoData("RSND_HR", out DataSet ds));
+            Regex pattern = new Regex((string)ds.Tables[CommonLayerConst.AttrInfoDataTableName].Rows[0][CommonLayerConst.RegularExpressionStrColumn]);
+            Assert.Matches(pattern, "5");
+            Assert.Matches(pattern, "EVERY");
+        }
+
         [Theory]
         [InlineData("NO_SUCH_ITEM")]
         [InlineData("")]

@@ -113,6 +113,23 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void DisconnectDuringASignInThatFailsEndsWithoutError()
+        {
+            // A unit that takes the connection and never answers: the sign-in fails after AsyncTimeout.
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            UnitManageClient client = NewClient(((IPEndPoint)silent.LocalEndpoint).Port);
+            client.AsyncTimeout = 2000;
+            client.ConnectCompleted += (sender, isError, isCanceled, e) => { };
+            client.ConnectAsync(m_Unit.UserName, m_Unit.Password, null);
+            using (TcpClient accepted = silent.AcceptTcpClient())
+            {
+                client.Disconnect();
+            }
+            silent.Stop();
+        }
+
+        [Fact]
         public void LookupAt127FindsTheUnitAndConfirmsIt()
         {
             Environment.SetEnvironmentVariable(UnitLookupClient.TARGET_ADDRESS_VARIABLE, "127.0.0.1");
