@@ -504,10 +504,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                     join id in actionID on new { ID = act.ActionId } equals new { ID = id }
                     where (1 == act.ActionTypeCode)
                     select act;
-                // When the two counts match, no type-1 action is left once the listed ones are
-                // deleted. This includes a routine with no type-1 actions at all, where both
-                // counts are 0.
-                if(actionsDataTyps1.Count() == actionsDataTyps2.Count())
+                // When the two counts match and the list deletes a type-1 action, no type-1
+                // action is left once the listed ones are deleted.
+                if(0 < actionsDataTyps2.Count() && actionsDataTyps1.Count() == actionsDataTyps2.Count())
                 {
                     m_errorInfo.Add(9508, resultJob, "DB_BUF_CD");
                 }
