@@ -341,6 +341,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // 取得した値をキャッシュに保存する
                         m_dtProcedureArgs = dtResProcArgs.Copy();
                         m_EL_Argument = dsErr.Tables["ERROR_INFO"].Copy();
+                        // Table and procedure lists cached for another server are dropped.
+                        if (serverId != m_serverId)
+                        {
+                            m_dtTableList = null;
+                            m_dtProcedureList = null;
+                        }
                         m_serverId = (Int16)serverId;
                         m_procedureName = procedureName;
                         m_prevProcArgsConnectionPath = connectionPath;
@@ -482,6 +488,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // dsErr holds only ERROR_INFO, so index 0 and the name lookup used in the
                         // other methods refer to the same table.
                         this.m_EL_Proc = dsErr.Tables[0].Copy();
+                        // A table list cached for another server is dropped.
+                        if (serverId != m_serverId)
+                        {
+                            this.m_dtTableList = null;
+                        }
                         this.m_serverId = (Int16)serverId;
                         this.m_prevProcConnectionPath = connectionPath;
                     }
@@ -616,6 +627,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // 取得した値をキャッシュに保存する
                         this.m_dtTableList = dtResTableList.Copy();
                         this.m_EL_Table = dsErr.Tables[0].Copy();
+                        // A procedure list cached for another server is dropped.
+                        if (serverId != m_serverId)
+                        {
+                            this.m_dtProcedureList = null;
+                        }
                         this.m_serverId = (Int16)serverId;
                         this.m_prevTableConnectionPath = connectionPath;
                     }
