@@ -1093,7 +1093,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         else if ((ushort)ProcedureType.SQL == comType)
                         {
                             // Free SQL uses the text the unit logged, not a rebuilt template.
-                            strSql = drss[0].Field<string>("SQLCODE");
+                            strSql = 0 < drss.Length ? drss[0].Field<string>("SQLCODE") : strSql;
                         }
                         else
                         {						
