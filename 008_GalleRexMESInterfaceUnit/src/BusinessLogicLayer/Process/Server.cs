@@ -26,6 +26,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     public DataTable m_dtTableList;
     public string    m_tableName    = string.Empty;
     private short    m_tableListServerId = -1;
+    private short    m_procListServerId = -1;
     /// <summary>
     /// The four connection paths are 0 until the matching getter succeeds once, and
     /// IsUnitRouteChange treats 0 as "never fetched".
@@ -382,9 +383,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
       ds = new DataSet();
 
       // The procedure list is keyed by server only, because procedure names do not apply to it.
-      if (force || serverId != m_serverId)
+      if (force || serverId != m_serverId || serverId != m_procListServerId)
       {
-        if (serverId != m_serverId || IsUnitRouteChange(m_prevProcConnectionPath, connectionPath) == true)
+        if (serverId != m_serverId || serverId != m_procListServerId || IsUnitRouteChange(m_prevProcConnectionPath, connectionPath) == true)
         {
           // Resetting the shared m_serverId to -1 also makes the next GetFieldList or
           // GetProcedureArgs call miss its cache.
@@ -472,6 +473,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             // in dsResult.
             m_EL_Proc = dsResult.Tables[0].Copy();
             m_serverId = (Int16)serverId;
+            m_procListServerId = (Int16)serverId;
             m_prevProcConnectionPath = connectionPath;
           }
           else
