@@ -493,5 +493,39 @@ namespace MESInterfaceUnit.Tests
             Assert.Equal(0, ds.Tables["GLOBAL_VARIABLES_LIST"].Rows.Count);
             Assert.True(VariablesFormIF.Cancel());
         }
+
+        [Fact]
+        public void VariablesScreenTakesADecimalDefaultForAFloatVariable()
+        {
+            DataSet ds, es;
+            Assert.True(VariablesFormIF.Init(out ds));
+            DataRow r = ds.Tables["GLOBAL_VARIABLES_LIST"].NewRow();
+            r["GLBL_VAR_ID"] = (ushort)0;
+            r["GLBL_VAR_NM"] = "Ratio";
+            r["DT_TYP_CD"] = (ushort)201;
+            r["STR_SZ"] = (ushort)0;
+            r["DFLT_VL"] = "1.5";
+            r["CMMNT"] = string.Empty;
+            r["ODR"] = (ushort)1;
+            r["DLT_FG"] = (ushort)0;
+            ds.Tables["GLOBAL_VARIABLES_LIST"].Rows.Add(r);
+            Assert.True(VariablesFormIF.SetData(ds));
+            Assert.True(VariablesFormIF.CheckGlobalVariable(out es));
+            Assert.True(VariablesFormIF.Cancel());
+        }
+
+        [Fact]
+        public void UnitErrorsAreCopiedIntoTheEmptyErrorTableOfTheResult()
+        {
+            DataSet from = new DataSet();
+            DataTable errors = from.Tables.Add("ERROR_INFO");
+            errors.Columns.Add("ERROR_CODE", typeof(ushort));
+            errors.Rows.Add((ushort)1);
+            DataSet to = new DataSet();
+            to.Tables.Add(errors.Clone());
+
+            GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common.ErrorInfo.Copy(from, to);
+            Assert.Equal((ushort)1, to.Tables["ERROR_INFO"].Rows.Cast<DataRow>().Single().Field<ushort>("ERROR_CODE"));
+        }
     }
 }
