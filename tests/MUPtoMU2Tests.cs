@@ -257,6 +257,24 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void HandshakeJobIsSavedWithoutTheTriggerBufferingItCannotUse()
+        {
+            string mu2 = Path.Combine(m_Folder, "handshake.mu2");
+            ConvertManager.Instance().ConverProgress = 0;
+            CTErrWarningCollection.Instance().ClearAll();
+            new MainCommand(new[] { "1", WriteMup("handshake.mup", text: TriggerMupBody.Replace(
+                "Job_H\" enable=\"1\" logging=\"0\" debug=\"0\" trgbuffering=\"0\"", "Job_H\" enable=\"1\" logging=\"0\" debug=\"0\" trgbuffering=\"1\"")), mu2 });
+
+            Assert.Contains(File.ReadAllLines(Path.Combine(m_Folder, "handshake.log")), line => line.Contains(",30000008,") && line.Contains("Job_H"));
+            DataSet ds;
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            Assert.True(ProjectMenuIF.ReadProjectFile(mu2, out ds));
+            DataTable table;
+            new JobsHelper(BusinessManager.Instance().ProjectDataManager).GetJobData(4, out table);
+            Assert.Equal(0, table.Rows[0].Field<ushort>("TRG_BUF_FG"));
+        }
+
+        [Fact]
         public void ServersTablesAndActionsAreConverted()
         {
             string mu2 = Path.Combine(m_Folder, "actions.mu2");
@@ -277,6 +295,42 @@ namespace MESInterfaceUnit.Tests
             Assert.Equal(new[] { 1, 2 }, ds.Tables["DB_COMMUNICATIONS_LIST"].AsEnumerable().Select(r => (int)r.Field<ushort>("COM_TYP_CD")));
             Assert.Contains("abc", ds.Tables["ALLOCATIONS_LIST"].AsEnumerable().Select(r => r.Field<string>("ALLOC_CNST")));
             Assert.Single(ds.Tables["OP"].AsEnumerable());
+        }
+
+        [Fact]
+        public void WhereConditionOnAFieldNewToAnExistingTableGetsThatField()
+        {
+            const string body =
+                "<?xml version=\"1.0\" standalone=\"yes\"?>\r\n<MUP>\r\n" +
+                "  <PROJECT version=\"{0}\" name=\"Fields\" COMMENT=\"\" />\r\n" +
+                "  <CPUS id=\"0\" name=\"PLC1\" cputype=\"QCPU_QMode\" />\r\n" +
+                "  <DEVICETAGS id=\"0\" name=\"Tag1\" writable=\"True\">\r\n" +
+                "    <ELEMENTS id=\"0\" name=\"A\" datatype=\"SingleWord\">PLC1.D100</ELEMENTS>\r\n" +
+                "    <ELEMENTS id=\"1\" name=\"B\" datatype=\"SingleWord\">PLC1.D101</ELEMENTS>\r\n" +
+                "  </DEVICETAGS>\r\n" +
+                "  <DBOBJECTS name=\"Srv1\" dbtype=\"Oracle11g\" database=\"ORCL\" server=\"192.0.2.10\" port=\"1521\" timeout=\"10\" userid=\"dXNy\" psw=\"p\" />\r\n" +
+                "  <DBBUFTAG size=\"128\" />\r\n" +
+                "  <JOBS name=\"Job_S\" enable=\"1\" logging=\"0\" debug=\"0\" trgbuffering=\"0\" sqlbuffering=\"disable\" cancelnotice=\"0\">\r\n" +
+                "    <CONDITIONS type=\"2\" interval=\"10\" />\r\n" +
+                "    <ACTIONS type=\"0\" db=\"0\" table=\"T1\"><FIELDS field=\"COL1\" ctype=\"0\" cval=\"\" tag=\"0\" elm=\"0\" /></ACTIONS>\r\n" +
+                "    <ACTIONS type=\"0\" db=\"0\" table=\"T1\">\r\n" +
+                "      <FIELDS field=\"COL1\" ctype=\"0\" cval=\"\" tag=\"0\" elm=\"0\" />\r\n" +
+                "      <FIELDS field=\"COL9\" ctype=\"0\" cval=\"\" tag=\"0\" elm=\"1\" />\r\n" +
+                "      <CONDITIONS field=\"COL9\" oparator=\"0\" ctype=\"3\" cval=\"5\" tag=\"\" elm=\"\" comb=\"0\" />\r\n" +
+                "    </ACTIONS>\r\n" +
+                "  </JOBS>\r\n" +
+                "  ";
+            string mu2 = Path.Combine(m_Folder, "fields.mu2");
+            ConvertManager.Instance().ConverProgress = 0;
+            CTErrWarningCollection.Instance().ClearAll();
+            new MainCommand(new[] { "1", WriteMup("fields.mup", text: body), mu2 });
+
+            DataSet ds;
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            Assert.True(ProjectMenuIF.ReadProjectFile(mu2, out ds));
+            ProjectDataManager manager = BusinessManager.Instance().ProjectDataManager;
+            ushort fieldId = manager.WhereConditionsAccessor.GetAllData().AsEnumerable().Single().Field<ushort>("FLD_ID");
+            Assert.Equal("COL9", manager.FieldsAccessor.GetAllData().AsEnumerable().Single(r => r.Field<ushort>("FLD_ID") == fieldId).Field<string>("DB_FLD_NM"));
         }
     }
 }
