@@ -721,10 +721,11 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
 
                 DbCommunicationsHelper helper = new DbCommunicationsHelper(m_Manager);
                 // Multi-select needs trigger buffering. If the job cannot support it, the flag is
-                // cleared and a warning is added, but conversion continues.
+                // cleared and saved and a warning is added, but conversion continues.
                 if (!helper.CheckTriggerBuffering(actionsData.JobId))
                 {
                     jobsData.TriggerBufferingFlg = 0;
+                    jobHelper.SetJobData(jobTable);
                     m_CtErrWarningCollection.AddErrorInfo(CTErrWarningCollection.CreateErrorInfo(
                         ConstErrorCode.ERR_CODE_30000008, new string[] { jobsData.JobName }));
                 }
@@ -2893,6 +2894,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                                     if (!dbCommuHelper.CheckTriggerBuffering(actionsData.JobId))
                                     {
                                         jData2.TriggerBufferingFlg = 0;
+                                        helper2.SetJobData(table2);
 
                                         m_CtErrWarningCollection.AddErrorInfo(CTErrWarningCollection.CreateErrorInfo(
                                             ConstErrorCode.ERR_CODE_30000008, new string[] { jData2.JobName }));
@@ -2988,6 +2990,7 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.BusinessLogicLayer
                                     if (!dbCommuHelper.CheckTriggerBuffering(actionsData.JobId))
                                     {
                                         jData2.TriggerBufferingFlg = 0;
+                                        helper2.SetJobData(table2);
 
                                         m_CtErrWarningCollection.AddErrorInfo(CTErrWarningCollection.CreateErrorInfo(
                                             ConstErrorCode.ERR_CODE_30000008, new string[] { jData2.JobName }));
