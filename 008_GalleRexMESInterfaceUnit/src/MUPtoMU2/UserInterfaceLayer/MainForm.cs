@@ -424,9 +424,8 @@ namespace GalleRex.MESInterfaceUnit.MUPtoMU2.UserInterfaceLayer
             if (DialogResult.OK == targetDialog.ShowDialog())
             {
                 m_ConvertAfterTextBox.Text = targetDialog.FileName;
-                // The comparison is case-sensitive, so a name ending in ".MU2" also gets ".mu2"
-                // appended.
-                if (EXTENSION_MU2 != Path.GetExtension(targetDialog.FileName))
+                // The comparison ignores letter case, so a name ending in ".MU2" is kept as is.
+                if (!String.Equals(EXTENSION_MU2, Path.GetExtension(targetDialog.FileName), StringComparison.InvariantCultureIgnoreCase))
                 {
                     m_ConvertAfterTextBox.Text += EXTENSION_MU2;
                 }
