@@ -1853,8 +1853,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     {
                         //ALLOC_IDで探し直しで消す
                         DataRow rowAlloc = tempTable.NewRow();
+                        rowAlloc.SetField("JB_ID", JobID);
+                        rowAlloc.SetField("RTN_TYP_CD", RoutineType);
+                        rowAlloc.SetField("ACT_ID", ActionID);
                         rowAlloc.SetField("ALLOC_ID", tempAlloc);
                         rowAlloc.SetField("DLT_FG", (ushort)1);
+                        tempTable.Rows.Add(rowAlloc);
                     }
 
                     ViewToData();

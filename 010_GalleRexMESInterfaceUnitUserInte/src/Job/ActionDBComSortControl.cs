@@ -983,8 +983,12 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
                     foreach (UInt16 id in idList)
                     {
                         DataRow newRow = sortTable.NewRow();
+                        newRow.SetField<UInt16>("JB_ID", this.JobID);
+                        newRow.SetField<UInt16>("RTN_TYP_CD", this.RoutineType);
+                        newRow.SetField<UInt16>("ACT_ID", this.ActionID);
                         newRow.SetField<UInt16>("ODR_BY_ID", id);
                         newRow.SetField<UInt16>("DLT_FG", 1);
+                        sortTable.Rows.Add(newRow);
                     }
 
                     // After the rollback, the data is saved and the grid is reloaded so that it
