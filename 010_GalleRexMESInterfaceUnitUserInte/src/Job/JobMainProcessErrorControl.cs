@@ -913,11 +913,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             // Both arrays are cloned before either row is assigned, so that the second assignment
             // still reads the first row's old values.
             object[] itemArray1 = (object[])row1.ItemArray.Clone();
-            // Column 0 (UI_DST_DATA) stays with its row and every other column is exchanged. For
-            // example, rows (A, 1, ←, X, 3) and (B, 2, ←, Y, 4) become (A, 2, ←, Y, 4) and (B, 1,
-            // ←, X, 3).
-            itemArray2[0] = row1.ItemArray[0];
-            itemArray1[0] = row2.ItemArray[0];
+            // Every column is exchanged, so column 0 (UI_DST_DATA) moves with its type.
+            itemArray2[0] = row2.ItemArray[0];
+            itemArray1[0] = row1.ItemArray[0];
             row1.ItemArray = itemArray2;
             row2.ItemArray = itemArray1;
         }
