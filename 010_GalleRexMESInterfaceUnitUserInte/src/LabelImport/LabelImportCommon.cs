@@ -935,7 +935,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.LabelImport
                     else
                     {
                         // 通常のDEVICEの場合
-                        isRange = isRange && SetLabelData(workAddress, typeBase, ref labelInfo);
+                        isRange = SetLabelData(workAddress, typeBase, ref labelInfo) && isRange;
                     }
 
                     // 配列要素形成
