@@ -40,6 +40,25 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void ErrorLogExportWithoutDetailInfoKeepsTheLogRows()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                using (DiagnoseErrorLog page = new DiagnoseErrorLog())
+                {
+                    BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(DiagnoseErrorLog).GetField("m_dataSet", flags).SetValue(page, new DataSet());
+                    DataTable list = (DataTable)typeof(DiagnoseErrorLog).GetField("m_tableErrorLogList", flags).GetValue(page);
+                    list.Rows.Add((ushort)1, new DataTable().NewRow(), "2024/01/01", "Job", "0x1", "0x0");
+
+                    DataSet ds = (DataSet)typeof(DiagnoseErrorLog).GetMethod("GetFileData", flags).Invoke(page, null);
+
+                    Assert.Equal("Job", ds.Tables["HISTORY_VALUE"].Rows.Cast<DataRow>().Single()["ACTION"]);
+                }
+            });
+        }
+
+        [Fact]
         public void DiagnosisWindowWithItsOwnClosingHandlerClosesWithoutError()
         {
             TestSetup.OnWindowThread(() =>
