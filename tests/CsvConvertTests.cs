@@ -116,6 +116,45 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void CsvExportWritesNoNoticeOfOneDbBufferForTheNext()
+        {
+            DataSet project = ImportCsv(Path.Combine(DataDir(), "Project"));
+            DataTable notices = project.Tables["DB_BUF_NTC"];
+            foreach (DataRow buffer in project.Tables["DB_BUF"].Rows)
+            {
+                buffer["DB_BUF_FG"] = (ushort)1;
+            }
+            // The first buffer tells its state to the global variable; the second has no notice rows.
+            DataRow state = notices.Rows.Find(new object[] { (ushort)1, (ushort)1 });
+            state["NTC_CLS_CD"] = (ushort)2;
+            state["NTC_DT_ID"] = project.Tables["GLBL_VAR"].Rows[0]["GLBL_VAR_ID"];
+            foreach (DataRow notice in notices.Select("DB_BUF_ID = 2"))
+            {
+                notices.Rows.Remove(notice);
+            }
+
+            DataSet errorInfo = new DataSet();
+            Assert.Equal(0, ProjectDataAccessIf.WriteFile(CsvFolder, string.Empty, m_work, project, ref errorInfo));
+            string[] lines = File.ReadAllLines(Path.Combine(m_work, "DB_BUFFER.CSV"));
+            Assert.Equal("GLOBAL0001", lines[1].Split(',')[8]);
+            Assert.Equal(string.Empty, lines[2].Split(',')[8]);
+        }
+
+        [Fact]
+        public void ImportOfTwoAccessTablesWithOneNumberFailsWithTheDuplicateListed()
+        {
+            string folder = Path.Combine(m_work, "twice");
+            CopyFolder(Path.Combine(DataDir(), "Project"), folder);
+            File.AppendAllText(Path.Combine(folder, "ACCESS_TABLE.CSV"), "1,Other,,1,TABLE,OTHER\r\n");
+
+            DataSet project = NewProjectData();
+            DataSet errorInfo = new DataSet();
+            Assert.NotEqual(0, ProjectDataAccessIf.ReadFile(CsvFolder, string.Empty, folder, ref project, ref errorInfo, 0));
+            Assert.NotEqual(0, ErrorCount(errorInfo));
+            Assert.Empty(project.Tables["ACS_TBL"].Rows);
+        }
+
+        [Fact]
         public void ImportOfAnotherFormatVersionAsksFirstThenGoesOnOrStops()
         {
             TestSetup.OnWindowThread(() =>
