@@ -122,7 +122,9 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVExport
 
             DataRowCollection rowNetChannel = m_projectData.Tables[PDTNAME.NETWORK_CHANNELS].Rows;
             // Channel IDs other than 1 and 2 are ignored. When an ID repeats, the later row wins,
-            // and a missing channel keeps its previous values.
+            // and a missing channel stays cleared.
+            Ch1Flag = Ch2Flag = 0;
+            Ch1IPAddress = Ch1IPSubnetMask = Ch1DefaultGateway = Ch2IPAddress = Ch2IPSubnetMask = Ch2DefaultGateway = null;
             foreach (DataRow dr in rowNetChannel)
             {
                 UInt16 chid = dr.Field<UInt16>("CH_ID");
