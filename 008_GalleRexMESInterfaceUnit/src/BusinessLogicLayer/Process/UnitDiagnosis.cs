@@ -1175,10 +1175,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         uint actionId = rows[i].Field<UInt32>("ACTION_LOG_ID");
                         DataRow[] drss = dsDB.Tables["AP_ACTION_LOG"].Select("ID =" + actionId);
 
-                        if (0 < drss.Length)
+                        if (0 < drss.Length && 0 < drse.Length)
                         {
-                            // This assumes the EXT_COM lookup found a row. serverId falls back to
-                            // 0 otherwise.
+                            // The AP details are read only when an EXT_COM row exists.
                             if (0 == drse[0].Field<UInt16>("RSLT_DT_ID"))
                             {
                                 dtrActDetail["RETURN"] = "-";
