@@ -1872,6 +1872,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
             if (true == ret)
             {
+                ret = false;
                 switch (opeType)
                 {
                     case 1: //制御装置情報表示要求
@@ -1899,6 +1900,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         break;
                     case 8: //制御装置エラー情報クリア要求
                         kekka = DataAccessIF.MESIFUnitAccessIf.ClearErrorInfo(ref ds);
+                        break;
+                    // Kinds without a unit request, such as the connection test (7), return the
+                    // connection check result.
+                    default:
+                        ret = true;
                         break;
                 }
 
