@@ -1764,11 +1764,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 }
 
             }
+            else
+            {
+                ret = false;
+            }
 
             ErrorInfo.Copy(dsErr, ds);
 
-            // ret reflects connection and project loading only, not kekka. A failed fetch still
-            // returns true, with errors in ERROR_INFO.
             return ret;
         }
 
