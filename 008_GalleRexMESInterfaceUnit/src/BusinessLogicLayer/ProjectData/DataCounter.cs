@@ -1296,6 +1296,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                         || ((object)calcCategory).Equals(CalcCategory.JobsHighSpeedComponentScore)
                         || ((object)calcCategory).Equals(CalcCategory.ProjComponentScore)
                         || ((object)calcCategory).Equals(CalcCategory.ProjHighSpeedComponentScore)
+                        || ((object)calcCategory).Equals(CalcCategory.ProjectDbFieldNum)
                         ))
             {
                 ret = true;
