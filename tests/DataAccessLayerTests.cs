@@ -3,10 +3,13 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.InteropServices;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Common;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess;
 using Microsoft.Win32;
 using UnitStandIn;
 using Xunit;
@@ -191,6 +194,37 @@ namespace MESInterfaceUnit.Tests
             DataSet errorInfo = NewErrorInfo();
             Assert.Equal(1, MESIFUnitAccessIf.ConnectUnit(ref connection, ref errorInfo));
             Assert.Contains(errorInfo.Tables["ERROR_INFO"].Rows.Cast<DataRow>(), r => 0x32 == (int)r.Field<decimal>("ERROR_CODE") / 0x100);
+        }
+
+        [Fact]
+        public void UnitDiagnosisKeepsTheTypeOfEachOfTheThreeErrorDetails()
+        {
+            DataTable[] tables = new[] { "UNIT_ERROR_INFO", "UNIT_ERROR_DETAIL_INFO", "UNIT_DIAGNOSIS", "UNIT_PRODUCT_INFO" }.Select(name =>
+            {
+                DataTable table;
+                TableDefinition.CreateDataTable(3, name, out table);
+                return table;
+            }).ToArray();
+            MESIFUnitAccessHelper helper = new MESIFUnitAccessHelper(IfID.GET_UNIT_DIAGNOSIS, NewErrorInfo())
+            {
+                TblUnitErrorInfo = tables[0], TblUnitErrorDetailInfo = tables[1], TblUnitDiagnosis = tables[2], TblUnitProductInfo = tables[3],
+                Unit = new UnitAccessInfo(),
+                HeaderProcessMode = new ProcessModeInfo { fromTool = FromTool.DiagnosisUnit, fromUnit = FromUnit.DiagnosisUnit }
+            };
+
+            // The unit's answer holds one error whose three details have the types 1, 2 and 3.
+            byte[] reply = new byte[8192];
+            int error = Marshal.SizeOf(typeof(Response)) + Marshal.SizeOf(typeof(GetErrorResponse));
+            reply[Marshal.SizeOf(typeof(Response)) + (int)Marshal.OffsetOf(typeof(GetErrorResponse), "numberOfError")] = 1;
+            for (int i = 0; i < 3; i++)
+            {
+                reply[error + (int)Marshal.OffsetOf(typeof(UnitErrorInfo), "detailInfo") + i * Marshal.SizeOf(typeof(ErrorDetailInfo))
+                    + (int)Marshal.OffsetOf(typeof(ErrorDetailInfo), "type")] = (byte)(i + 1);
+            }
+            helper.SetResponseBuffer(reply, IfID.GET_UNIT_DIAGNOSIS);
+
+            DataRow row = tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 1, 2, 3 }, new[] { "DETAIL1_INFO", "DETAIL2_INFO", "DETAIL3_INFO" }.Select(c => Convert.ToInt32(row[c])));
         }
 
         [Fact]
