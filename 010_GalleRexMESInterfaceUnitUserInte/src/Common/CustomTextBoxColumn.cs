@@ -33,7 +33,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
       {
         // Rejects templates that are not CustomTextBoxCell, since MaxInputLength casts the
         // template to that type; null is let through.
-        if (value != null && !value.GetType().IsAssignableFrom(typeof(CustomTextBoxCell)))
+        if (value != null && !typeof(CustomTextBoxCell).IsAssignableFrom(value.GetType()))
         {
           throw new System.InvalidCastException();
         }

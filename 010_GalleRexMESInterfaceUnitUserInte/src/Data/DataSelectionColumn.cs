@@ -116,7 +116,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
             set
             {
                 //DataSelectionCell以外はエラー
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(DataSelectionCell)))
+                if (value != null && !typeof(DataSelectionCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new System.InvalidCastException();
                 }
