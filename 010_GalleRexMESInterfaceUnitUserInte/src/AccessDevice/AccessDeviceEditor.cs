@@ -618,7 +618,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessDevice
                 {
                     DialogForm dg = (DialogForm)m_owner.TopLevelControl;
                     //GetFormKeyList。子から親の追加了し
-                    form.GetFormKeyList = dg.GetFormKeyList;
+                    form.GetFormKeyList = dg.GetFormKeyList.GetRange(0, dg.GetFormKeyList.Count);
                     form.IsEditLabel = GetTopControlEditGlobalLabel(dg);
 
                     //親と兄弟内の子　既に取られた。。

@@ -153,7 +153,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 {
                     DialogForm dialog = (DialogForm)m_owner.TopLevelControl;
                     // キーリスト（ページ）
-                    form.GetFormKeyList = dialog.GetFormKeyList;
+                    form.GetFormKeyList = dialog.GetFormKeyList.GetRange(0, dialog.GetFormKeyList.Count);
 
                     // サーバタイプの初期値が自身で持つサーバを使用する設定なので、最初はfalse
                     form.IsProcedure = false;
@@ -523,7 +523,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessServer
                 {
                     DialogForm dialog = (DialogForm)m_owner.TopLevelControl;
                     // キーリスト（ページ）
-                    form.GetFormKeyList = dialog.GetFormKeyList;
+                    form.GetFormKeyList = dialog.GetFormKeyList.GetRange(0, dialog.GetFormKeyList.Count);
 
                     // サーバタイプの初期値が自身で持つサーバを使用する設定なので、最初はfalse
                     form.IsProcedure = false;

@@ -174,9 +174,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 if (m_owner.TopLevelControl is DialogForm)
                 {
                     DialogForm dlg = (DialogForm)m_owner.TopLevelControl;
-                    // This shares the dialog's key list, so the error keys added below also end up
-                    // in the dialog's own list.
-                    blForm.GetFormKeyList = dlg.GetFormKeyList;
+                    // This copies the dialog's key list, so the error keys added below stay out of
+                    // the dialog's own list.
+                    blForm.GetFormKeyList = dlg.GetFormKeyList.GetRange(0, dlg.GetFormKeyList.Count);
 
                     UInt16 accessTableType = GetTopControlAccessTableType(dlg);
                     if (0 != accessTableType)
@@ -500,7 +500,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 if (m_owner.TopLevelControl is DialogForm)
                 {
                     DialogForm dlg = (DialogForm)m_owner.TopLevelControl;
-                    blDialog.GetFormKeyList = dlg.GetFormKeyList;
+                    blDialog.GetFormKeyList = dlg.GetFormKeyList.GetRange(0, dlg.GetFormKeyList.Count);
 
                     UInt16 accessTableType = GetTopControlAccessTableType(dlg);
                     if (0 != accessTableType)

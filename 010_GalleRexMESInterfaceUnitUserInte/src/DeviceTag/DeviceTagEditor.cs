@@ -163,7 +163,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                 if (m_owner.TopLevelControl is Common.DialogForm)
                 {
                     var dialogForm = (Common.DialogForm)m_owner.TopLevelControl;
-                    form.GetFormKeyList = dialogForm.GetFormKeyList;
+                    form.GetFormKeyList = dialogForm.GetFormKeyList.GetRange(0, dialogForm.GetFormKeyList.Count);
 
                     foreach (var pageControl in dialogForm.GetPageControlList())
                     {
@@ -570,7 +570,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.DeviceTag
                 if (m_owner.TopLevelControl is Common.DialogForm)
                 {
                     var dialogForm = (Common.DialogForm)m_owner.TopLevelControl;
-                    form.GetFormKeyList = dialogForm.GetFormKeyList;
+                    form.GetFormKeyList = dialogForm.GetFormKeyList.GetRange(0, dialogForm.GetFormKeyList.Count);
 
                     foreach (var pageControl in dialogForm.GetPageControlList())
                     {

@@ -38,9 +38,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
                 if (m_owner.TopLevelControl is DialogForm)
                 {
                     DialogForm dialog = (DialogForm)(m_owner.TopLevelControl);
-                    // This hands over the dialog's list itself, so the AddRange below also grows
-                    // the list the dialog returned, with each page's error data appended.
-                    form.GetFormKeyList = dialog.GetFormKeyList;
+                    // This hands over a copy of the dialog's list, so the AddRange below leaves the
+                    // dialog's own list as it was.
+                    form.GetFormKeyList = dialog.GetFormKeyList.GetRange(0, dialog.GetFormKeyList.Count);
                     foreach (PageControl page in dialog.GetPageControlList())
                     {
                         form.GetFormKeyList.AddRange(page.GetErrorFromData());

@@ -44,9 +44,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Variable
                 {
                     // オーナのDialogから表示面情報を取得
                     DialogForm owner_df = (DialogForm)m_owner.TopLevelControl;
-                    // The key list object is shared with the owner dialog, so the AddRange below
-                    // also adds entries to the dialog's own list.
-                    vsf.GetFormKeyList = owner_df.GetFormKeyList;
+                    // The key list is a copy of the owner dialog's, so the AddRange below does not
+                    // add entries to the dialog's own list.
+                    vsf.GetFormKeyList = owner_df.GetFormKeyList.GetRange(0, owner_df.GetFormKeyList.Count);
                     // Each page's error keys are added so the variable form can check names
                     // against the whole dialog. This is skipped when the owner is not inside a
                     // DialogForm.
