@@ -74,6 +74,21 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void AnErrorSetWhoseRowsAreAcceptedStillGivesItsMessage()
+        {
+            TestSetup.StartWithNewProject();
+            DataSet ds;
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 1));
+            Assert.True(JobCompositionFormIF.Commit(ds.Tables["JOBS_INFO"].Rows[0].Field<ushort>("JB_ID"), ds));
+            Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 2));
+            DataSet errors;
+            Assert.False(JobCompositionFormIF.CheckJobNameDuplicate(out errors));
+            errors.AcceptChanges();
+            Assert.Contains("Job [No.2: Job1]", MessageHelper.GetMessageList(errors, 0, true).Single());
+            Assert.True(JobCompositionFormIF.Cancel());
+        }
+
+        [Fact]
         public void IconAndBitmapLoad()
         {
             Icon icon = Icons.App_multi;

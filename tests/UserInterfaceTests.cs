@@ -499,6 +499,36 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void RowMovedUpInACellSelectGridTakesItsSelectedCellsAlong()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    CustomDataGridView grid = new CustomDataGridView { SelectionMode = DataGridViewSelectionMode.CellSelect, AllowUserToAddRows = false };
+                    grid.Columns.Add("A", "A");
+                    grid.Columns.Add("B", "B");
+                    grid.RowCount = 4;
+                    form.Controls.Add(grid);
+                    form.Show();
+                    Pump();
+                    System.Data.DataTable table = new System.Data.DataTable();
+                    table.Columns.Add("ODR", typeof(int));
+                    for (int i = 0; i < 4; i++)
+                    {
+                        table.Rows.Add(i);
+                    }
+                    CustomDataGridViewAssist assist = new CustomDataGridViewAssist(grid, new System.Data.DataView(table));
+
+                    grid.CurrentCell = grid[0, 3];
+                    assist.UpRow();
+                    Assert.Equal(new[] { "0,2", "1,2" }, grid.SelectedCells.Cast<DataGridViewCell>()
+                        .Select(c => c.ColumnIndex + "," + c.RowIndex).OrderBy(c => c).ToArray());
+                }
+            });
+        }
+
+        [Fact]
         public void AFilledDataCellOpensItsEditorOnItsDataWithNothingChanged()
         {
             TestSetup.OnWindowThread(() => OnFilledDataCell((grid, picked) =>
@@ -614,6 +644,35 @@ namespace MESInterfaceUnit.Tests
                 DataGridViewRow tag = Field<DataGridView>(CurrentPage(form), "m_grid").Rows[0];
                 Assert.Equal("10", tag.Cells["m_columnArraySize"].Value);
                 Assert.Contains("20", (string)tag.Cells["m_columnArrayType"].Value);
+            });
+        }
+
+        [Fact]
+        public void ABlockSizeAboveItsLimitIsRefusedByTheTagsArrayDialog()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                BaseForm form = StartBaseForm(string.Empty);
+                List<string> leftOpen = new List<string>();
+                InDialogs(form, "m_nodeDeviceTag", page => Click(form, "ClickMenuAddItem"),
+                    On("DeviceTagSettingForm", dialog =>
+                    {
+                        ((CheckBox)dialog.Controls.Find("m_checkUseArray", true).Single()).Checked = true;
+                        Press(dialog, "m_buttonArraySetting");
+                    }),
+                    On("DeviceTagArraySettingForm", dialog =>
+                    {
+                        TypeInto(dialog, "m_numericUpDownArraySize", "10");
+                        Pick((ComboBox)dialog.Controls.Find("m_comboArrayType", true).Single(), 1);   // block
+                        ((CheckBox)dialog.Controls.Find("m_checkUseArrayBlockSize", true).Single()).Checked = true;
+                        TypeInto(dialog, "m_numericUpDownArrayBlockSize", "2000000000");
+                        Press(dialog, "m_buttonOK");
+                    }),
+                    // The dialog still open after OK and its error box; then Cancel on each.
+                    On(null, dialog => { leftOpen.Add(dialog.GetType().Name); Press(dialog, "m_buttonCancel"); }),
+                    On(null, dialog => Press(dialog, "m_buttonCancel")));
+
+                Assert.Equal(new[] { "DeviceTagArraySettingForm" }, leftOpen);
             });
         }
 
