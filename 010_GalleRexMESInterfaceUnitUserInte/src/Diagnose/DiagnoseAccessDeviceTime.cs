@@ -85,6 +85,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             m_tableJobPerformanceStateList.Columns.Add("MAX_TIME", typeof(System.UInt16));
             m_tableJobPerformanceStateList.Columns.Add("OTHER_CURRENT_TIME", typeof(System.UInt16));
             m_tableJobPerformanceStateList.Columns.Add("OTHER_MAX_TIME", typeof(System.UInt16));
+            m_tableJobPerformanceStateList.Columns.Add("JB_ID", typeof(System.UInt16));
 
             // The grids read through this view, not the table, in CellValueNeeded.
             m_viewJobPerformanceStateList = new DataView(m_tableJobPerformanceStateList);
@@ -126,6 +127,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
             m_tableAccessDevicePerformanceStateList.Columns.Add("MAX_TIME", typeof(System.UInt16));
             m_tableAccessDevicePerformanceStateList.Columns.Add("OTHER_CURRENT_TIME", typeof(System.UInt16));
             m_tableAccessDevicePerformanceStateList.Columns.Add("OTHER_MAX_TIME", typeof(System.UInt16));
+            m_tableAccessDevicePerformanceStateList.Columns.Add("DEV_ID", typeof(System.UInt16));
 
             // The grids read through this view, not the table, in CellValueNeeded.
             m_viewAccessDevicePerformanceStateList = new DataView(m_tableAccessDevicePerformanceStateList);
@@ -278,7 +280,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
                 // Times become DBNull so cells show blank; the name becomes an empty string,
                 // matching the skip test in SetView.
-                dr.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value };
+                dr.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value };
             }
         }
 
@@ -292,7 +294,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
 
                 // Times become DBNull so cells show blank; the name becomes an empty string,
                 // matching the skip test in SetView.
-                dr.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value };
+                dr.ItemArray = new object[] { DBNull.Value, "", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value };
             }
         }
 
@@ -338,7 +340,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                         continue;
                     }
                     // The ItemArray order must follow the table's column order (ODR, name, four
-                    // times), and each time value must convert to UInt16 (0 to 65535) or the
+                    // times, ID), and each time value must convert to UInt16 (0 to 65535) or the
                     // assignment throws.
                     viewRow.ItemArray = new object[]
                         {
@@ -347,7 +349,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                             dataRow["CURRENT_TIME"],
                             dataRow["MAX_TIME"],
                             dataRow["OTHER_CURRENT_TIME"],
-                            dataRow["OTHER_MAX_TIME"]
+                            dataRow["OTHER_MAX_TIME"],
+                            dataRow["JB_ID"]
                         };
                 }
             }
@@ -379,7 +382,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                         continue;
                     }
                     // The ItemArray order must follow the table's column order (ODR, name, four
-                    // times), and each time value must convert to UInt16 (0 to 65535) or the
+                    // times, ID), and each time value must convert to UInt16 (0 to 65535) or the
                     // assignment throws.
                     viewRow.ItemArray = new object[]
                         {
@@ -388,7 +391,8 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
                             dataRow["CURRENT_TIME"],
                             dataRow["MAX_TIME"],
                             dataRow["OTHER_CURRENT_TIME"],
-                            dataRow["OTHER_MAX_TIME"]
+                            dataRow["OTHER_MAX_TIME"],
+                            dataRow["DEV_ID"]
                         };
                 }
             }
@@ -411,6 +415,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <param name="e">DataGridViewCellEventArgsが代入されます。</param>
         private void CellContentClickJobPerformanceStateListDataGridView(object sender, DataGridViewCellEventArgs e)
         {
+            // The clear requests send the clicked row's job ID; a row that shows no job
+            // clears nothing.
+            if (e.RowIndex < 0 || m_viewJobPerformanceStateList[e.RowIndex].Row.IsNull("JB_ID"))
+            {
+                return;
+            }
+            this.JobID = m_viewJobPerformanceStateList[e.RowIndex].Row.Field<System.UInt16>("JB_ID");
+
             if (e.ColumnIndex == m_columnDiagnoseAccessDeviceTimeJobToriggerMaxClear.Index)
             {
                 // Each button column maps to one clear request; the return stops any further
@@ -433,6 +445,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <param name="e">DataGridViewCellEventArgsが代入されます。</param>
         private void CellContentClickAccessDevicePerformanceStateListDataGridView(object sender, DataGridViewCellEventArgs e)
         {
+            // The clear requests send the clicked row's device ID; a row that shows no
+            // device clears nothing.
+            if (e.RowIndex < 0 || m_viewAccessDevicePerformanceStateList[e.RowIndex].Row.IsNull("DEV_ID"))
+            {
+                return;
+            }
+            this.DeviceID = m_viewAccessDevicePerformanceStateList[e.RowIndex].Row.Field<System.UInt16>("DEV_ID");
+
             if (e.ColumnIndex == m_columnDiagnoseAccessDeviceTimeJobToriggerMaxClear.Index)
             {
                 this.ClearMaxDeviceTimeFromDevicePerformanceTriggerData();
@@ -530,7 +550,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <returns>処理結果(True:成功、False:失敗)</returns>
         private bool BLInterfaceCall_SetClearMaxDeviceTimeFromJobPerformanceTriggerData(AsyncProcessControl e, out DataSet ds)
         {
-            // The clear targets the job given by the JobID property, not the clicked grid row.
+            // The clear targets the job of the clicked grid row, set as the JobID property.
             return PerformanceFormIF.SetClearMaxDeviceTimeFromJobPerformanceTriggerData(ConnectionID, JobID, out ds);
         }
         /// <summary>非同期処理が成功した後の処理</summary>
@@ -573,7 +593,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <returns>処理結果(True:成功、False:失敗)</returns>
         private bool BLInterfaceCall_SetClearMaxDeviceTimeFromJobPerformanceOtherData(AsyncProcessControl e, out DataSet ds)
         {
-            // The clear targets the job given by the JobID property, not the clicked grid row.
+            // The clear targets the job of the clicked grid row, set as the JobID property.
             return PerformanceFormIF.SetClearMaxDeviceTimeFromJobPerformanceOtherData(ConnectionID, JobID, out ds);
         }
         /// <summary>非同期処理が成功した後の処理</summary>
@@ -614,8 +634,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <returns>処理結果(True:成功、False:失敗)</returns>
         private bool BLInterfaceCall_SetClearMaxDeviceTimeFromDevicePerformanceTriggerData(AsyncProcessControl e, out DataSet ds)
         {
-            // The clear targets the device given by the DeviceID property, not the clicked grid
-            // row.
+            // The clear targets the device of the clicked grid row, set as the DeviceID property.
             return PerformanceFormIF.SetClearMaxDeviceTimeFromDevicePerformanceTriggerData(ConnectionID, DeviceID, out ds);
         }
         /// <summary>非同期処理が成功した後の処理</summary>
@@ -656,8 +675,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         /// <returns>処理結果(True:成功、False:失敗)</returns>
         private bool BLInterfaceCall_SetClearMaxDeviceTimeFromDevicePerformanceOtherData(AsyncProcessControl e, out DataSet ds)
         {
-            // The clear targets the device given by the DeviceID property, not the clicked grid
-            // row.
+            // The clear targets the device of the clicked grid row, set as the DeviceID property.
             return PerformanceFormIF.SetClearMaxDeviceTimeFromDevicePerformanceOtherData(ConnectionID, DeviceID, out ds);
         }
         /// <summary>非同期処理が成功した後の処理</summary>
