@@ -231,25 +231,24 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 
 			//コミット処理
 			bool result;
-			// Commits twice to close both transactions opened in Init. Only the result of the
-			// second commit is checked below.
+			// Commits twice to close both transactions opened in Init. Only the second, outer
+			// commit compares with the stored data; the inner one always reports no change.
 			projectDataManager.CommitProjectDataTransaction(out result);
 			projectDataManager.CommitProjectDataTransaction(out result);
 
 			if (result)
     		{
-    			// The last-updated date is stamped only when the commit reports success.
+    			// The last-updated date is stamped only when the commit reports changed data.
     			helperProj.SetLastUpdatedDate();
     		}
 
-			// The two FinishEdit calls match the two StartEdit calls in Init. They run whatever
-			// the commit result was.
+			// The two FinishEdit calls match the two StartEdit calls in Init. They run whether
+			// or not data changed.
 			AMDataAddressIF.FinishEdit(TAUse.IO);
 
 			AMDataAddressIF.FinishEdit(TAUse.IO);
 
-			// Returns true even when the commit fails. Callers cannot learn the commit outcome
-			// from this value.
+			// A commit does not fail; its flag only tells whether data changed, so this returns true.
 			return true;
 		}
 

@@ -184,7 +184,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             projectDataManager.CommitProjectDataTransaction(out result);
 
             projectDataManager.CommitProjectDataTransaction(out result);
-            // The last updated date is stamped only when the commit reports success.
+            // The last updated date is stamped only when the commit reports changed data.
             if (result)
             {
                 projectDataHelper.SetLastUpdatedDate();

@@ -143,7 +143,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 
             // プロジェクト取得トランザクションの確定処理
             bool result;
-            // The date is stamped only when the project commit succeeds.
+            // The date is stamped only when the project commit reports changed data.
             projectManager.CommitProjectDataTransaction(out result);
             if (result)
             {
@@ -152,7 +152,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             }
             // AddressInfo取得トランザクションの確定処理
             AddinLayer.AMInterface.AMDataAddressIF.FinishEdit(TAUse.ThisTime);
-            // Always returns true, whatever the commit result.
+            // A commit does not fail; its flag only tells whether data changed, so this returns true.
             return true;
         }
 

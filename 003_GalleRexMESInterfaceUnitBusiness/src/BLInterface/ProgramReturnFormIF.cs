@@ -115,7 +115,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 
             bool commit;
             manager.CommitProjectDataTransaction(out commit);
-            // The last-updated date changes only when the commit reports success.
+            // The last-updated date changes only when the commit reports changed data.
             if (commit)
             {
                 pdHelper.SetLastUpdatedDate();

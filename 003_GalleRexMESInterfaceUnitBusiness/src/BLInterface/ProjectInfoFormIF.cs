@@ -64,7 +64,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 
             //トランザクションコミット
             bool result;
-            // The last-updated date is stamped only when the commit succeeds, and only after it.
+            // The last-updated date is stamped only when the commit reports changed data, and only after it.
             projectManager.CommitProjectDataTransaction(out result);
 
             //コミットに成功した場合、最終更新日を現在の日時に更新する。
@@ -73,7 +73,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
                 helper.SetLastUpdatedDate();
             }
 
-            // Returns true even when the commit fails; callers cannot see the commit result.
+            // A commit does not fail; its flag only tells whether data changed, so this returns true.
             return true;
         }
         #endregion

@@ -141,14 +141,14 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
 
             // プロジェクト取得トランザクションの確定処理
             bool result;
-            // The last-updated date is stamped only when the commit reports success.
+            // The last-updated date is stamped only when the commit reports changed data.
             projectManager.CommitProjectDataTransaction(out result);
             if (result)
             {
                 // プロジェクトの更新日時設定
                 helper.SetLastUpdatedDate();
             }
-            // Returns true even when the commit result is false.
+            // A commit does not fail; its flag only tells whether data changed, so this returns true.
             return true;
         }
 

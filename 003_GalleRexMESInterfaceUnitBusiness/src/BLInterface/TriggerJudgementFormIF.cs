@@ -113,7 +113,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             bool isFirstCommit;
             projectDataManager.CommitProjectDataTransaction(out isFirstCommit);
             projectDataManager.CommitProjectDataTransaction(out isFirstCommit);
-            // The last-updated date is recorded only when the commit reports it was the first.
+            // JobCompositionFormIF.Init opens two transactions, so both are committed here; the second,
+            // outer commit reports whether data changed, and only then is the last-updated date recorded.
             if (isFirstCommit)
             {
                 //プロジェクトに最終更新日時を記録する
