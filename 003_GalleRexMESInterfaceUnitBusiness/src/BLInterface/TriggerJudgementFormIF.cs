@@ -110,12 +110,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface
             jobsHelper.SetJobData(dt);
 
             //トランザクションコミット
-            bool isFirstCommit;
-            projectDataManager.CommitProjectDataTransaction(out isFirstCommit);
-            projectDataManager.CommitProjectDataTransaction(out isFirstCommit);
+            bool isUpdated;
+            projectDataManager.CommitProjectDataTransaction(out isUpdated);
+            projectDataManager.CommitProjectDataTransaction(out isUpdated);
             // JobCompositionFormIF.Init opens two transactions, so both are committed here; the second,
             // outer commit reports whether data changed, and only then is the last-updated date recorded.
-            if (isFirstCommit)
+            if (isUpdated)
             {
                 //プロジェクトに最終更新日時を記録する
                 projectDataHelper.SetLastUpdatedDate();
