@@ -59,12 +59,12 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 		/// <summary>
 		/// 参照値取得
 		/// </summary>
-		/// <returns>必須判断(true:必須 / false:任意)</returns>
+		/// <returns>true: skip / false: check</returns>
 		protected override bool CheckReferenceSetting()
 		{
 			bool ret = false;
 			List<CSVExDefine.CID> columns;
-			// Returns false, meaning optional, for any column with no reference columns
+			// Returns false, so the cell is checked, for any column with no reference columns
 			// registered.
 			ret = m_refColumns.TryGetValue( m_columnID, out columns );
 			if ( ret )
@@ -76,15 +76,15 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
 				switch( m_columnID )
 				{
 				case CSVExDefine.CID.OPERATION__SECOND_ITEM:
-					// The second item is required only when the operator is not in the list and
-					// optional otherwise.
+					// The second item is checked only when the operator is in the list of operators that
+					// use one, and skipped otherwise.
 					if ( CheckUsedSecondItem( value ) )
 					{
 						ret = false;
 					}
 					break;
 				default:
-					// Any other referencing column is treated as optional.
+					// Any other referencing column is checked.
 					ret = false;
 					break;
 				}
