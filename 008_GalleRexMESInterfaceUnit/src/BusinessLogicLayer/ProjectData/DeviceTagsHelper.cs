@@ -905,7 +905,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             List<CompornentsColumnsData> comps = this.GetCompornentsValidData();
             List<DeviceTagsColumnsData> tags = this.GetDeviceTagsValidData();
 
-            // The global label upgrade applies only when the target version is newer than the
+            // The global label upgrade applies only when the loaded data's version is older than the
             // version that introduced the feature. Both tables are still rewritten either way.
             if (0 > DataVersion.CompareTo(DataVersion.FunctionNo.GLOBAL, major, minor))
             {
