@@ -95,8 +95,8 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.Utility
 
         internal static void ToUnixTime(DateTime dateTime, out UInt32 sec, out int msec)
         {
-            // Subtract works on ticks and does not convert Kind, so a Local value is offset by the
-            // zone difference.
+            // Subtract works on ticks and does not convert Kind: the tool and the unit count local
+            // wall-clock time from the epoch, and FromUnixTime reads it back the same way.
             TimeSpan span = dateTime.Subtract(UnixEpoch);
             // The cast drops fractional seconds, and Milliseconds carries them separately.
             sec = (UInt32)span.TotalSeconds;
