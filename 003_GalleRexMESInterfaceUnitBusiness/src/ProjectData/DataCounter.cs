@@ -1178,14 +1178,14 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
                     UInt16 dataCommunicationType = 0;
                     helper.GetDbCommunication(actionData.JobID, actionData.RoutinTypeCode, actionData.ActionID, out dataCommunicationType);
 
-                    const UInt16 DB_COMMUNICATION_TYPE_INSERT = 6;
+                    const UInt16 DB_COMMUNICATION_TYPE_STORED_PROCEDURE = 6;
                     const UInt16 DB_COMMUNICATION_TYPE_MULTI_INSERT = 7;
                     const UInt16 DB_COMMUNICATION_TYPE_SELECT = 1;
                     const UInt16 DB_COMMUNICATION_TYPE_MULTI_SELECT = 5;
 
                     // 判定
                     isChecked = true;
-                    if (DB_COMMUNICATION_TYPE_INSERT != dataCommunicationType)
+                    if (DB_COMMUNICATION_TYPE_STORED_PROCEDURE != dataCommunicationType)
                     {
                         if (DB_COMMUNICATION_TYPE_MULTI_INSERT == dataCommunicationType)
                         {
