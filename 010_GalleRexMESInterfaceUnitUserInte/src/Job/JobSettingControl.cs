@@ -20,11 +20,6 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
         private JobSettingState m_jobSettingState = new JobSettingState();
 
         /// <summary>
-        ///「現在の通信手順ページ」を取得、設定します。
-        /// </summary>
-        private JobCommon.JobPage m_currentPage = JobCommon.JobPage.Composition;
-
-        /// <summary>
         /// ジョブの基本情報を取得、設定します。
         /// </summary>
         private JobInfomation m_jobInfomation;
