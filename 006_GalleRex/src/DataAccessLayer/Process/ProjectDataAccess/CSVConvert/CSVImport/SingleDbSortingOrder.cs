@@ -38,7 +38,7 @@ namespace DataAccessLayer.Process.ProjectDataAccess.CSVConvert.CSVImport
                 case CSVExDefine.CID.DB_SORTING_ORDER__SORTING_ORDER_NO:
                     // A sorting order number only has to be unique inside its job and action
                     // folder, so the key is job, action and number together. The folder columns
-                    // are read as ushort and throw if the column holds another type.
+                    // are UInt16, as CSVDataTableManager adds them.
                     value = new List<string>(){ 
                         this.m_csvDataRow.Field<ushort>("COL JOB FOLDER NO").ToString(),
                         this.m_csvDataRow.Field<ushort>("COL ACTION FOLDER NO").ToString(),
