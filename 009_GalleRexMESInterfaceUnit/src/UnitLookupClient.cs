@@ -1406,7 +1406,7 @@ namespace GalleRex.MESInterfaceUnit
         // Lookup応答: MAC、ホスト名、コメント (型名は付けない)
         public static int MakeLookupResponse(byte[] buf, uint dstIPAddr, byte[] macAddr, string hostName, string comment)
         {
-            MakeHeader(buf, dstIPAddr, (ushort)(PKT_TYPE_RSP_BIT | PKT_TYPE_LOOKUP));
+            MakeHeader(buf, dstIPAddr, PKT_TYPE_RSP_BIT | PKT_TYPE_LOOKUP);
             System.Array.Copy(macAddr, 0, buf, PKT_DATA + LOOKUP_RSP_MACADDR, 6);
 
             int it = PKT_DATA + LOOKUP_RSP_HOSTNAME;
@@ -1418,7 +1418,7 @@ namespace GalleRex.MESInterfaceUnit
         // Confirm応答: MAC
         public static int MakeConfirmResponse(byte[] buf, uint dstIPAddr, byte[] macAddr)
         {
-            MakeHeader(buf, dstIPAddr, (ushort)(PKT_TYPE_RSP_BIT | PKT_TYPE_CONFIRM));
+            MakeHeader(buf, dstIPAddr, PKT_TYPE_RSP_BIT | PKT_TYPE_CONFIRM);
             System.Array.Copy(macAddr, 0, buf, PKT_DATA + CONFIRM_RSP_MACADDR, 6);
             return HEADER_SIZE + CONFIRM_RSP_MACADDR + 6;
         }

@@ -999,14 +999,14 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                         m_needConnectionProcedure = true;
 
                         m_cacheProcedureName = string.Empty;
-                        SetAccessTableType((ushort)Common.CommonDefine.AccessTableType.Table);
+                        SetAccessTableType(Common.CommonDefine.AccessTableType.Table);
                         ushort selectedServerID = (ushort)m_comboAccessServer.SelectedValue;
                         SetConnectionPathView(selectedServerID);
                     }
                     else
                     {
                         // On refusal, the radio buttons are set back to procedure.
-                        SetAccessTableType((ushort)Common.CommonDefine.AccessTableType.Procedure);
+                        SetAccessTableType(Common.CommonDefine.AccessTableType.Procedure);
                     }
                 }
 
@@ -1117,13 +1117,13 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                         m_needConnectionProcedure = true;
 
                         m_cacheProcedureName = string.Empty;
-                        SetAccessTableType((ushort)Common.CommonDefine.AccessTableType.Procedure);
+                        SetAccessTableType(Common.CommonDefine.AccessTableType.Procedure);
                         SetConnectionPathView(selectedServerID);
                     }
                     else
                     {
                         // 戻す
-                        SetAccessTableType((ushort)Common.CommonDefine.AccessTableType.Table);
+                        SetAccessTableType(Common.CommonDefine.AccessTableType.Table);
                     }
 
                 }

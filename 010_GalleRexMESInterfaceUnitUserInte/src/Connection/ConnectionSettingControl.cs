@@ -214,7 +214,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             this.m_ignoreChangedConnectionMethod = true;
             this.m_comboConnectionMethod.SelectedValue = connectionMethod;
             // Only Direct disables the hub group. Every other method enables it.
-            if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
+            if (Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
             {
                 this.m_groupHub.Enabled = false;
             }
@@ -361,7 +361,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             es = null;
             // The address is validated only in Hub mode. In Direct mode es stays null and the
             // check passes whatever the field holds.
-            if ((ushort)Common.CommonDefine.ConnectionMethod.Hub == (ushort)this.m_comboConnectionMethod.SelectedValue)
+            if (Common.CommonDefine.ConnectionMethod.Hub == (ushort)this.m_comboConnectionMethod.SelectedValue)
             {
                 string ipAddress = this.m_ipAddress.IPText;
                 // A blank address and a badly formed one produce different messages.
@@ -665,7 +665,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             {
                 // 接続成功
                 string message;
-                if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
+                if (Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
                 {
                     message = Properties.Messages.ConnectionSettingControl_TestSucceeded_Direct;                    
                     Common.MessageHelper.ShowInformation(this, message);
@@ -698,7 +698,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
                 else
                 {
                     // 接続失敗の場合
-                    if ((ushort)Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
+                    if (Common.CommonDefine.ConnectionMethod.Direct == connectionMethod)
                     {
                         string gotoMessage = Properties.Messages.ConnectionSettingControl_TestFailed_Direct;
                         Common.MessageHelper.ShowError(this, es, gotoMessage);
@@ -796,7 +796,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Connection
             IPAddress ipAddress = (IPAddress)row["IP_ADDR"];
             // Hub is selected before the address is set, so the hub group is enabled when the
             // address appears.
-            SetConnectionMethod((ushort)Common.CommonDefine.ConnectionMethod.Hub);
+            SetConnectionMethod(Common.CommonDefine.ConnectionMethod.Hub);
             this.m_ipAddress.IPText = ipAddress.ToString();
         }
 

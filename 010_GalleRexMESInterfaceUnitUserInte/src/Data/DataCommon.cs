@@ -88,23 +88,23 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
                     /// 空の Data の場合、判定全体に影響させない。
                     result = true;
                 }
-                else if ((int)DataCategory.Tag == data.Category)
+                else if (DataCategory.Tag == data.Category)
                 {
                     result = column.ShowDeviceTag;
                 }
-                else if ((int)DataCategory.Local == data.Category)
+                else if (DataCategory.Local == data.Category)
                 {
                     result = column.ShowVariableLocal;
                 }
-                else if ((int)DataCategory.Global == data.Category)
+                else if (DataCategory.Global == data.Category)
                 {
                     result = column.ShowVariableGlobal;
                 }
-                else if ((int)DataCategory.System == data.Category)
+                else if (DataCategory.System == data.Category)
                 {
                     result = column.ShowVariableSystem;
                 }
-                else if ((int)DataCategory.Const == data.Category)
+                else if (DataCategory.Const == data.Category)
                 {
                     /// 定数表示区分を確認
                     if (column.ShowConstMacro)
@@ -132,37 +132,37 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Data
                         // A macro category not listed here leaves result false.
                         switch (data.Category)
                         {
-                            case (int)DataCategory.FailActionNo:
+                            case DataCategory.FailActionNo:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.FAIL);
                                 break;
                             // This category is never allowed in any column, whatever the column
                             // type.
-                            case (int)DataCategory.PreviousValue:
+                            case DataCategory.PreviousValue:
                                 result = false;
                                 break;
-                            case (int)DataCategory.TriggerDateTime:
+                            case DataCategory.TriggerDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.TRGR);
                                 break;
-                            case (int)DataCategory.JobDateTime:
+                            case DataCategory.JobDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.JOB_);
                                 break;
-                            case (int)DataCategory.ServerDateTime:
+                            case DataCategory.ServerDateTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.SEVR);
                                 break;
-                            case (int)DataCategory.DateTimeString:
+                            case DataCategory.DateTimeString:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.DSTR);
                                 break;
-                            case (int)DataCategory.TriggerMonitoringTime:
+                            case DataCategory.TriggerMonitoringTime:
                                 result = UsableData.IsEnableMacro(column.ColumnType, UsableData.MCRO_C.MNTR);
                                 break;
                         }
                     }
                 }
-                else if ((int)DataCategory.OperationDateElem == data.Category)
+                else if (DataCategory.OperationDateElem == data.Category)
                 {
                     result = column.ShowDateTime;
                 }
-                else if ((int)DataCategory.OperationReal2Str == data.Category)
+                else if (DataCategory.OperationReal2Str == data.Category)
                 {
                     result = column.ShowPrecision;
                 }
