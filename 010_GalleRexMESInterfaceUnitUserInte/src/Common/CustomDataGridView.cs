@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using System.ComponentModel;
 using System.Data;
-using System.Globalization;
 using System.Collections.Generic;
 
 namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
@@ -541,8 +540,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
             {
                 // Tests whether a given modifier bit is set in ModifierKeys. The same bitmask test
                 // is used again further down and in OnKeyDown.
-                if (UInt32.Parse("10000", NumberStyles.HexNumber) ==
-                    (UInt32)((UInt32)ModifierKeys & UInt32.Parse("10000", NumberStyles.HexNumber)))
+                if (Keys.Shift == (ModifierKeys & Keys.Shift))
                 {
                     // A click on a row header turns every selected cell into a whole selected row.
                     if (-1 == e.ColumnIndex)
@@ -571,8 +569,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
                         }
                     }
                 }
-                else if (UInt32.Parse("20000", NumberStyles.HexNumber) ==
-                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.HexNumber)))
+                else if (Keys.Control == (ModifierKeys & Keys.Control))
                 {
                     // The current cell is cleared unless the click hits the cell that is being
                     // edited, so an active edit is not interrupted.
@@ -598,8 +595,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (this.SelectionMode == DataGridViewSelectionMode.RowHeaderSelect &&
-                UInt32.Parse("20000", NumberStyles.HexNumber) ==
-                        (UInt32)((UInt32)ModifierKeys & UInt32.Parse("20000", NumberStyles.HexNumber)))
+                Keys.Control == (ModifierKeys & Keys.Control))
             {
                 if ((Keys.Home == (Keys.KeyCode & e.KeyCode)) ||
                    (Keys.End == (Keys.KeyCode & e.KeyCode)))
