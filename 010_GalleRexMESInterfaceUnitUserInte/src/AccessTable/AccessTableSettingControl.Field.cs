@@ -691,7 +691,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 bool ret = DeleteParentError(FormKeyList, TableFormIF.CheckFieldUpdate(this.ID, deletingFldIds.ToArray(), out ds), ref ds);
                 if (!ret)
                 {
-                    if (AccessTableCommon.GetErrorCell(ds, 0x420, deletingRows, m_gridDBField
+                    if (AccessTableCommon.GetErrorCell(ds, (ushort)FormID.DBField, deletingRows, m_gridDBField
                         , e.TargetColumnList[0], e.LastColumnIndex, ref lastColumnIndex, ref lastRow, ref checkFieldEmptyKey))
                     {
                         e.LastColumnIndex = lastColumnIndex;
@@ -706,7 +706,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.AccessTable
                 if (!ret)
                 {
                     ushort yCodeId = 0;
-                    if (AccessTableCommon.GetErrorCell(ds, 0x420, deletingRows, m_gridDBField
+                    if (AccessTableCommon.GetErrorCell(ds, (ushort)FormID.DBField, deletingRows, m_gridDBField
                         , e.TargetColumnList[0], e.LastColumnIndex, ref lastColumnIndex, ref lastRow, ref yCodeId))
                     {
                         // When both checks fail, the delete-check error cell replaces the
