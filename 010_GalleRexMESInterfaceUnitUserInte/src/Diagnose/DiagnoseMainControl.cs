@@ -235,7 +235,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         private DiagnosePage GetSelectedPage()
         {
             return (this.m_errorLog == this.m_diagnoseTab.SelectedTab)
-                ? (DiagnosePage)this.m_diagnoseErrorLog : this.m_diagnoseNowErrorControl;
+                ? this.m_diagnoseErrorLog : this.m_diagnoseNowErrorControl;
         }
         #endregion
 
@@ -261,7 +261,7 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Diagnose
         {
             DiagnosePage pageLeave = GetSelectedPage();
             DiagnosePage pageEnter = (this.m_errorLog == e.TabPage)
-                ? (DiagnosePage)this.m_diagnoseErrorLog : this.m_diagnoseNowErrorControl;
+                ? this.m_diagnoseErrorLog : this.m_diagnoseNowErrorControl;
             if (pageLeave == pageEnter)
             {
                 return;

@@ -112,7 +112,7 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
                 DetailLogSummaryInfo summary = (DetailLogSummaryInfo)obj;
                 int bodyOffset = dataOffset + headerSize;
                 int next = bodyOffset + (int)summary.sizeOfDetail;
-                decimal execTime = summary.unitTime.datetime + (decimal)summary.unitTime.nanosec / 1000000000m;
+                decimal execTime = summary.unitTime.datetime + summary.unitTime.nanosec / 1000000000m;
 
                 if (NAME_LOG_TYPE == summary.logTypeID)
                 {
