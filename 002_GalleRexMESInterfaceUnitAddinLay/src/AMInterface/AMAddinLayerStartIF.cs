@@ -17,8 +17,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AMInterface
         public static void Initialize()
         {
             AddinManager instance = AddinManager.Instance();
-            bool versionFailed;
-            instance.LoadAddins(out versionFailed);
+            instance.LoadAddins(out _);
             instance.SetLanguageInfo();
             instance.IntializeAddinData();
             instance.SaveToolAddinNum();

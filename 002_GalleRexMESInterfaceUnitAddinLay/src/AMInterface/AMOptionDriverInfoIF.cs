@@ -18,7 +18,7 @@ namespace GalleRex.MESInterfaceUnit.AddinLayer.AMInterface
                                                List<string> fileNameList,
                                                ref DataSet errorInfo )
         {
-            var foundFileList = null as List<string>;
+            List<string> foundFileList;
             var ret = AddinManager.GetInstallFilesFromRootPath( rallevikDirPath, out foundFileList );
             if( ret != AMResult.OK )
             {
