@@ -767,18 +767,17 @@ namespace GalleRex.MESInterfaceUnit.DataAccessLayer.Process.MESIFUnitAccess
             {
                 case (UInt16)SeqLogStatus.Recovered:
                 case (UInt16)SeqLogStatus.FailRecovered:
-                    // Only recovered outcomes claim a detail-log ID. The key is removed so that a
-                    // later entry with the same time and job cannot take it again. Every other
-                    // status keeps ID 0.
+                case (UInt16)SeqLogStatus.FailAndIgnored:
+                case (UInt16)SeqLogStatus.FailAndStopped:
+                case (UInt16)SeqLogStatus.RecoveryFailed:
+                    // Recovered and failed outcomes claim a detail-log ID. The key is removed so
+                    // that a later entry with the same time and job cannot take it again. Unknown
+                    // and message-only statuses keep ID 0.
                     if (param.DetailLogIndex.ContainsKey(key))
                     {
                         detailLogID = param.DetailLogIndex[key];
                         param.DetailLogIndex.Remove(key);
                     }
-                    break;
-                case (UInt16)SeqLogStatus.FailAndIgnored:
-                case (UInt16)SeqLogStatus.FailAndStopped:
-                case (UInt16)SeqLogStatus.RecoveryFailed:
                     break;
                 case (UInt16)SeqLogStatus.Unknown:
                 case (UInt16)SeqLogStatus.MessageOnly:
