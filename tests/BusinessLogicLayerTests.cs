@@ -305,6 +305,35 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
+        public void TableListOfAServerIsNotAnsweredFromAnotherServersCacheOnTheUnitRoute()
+        {
+            // Two servers on the test database (stubs/MESIFLIB/setup-test-db.sh).
+            Func<string, ushort, ushort> addServer = (name, order) =>
+            {
+                DataSet sd;
+                Assert.True(ServerFormIF.Init(0, out sd, name, order, 1));
+                DataRow row = sd.Tables["SRV"].Rows[0];
+                row["IP_ADDR"] = IPAddress.Loopback.ToString();
+                row["PRT_NO"] = (ushort)5432;
+                row["USR_NM"] = "mesif_test";
+                row["PSW"] = "mesif_test_pw";
+                row["DT_SRC_NM"] = "MESIFTEST";
+                row["TMOUT"] = (ushort)5;
+                Assert.True(ServerFormIF.Commit(row.Field<ushort>("SRV_ID"), sd));
+                return row.Field<ushort>("SRV_ID");
+            };
+            ushort serverA = addServer("ServerA", 1);
+            ushort serverB = addServer("ServerB", 2);
+            DataSet ds;
+            Assert.True(DBTableNameFormIF.GetData(serverA, true, 1, out ds));
+            Assert.True(DBStoredProcedureFormIF.GetStoredName(serverB, true, 1, out ds));
+
+            // Through the unit (none here), server B's table list must be asked for, not taken from server A's.
+            Assert.False(DBTableNameFormIF.GetData(serverB, false, 2, out ds));
+            Assert.Null(ds.Tables["DB_TABLE_INFO"]);
+        }
+
+        [Fact]
         public void DiagnosisFailsWhenTheUnitIsGoneAndConnectsAgainAfterTheScreenCloses()
         {
             DataSet ds;

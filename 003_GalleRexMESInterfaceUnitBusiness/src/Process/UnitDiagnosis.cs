@@ -3411,8 +3411,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             // 画面スレッドからの情報取得
             this.CopyDBRetainingDataFromServer();
 
-            // 強制更新かIDが違えば処理実行
-            if (force || this.m_serverId != serverId)
+            // 強制更新かIDが違うか、キャッシュが無ければ処理実行
+            if (force || this.m_serverId != serverId || this.m_dtTableList == null)
             {
                 // IDが一致しない、もしくは、パスの状態が違う場合、前回情報破棄
                 if (this.m_serverId != serverId
@@ -3472,6 +3472,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Table = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Table = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
+                        // A procedure list cached for another server is dropped.
+                        if (serverId != this.m_serverId)
+                        {
+                            this.m_dtProcedureList = null;
+                        }
                         this.m_serverId = (short)serverId;
                         this.m_prevTableConnectionPath = connectionPath;
                     }
@@ -3621,6 +3626,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Field = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Field = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
+                        // Table and procedure lists cached for another server are dropped.
+                        if (serverId != this.m_serverId)
+                        {
+                            this.m_dtTableList = null;
+                            this.m_dtProcedureList = null;
+                        }
                         this.m_serverId = (short)serverId;
                         this.m_tableName = tableName;
                         this.m_prevFieldConnectionPath = connectionPath;
@@ -3714,8 +3725,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             // 画面スレッドからの情報取得
             this.CopyDBRetainingDataFromServer();
 
-            // 強制更新かIDが違えば処理実行
-            if (force || this.m_serverId != serverId)
+            // 強制更新かIDが違うか、キャッシュが無ければ処理実行
+            if (force || this.m_serverId != serverId || this.m_dtProcedureList == null)
             {
                 // IDが一致しない、もしくは、パスの状態が違う場合、前回情報破棄
                 if (this.m_serverId != serverId
@@ -3770,6 +3781,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Proc = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Proc = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
+                        // A table list cached for another server is dropped.
+                        if (serverId != this.m_serverId)
+                        {
+                            this.m_dtTableList = null;
+                        }
                         this.m_serverId = (short)serverId;
                         this.m_prevProcConnectionPath = connectionPath;
                     }
@@ -3918,6 +3934,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Argument = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Argument = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
+                        // Table and procedure lists cached for another server are dropped.
+                        if (serverId != this.m_serverId)
+                        {
+                            this.m_dtTableList = null;
+                            this.m_dtProcedureList = null;
+                        }
                         this.m_serverId = (short)serverId;
                         this.m_procedureName = procedureName;
 

@@ -25,8 +25,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     public DataTable m_dtProcedureList;
     public DataTable m_dtTableList;
     public string    m_tableName    = string.Empty;
-    private short    m_tableListServerId = -1;
-    private short    m_procListServerId = -1;
+    public short     m_tableListServerId = -1;
+    public short     m_procListServerId = -1;
     /// <summary>
     /// The four connection paths are 0 until the matching getter succeeds once, and
     /// IsUnitRouteChange treats 0 as "never fetched".

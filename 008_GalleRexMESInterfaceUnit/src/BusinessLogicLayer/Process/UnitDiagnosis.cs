@@ -110,6 +110,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
         /// <summary>サーバーID</summary>
         private short m_serverId = -1;
 
+        /// <summary>Server whose table list is cached</summary>
+        private short m_tableListServerId = -1;
+
+        /// <summary>Server whose procedure list is cached</summary>
+        private short m_procListServerId = -1;
+
         /// <summary>テーブル名</summary>
         private string m_tableName = string.Empty;
 
@@ -3109,13 +3115,14 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             CopyDBRetainingDataFromServer();
 
             // 初回、またはサーバー情報が変更されている場合だけ問い合わせ、それ以外はメモリ上の値を返却する
-            if (true == force || serverId != m_serverId)
+            if (true == force || serverId != m_serverId || serverId != m_tableListServerId)
             {
                 // A different server or a changed unit route makes the cache stale, so it is
                 // cleared. Then a failed query cannot return another server's list.
-                if (serverId != m_serverId || true == Server.IsUnitRouteChange(m_prevTableConnectionPath, connectionPath))
+                if (serverId != m_serverId || serverId != m_tableListServerId || true == Server.IsUnitRouteChange(m_prevTableConnectionPath, connectionPath))
                 {
                     m_serverId = -1;
+                    m_tableListServerId = -1;
                     m_dtTableList = null;
                     m_EL_Table = null;
                     m_dbErrInfo_Table = null;
@@ -3168,6 +3175,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         m_dbErrInfo_Table = dsDb.Tables["DB_ERROR_INFO"].Copy();
 
                         m_serverId = (short)serverId;
+                        m_tableListServerId = (short)serverId;
                         m_prevTableConnectionPath = connectionPath;
                     }
                     else
@@ -3384,13 +3392,15 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             CopyDBRetainingDataFromServer();
 
             // 初回、またはサーバー情報が変更されている場合だけ問い合わせ、それ以外はメモリ上の値を返却する
-            if (true == force || serverId != m_serverId)
+            if (true == force || serverId != m_serverId || serverId != m_procListServerId)
             {
                 // This invalidation mirrors the table list. m_serverId is shared by all four
-                // caches, so a fetch for one server marks the other caches as stale.
-                if (serverId != m_serverId || true == Server.IsUnitRouteChange(m_prevProcConnectionPath, connectionPath))
+                // caches, so a fetch for one server marks the other caches as stale;
+                // m_procListServerId keeps the procedure list's own server apart from it.
+                if (serverId != m_serverId || serverId != m_procListServerId || true == Server.IsUnitRouteChange(m_prevProcConnectionPath, connectionPath))
                 {
                     m_serverId = -1;
+                    m_procListServerId = -1;
                     m_dtProcedureList = null;
                     m_EL_Proc = null;
                     m_dbErrInfo_Proc = null;
@@ -3442,6 +3452,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         m_dbErrInfo_Proc = dsDb.Tables["DB_ERROR_INFO"].Copy();
 
                         m_serverId = (short)serverId;
+                        m_procListServerId = (short)serverId;
 
                         m_prevProcConnectionPath = connectionPath;
                     }
@@ -3912,6 +3923,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             m_dtTableList = server.m_dtTableList;
             m_procedureName = server.m_procedureName;
             m_serverId = server.m_serverId;
+            m_tableListServerId = server.m_tableListServerId;
+            m_procListServerId = server.m_procListServerId;
             m_prevTableConnectionPath = server.m_prevTableConnectionPath;
             m_prevFieldConnectionPath = server.m_prevFieldConnectionPath;
             m_prevProcConnectionPath = server.m_prevProcConnectionPath;
@@ -3942,6 +3955,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             server.m_dtTableList = m_dtTableList;
             server.m_procedureName = m_procedureName;
             server.m_serverId = m_serverId;
+            server.m_tableListServerId = m_tableListServerId;
+            server.m_procListServerId = m_procListServerId;
             server.m_prevTableConnectionPath = m_prevTableConnectionPath;
             server.m_prevFieldConnectionPath = m_prevFieldConnectionPath;
             server.m_prevProcConnectionPath = m_prevProcConnectionPath;
