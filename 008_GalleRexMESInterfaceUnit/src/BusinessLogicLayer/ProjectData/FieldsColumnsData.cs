@@ -572,11 +572,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
             switch ((AccessTablesColumnsData.TableTypeEnum)m_accessTablesData.TableTypeCode)
             {
                 case AccessTablesColumnsData.TableTypeEnum.TombstoneTable:
+                default:
                     break;
                 case AccessTablesColumnsData.TableTypeEnum.ProcedureTable:
-                default:
-                    // Any table type other than tombstone, unknown types included, must have an
-                    // input/output direction set.
+                    // Only a procedure table must have an input/output direction set; the other
+                    // table types keep the UnKnown that OptimaizeData gives them.
                     if (FieldDirectionCode == (ushort)DataType.InputOutputDirectionCode.UnKnown)
                     {
                         //論理エラー: 9473 プロシージャタイプで入出力方向がセットされていなければ、エラーにする
