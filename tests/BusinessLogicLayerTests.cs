@@ -4,12 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Threading;
 using GalleRex.MESInterfaceUnit.AddinLayer.AMInterface;
 using GalleRex.MESInterfaceUnit.BusinessLogicLayer.BLInterface;
 using GalleRex.MESInterfaceUnit.CommonLayer.Common;
 using GalleRex.MESInterfaceUnit.CommonLayer.CommonInterface;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.DataAccessIF;
+using GalleRex.MESInterfaceUnit.DataAccessLayer.Process.ProjectDataAccess;
 using GalleRex.MESInterfaceUnit.DataAccessLayer.Values;
 using Microsoft.Win32;
 using UnitStandIn;
@@ -112,6 +114,31 @@ namespace MESInterfaceUnit.Tests
             DataRow[] devices = tree.Tables[EditTreeFormIF.DB.DeviceTable.Name].Select(EditTreeFormIF.DB.DeviceTable.Column.Delete_Flag + " = 0", EditTreeFormIF.DB.DeviceTable.Column.Order);
             Assert.Equal(new[] { "ControlCPU", "Device1" }, devices.Select(r => r.Field<string>(EditTreeFormIF.DB.DeviceTable.Column.Name)));
             Assert.Equal(deviceID, devices[1].Field<ushort>(EditTreeFormIF.DB.DeviceTable.Column.Device_ID));
+        }
+
+        [Fact]
+        public void ProjectFileWithoutProjectInfoIsReadWithItsJobs()
+        {
+            AddJob("Job1", 1);
+            string file = Path.Combine(m_Folder, "project.mu2");
+            DataSet es;
+            Assert.True(ProjectMenuIF.WriteProjectFile(file, out es));
+
+            // The file keeps no project info table: its slot (left out of the file's CRC) gets a kind no reader takes.
+            byte[] bytes = File.ReadAllBytes(file);
+            int slot = Marshal.SizeOf(typeof(ToolHeaderProject));
+            while (BitConverter.ToUInt32(bytes, slot) != (uint)PD.Tool.DBPrjKindEnum.PDTBL_PROJECT)
+            {
+                slot += Marshal.SizeOf(typeof(ToolHeaderTable));
+            }
+            bytes[slot] ^= 1;
+            File.WriteAllBytes(file, bytes);
+
+            Assert.True(ProjectMenuIF.NewProjectFile());
+            Assert.True(ProjectMenuIF.ReadProjectFile(file, out es));
+            DataSet tree;
+            Assert.True(EditTreeFormIF.GetData(out tree));
+            Assert.Equal("Job1", tree.Tables["EDITTREE_JOBS"].AsEnumerable().Single(r => 0 == r.Field<ushort>("DLT_FG")).Field<string>("JB_NM"));
         }
 
         [Fact]

@@ -667,9 +667,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
             if (bRet)
             {
-                // Assumes PRJ_INFO has at least one row; a missing or non-numeric MJR_VER parses
+                // With no PRJ_INFO row, or a missing or non-numeric MJR_VER, the version parses
                 // to 0 and is therefore treated as an old version below 100.
-                string majorVersion = ds.Tables["PRJ_INFO"].Rows[0]["MJR_VER"].ToString();
+                string majorVersion = (0 < ds.Tables["PRJ_INFO"].Rows.Count) ? ds.Tables["PRJ_INFO"].Rows[0]["MJR_VER"].ToString() : string.Empty;
                 int versionNumber = 0;
                 int.TryParse(majorVersion, out versionNumber);
 
@@ -688,7 +688,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 systemVariableHelper.InitializeData();
 
                 // 複数追加フラグの見て、複数追加がないのに、0ではなかった場合エラーにする。
-                string multiInsertInfo = ds.Tables["PRJ_INFO"].Rows[0]["UNQ_FNC_VER"].ToString();
+                string multiInsertInfo = (0 < ds.Tables["PRJ_INFO"].Rows.Count) ? ds.Tables["PRJ_INFO"].Rows[0]["UNQ_FNC_VER"].ToString() : string.Empty;
                 int uniqueFncVer = 0;
                 int.TryParse(multiInsertInfo, out uniqueFncVer);
 
@@ -727,7 +727,10 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 }
 
                 // Ver互換処理
-                ProjectInfoColumnsData projectInfoDataRow = new ProjectInfoColumnsData(ds.Tables["PRJ_INFO"].Rows[0]);
+                // The project's own row is read, so an empty PRJ_INFO gives the row made above.
+                DataTable projectInfoTable;
+                projectInfoHelper.GetProjectInfoData(out projectInfoTable);
+                ProjectInfoColumnsData projectInfoDataRow = new ProjectInfoColumnsData(projectInfoTable.Rows[0]);
 
                 // Ver互換処理
                 projectDataHelper.UpGradeProjectDataVersion(projectInfoDataRow.MajorVersion,

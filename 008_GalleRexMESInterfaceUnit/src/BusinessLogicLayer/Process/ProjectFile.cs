@@ -718,7 +718,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             if (isSuccess)
             {
                 //旧URATS と バスの相違で変更があったIDを取り扱う
-                string dbMajorVer =  ds.Tables["PRJ_INFO"].Rows[0]["MJR_VER"].ToString();
+                string dbMajorVer = (0 < ds.Tables["PRJ_INFO"].Rows.Count) ? ds.Tables["PRJ_INFO"].Rows[0]["MJR_VER"].ToString() : string.Empty;
                 int mjrVer = 0;
                 // A missing or non-numeric major version parses to 0, which counts as older than
                 // 100 and triggers the ID mapping.
@@ -744,7 +744,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 
 
                 //3.11で追加するバーコードリーダー通信情報テーブルの拡張対応を行うための更新データ互換チェック
-                string  dbUqnVer = ds.Tables["PRJ_INFO"].Rows[0]["UNQ_FNC_VER"].ToString();
+                string  dbUqnVer = (0 < ds.Tables["PRJ_INFO"].Rows.Count) ? ds.Tables["PRJ_INFO"].Rows[0]["UNQ_FNC_VER"].ToString() : string.Empty;
                 int uqnVer = 0;
                 int.TryParse(dbUqnVer, out uqnVer);
                 // A project saved with UNQ_FNC_VER 1 is refused with message 9777 when the unit
@@ -782,8 +782,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                 }
 
                 // ロードしたプロジェクトのデータバージョンアップ
+                // The project's own row is read, so an empty PRJ_INFO gives the row made above.
+                DataTable dtProjectInfo;
+                projectInfoHelper.GetProjectInfoData(out dtProjectInfo);
                 ProjectInfoColumnsData projectInfoColumnsData =
-                    new ProjectInfoColumnsData(ds.Tables["PRJ_INFO"].Rows[0]);
+                    new ProjectInfoColumnsData(dtProjectInfo.Rows[0]);
 
                 // ロードしたプロジェクトのデータバージョンアップ処理（※エディタで常に最新化）
                 projectDataHelper.UpGradeProjectDataVersion(
