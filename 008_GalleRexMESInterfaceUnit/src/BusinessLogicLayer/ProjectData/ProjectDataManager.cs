@@ -647,8 +647,9 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.ProjectData
 		/// <param name="editMode">編集モード</param>
 		private void AfterEditTableMethodForDataLinkCache(string tableName, int editMode)
 		{
-			// Only inserts and deletes invalidate caches; an update that changes a key or a flag
-			// leaves a cached entry stale.
+			// Only inserts and deletes invalidate caches. An update matches its row by primary key
+			// and copies into that row in place, and the caches wrap those live rows under their
+			// primary keys, so an update leaves them valid.
 			if (m_projectDataBase.IsEditModeInsert(editMode) || m_projectDataBase.IsEditModeDelete(editMode))
 			{
 				switch (tableName)
