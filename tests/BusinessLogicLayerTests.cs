@@ -332,7 +332,7 @@ namespace MESInterfaceUnit.Tests
         }
 
         [Fact]
-        public void TableListOfAServerIsNotAnsweredFromAnotherServersCacheOnTheUnitRoute()
+        public void TableAndFieldListsOfAServerAreNotAnsweredFromAnotherServersCacheOnTheUnitRoute()
         {
             // Two servers on the test database (stubs/MESIFLIB/setup-test-db.sh).
             Func<string, ushort, ushort> addServer = (name, order) =>
@@ -358,6 +358,12 @@ namespace MESInterfaceUnit.Tests
             // Through the unit (none here), server B's table list must be asked for, not taken from server A's.
             Assert.False(DBTableNameFormIF.GetData(serverB, false, 2, out ds));
             Assert.Null(ds.Tables["DB_TABLE_INFO"]);
+
+            // The same for the fields of a table of the same name.
+            Assert.True(DBFieldNameFormIF.GetData(serverA, "work_order", true, 1, out ds));
+            Assert.True(DBStoredProcedureFormIF.GetStoredName(serverB, true, 1, out ds));
+            Assert.False(DBFieldNameFormIF.GetData(serverB, "work_order", false, 2, out ds));
+            Assert.Null(ds.Tables["DB_FIELD_INFO"]);
         }
 
         [Fact]

@@ -182,7 +182,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         m_dtFieldList = dtResField.Copy();
                         m_EL_Field = dsErr.Tables["ERROR_INFO"].Copy();
                         // The server ID is shared by all four caches. When it changes here, the
-                        // table and procedure list caches belong to another server and are dropped.
+                        // table and procedure list caches and the arguments belong to another
+                        // server and are dropped.
                         // A value above
                         // Int16.MaxValue wraps negative in this cast and never matches the next
                         // request, so the cache is always rebuilt.
@@ -194,6 +195,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                             m_dtProcedureList = null;
                             m_EL_Proc = null;
                             m_dbErrInfo_Proc = null;
+                            m_procedureName = string.Empty;
                         }
                         m_serverId = (Int16)serverId;
                         m_tableName = tableName;
@@ -341,11 +343,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // 取得した値をキャッシュに保存する
                         m_dtProcedureArgs = dtResProcArgs.Copy();
                         m_EL_Argument = dsErr.Tables["ERROR_INFO"].Copy();
-                        // Table and procedure lists cached for another server are dropped.
+                        // Table and procedure lists and the field list cached for another server
+                        // are dropped.
                         if (serverId != m_serverId)
                         {
                             m_dtTableList = null;
                             m_dtProcedureList = null;
+                            m_tableName = string.Empty;
                         }
                         m_serverId = (Int16)serverId;
                         m_procedureName = procedureName;
@@ -488,10 +492,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // dsErr holds only ERROR_INFO, so index 0 and the name lookup used in the
                         // other methods refer to the same table.
                         this.m_EL_Proc = dsErr.Tables[0].Copy();
-                        // A table list cached for another server is dropped.
+                        // The table list, field list and arguments cached for another server are
+                        // dropped.
                         if (serverId != m_serverId)
                         {
                             this.m_dtTableList = null;
+                            this.m_tableName = string.Empty;
+                            this.m_procedureName = string.Empty;
                         }
                         this.m_serverId = (Int16)serverId;
                         this.m_prevProcConnectionPath = connectionPath;
@@ -627,10 +634,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         // 取得した値をキャッシュに保存する
                         this.m_dtTableList = dtResTableList.Copy();
                         this.m_EL_Table = dsErr.Tables[0].Copy();
-                        // A procedure list cached for another server is dropped.
+                        // The procedure list, field list and arguments cached for another server
+                        // are dropped.
                         if (serverId != m_serverId)
                         {
                             this.m_dtProcedureList = null;
+                            this.m_tableName = string.Empty;
+                            this.m_procedureName = string.Empty;
                         }
                         this.m_serverId = (Int16)serverId;
                         this.m_prevTableConnectionPath = connectionPath;

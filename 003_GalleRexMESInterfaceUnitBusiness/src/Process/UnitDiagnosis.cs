@@ -3472,10 +3472,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Table = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Table = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
-                        // A procedure list cached for another server is dropped.
+                        // The procedure list, field list and arguments cached for another server
+                        // are dropped.
                         if (serverId != this.m_serverId)
                         {
                             this.m_dtProcedureList = null;
+                            this.m_tableName = string.Empty;
+                            this.m_procedureName = string.Empty;
                         }
                         this.m_serverId = (short)serverId;
                         this.m_prevTableConnectionPath = connectionPath;
@@ -3626,11 +3629,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Field = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Field = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
-                        // Table and procedure lists cached for another server are dropped.
+                        // Table and procedure lists and arguments cached for another server are
+                        // dropped.
                         if (serverId != this.m_serverId)
                         {
                             this.m_dtTableList = null;
                             this.m_dtProcedureList = null;
+                            this.m_procedureName = string.Empty;
                         }
                         this.m_serverId = (short)serverId;
                         this.m_tableName = tableName;
@@ -3781,10 +3786,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Proc = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Proc = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
-                        // A table list cached for another server is dropped.
+                        // The table list, field list and arguments cached for another server are
+                        // dropped.
                         if (serverId != this.m_serverId)
                         {
                             this.m_dtTableList = null;
+                            this.m_tableName = string.Empty;
+                            this.m_procedureName = string.Empty;
                         }
                         this.m_serverId = (short)serverId;
                         this.m_prevProcConnectionPath = connectionPath;
@@ -3934,11 +3942,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         this.m_EL_Argument = ds.Tables[TableDefinition.TABLE_NAME_ERROR_INFO].Copy();
                         this.m_dbErrInfo_Argument = res.Tables[TableDefinition.TABLE_NAME_DB_ERROR_INFO].Copy();
 
-                        // Table and procedure lists cached for another server are dropped.
+                        // Table and procedure lists and the field list cached for another server
+                        // are dropped.
                         if (serverId != this.m_serverId)
                         {
                             this.m_dtTableList = null;
                             this.m_dtProcedureList = null;
+                            this.m_tableName = string.Empty;
                         }
                         this.m_serverId = (short)serverId;
                         this.m_procedureName = procedureName;

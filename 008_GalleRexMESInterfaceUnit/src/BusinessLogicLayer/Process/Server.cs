@@ -16,7 +16,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
     /// <summary>
     /// The caches below share one m_serverId, so a successful fetch of any list changes the cache
-    /// key that the other getters compare against.
+    /// key that the other getters compare against; each list also keeps the server it was
+    /// fetched for, so it is never answered for another server.
     /// </summary>
     public string m_procedureName = string.Empty;
     public short m_serverId = -1;
@@ -27,6 +28,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
     public string    m_tableName    = string.Empty;
     public short     m_tableListServerId = -1;
     public short     m_procListServerId = -1;
+    public short     m_fieldListServerId = -1;
+    public short     m_procArgsServerId = -1;
     /// <summary>
     /// The four connection paths are 0 until the matching getter succeeds once, and
     /// IsUnitRouteChange treats 0 as "never fetched".
@@ -61,12 +64,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
       // A call with the same server and table and no force is served from the cache and never
       // contacts the database.
-      if (force || serverId != m_serverId || tableName != m_tableName)
+      if (force || serverId != m_serverId || serverId != m_fieldListServerId || tableName != m_tableName)
       {
         // The cache is cleared only when the key or the route kind changes. A forced refresh with
         // the same key keeps the old list, so a failed query can still fall back to it.
-        if (serverId != m_serverId || tableName != m_tableName || IsUnitRouteChange(m_prevFieldConnectionPath, connectionPath) == true)
+        if (serverId != m_serverId || serverId != m_fieldListServerId || tableName != m_tableName || IsUnitRouteChange(m_prevFieldConnectionPath, connectionPath) == true)
         {
+          m_fieldListServerId    = -1;
           m_tableName            = string.Empty;
           m_dtFieldList          = null;
           m_EL_Field             = null;
@@ -162,6 +166,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             // The cache key is committed only after a successful query, so a failure leaves the
             // previous key and data in place.
             m_serverId = (Int16)serverId;
+            m_fieldListServerId = (Int16)serverId;
             m_tableName = tableName;
             m_prevFieldConnectionPath = connectionPath;
           }
@@ -231,12 +236,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
 
       ds = new DataSet();
 
-      if (force || serverId != m_serverId || procedureName != m_procedureName)
+      if (force || serverId != m_serverId || serverId != m_procArgsServerId || procedureName != m_procedureName)
       {
         // This follows the same rule as GetFieldList: the cache is cleared only when the key
         // changes or the route kind switches.
-        if (serverId != m_serverId || procedureName != m_procedureName || IsUnitRouteChange(m_prevProcArgsConnectionPath, connectionPath) == true)
+        if (serverId != m_serverId || serverId != m_procArgsServerId || procedureName != m_procedureName || IsUnitRouteChange(m_prevProcArgsConnectionPath, connectionPath) == true)
         {
+          m_procArgsServerId = -1;
           m_procedureName = string.Empty;
           m_dtProcedureArgs = null;
           m_EL_Argument = null;
@@ -318,6 +324,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             m_EL_Argument = dsResult.Tables["ERROR_INFO"].Copy();
             // This overwrites the m_serverId that is shared with the table and procedure lists.
             m_serverId = (Int16)serverId;
+            m_procArgsServerId = (Int16)serverId;
             m_procedureName = procedureName;
             m_prevProcArgsConnectionPath = connectionPath;
           }

@@ -116,6 +116,12 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
         /// <summary>Server whose procedure list is cached</summary>
         private short m_procListServerId = -1;
 
+        /// <summary>Server whose field list is cached</summary>
+        private short m_fieldListServerId = -1;
+
+        /// <summary>Server whose procedure arguments are cached</summary>
+        private short m_procArgsServerId = -1;
+
         /// <summary>テーブル名</summary>
         private string m_tableName = string.Empty;
 
@@ -3255,12 +3261,13 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             CopyDBRetainingDataFromServer();
 
             // 初回、またはサーバー情報/テーブル名が変更されている場合だけ問い合わせ、それ以外はメモリ上の値を返却する
-            if (true == force || serverId != m_serverId || tableName != m_tableName)
+            if (true == force || serverId != m_serverId || serverId != m_fieldListServerId || tableName != m_tableName)
             {
-                if (serverId != m_serverId || tableName != m_tableName || true == Server.IsUnitRouteChange(m_prevFieldConnectionPath, connectionPath))
+                if (serverId != m_serverId || serverId != m_fieldListServerId || tableName != m_tableName || true == Server.IsUnitRouteChange(m_prevFieldConnectionPath, connectionPath))
                 {
-                    // Only the table name and field cache are cleared, while m_serverId stays. The
+                    // Only the field cache and its keys are cleared, while m_serverId stays. The
                     // server test above still triggers a query until a fetch succeeds.
+                    m_fieldListServerId = -1;
                     m_tableName = string.Empty;
                     m_dtFieldList = null;
                     m_EL_Field = null;
@@ -3313,6 +3320,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         m_dbErrInfo_Field = dsDb.Tables["DB_ERROR_INFO"].Copy();
 
                         m_serverId = (short)serverId;
+                        m_fieldListServerId = (short)serverId;
                         m_tableName = tableName;
 
                         m_prevFieldConnectionPath = connectionPath;
@@ -3531,10 +3539,11 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             CopyDBRetainingDataFromServer();
 
             // 初回、またはサーバー情報/プロシージャ名が変更されている場合だけ問い合わせ、それ以外はメモリ上の値を返却する
-            if (true == force || serverId != m_serverId || procedureName != m_procedureName)
+            if (true == force || serverId != m_serverId || serverId != m_procArgsServerId || procedureName != m_procedureName)
             {
-                if (serverId != m_serverId || procedureName != m_procedureName || true == Server.IsUnitRouteChange(m_prevProcArgsConnectionPath, connectionPath))
+                if (serverId != m_serverId || serverId != m_procArgsServerId || procedureName != m_procedureName || true == Server.IsUnitRouteChange(m_prevProcArgsConnectionPath, connectionPath))
                 {
+                    m_procArgsServerId = -1;
                     m_procedureName = string.Empty;
                     m_dtProcedureArgs = null;
                     m_EL_Argument = null;
@@ -3587,6 +3596,7 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
                         m_dbErrInfo_Argument = dsDb.Tables["DB_ERROR_INFO"].Copy();
 
                         m_serverId = (short)serverId;
+                        m_procArgsServerId = (short)serverId;
                         m_procedureName = procedureName;
 
                         m_prevProcArgsConnectionPath = connectionPath;
@@ -3925,6 +3935,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             m_serverId = server.m_serverId;
             m_tableListServerId = server.m_tableListServerId;
             m_procListServerId = server.m_procListServerId;
+            m_fieldListServerId = server.m_fieldListServerId;
+            m_procArgsServerId = server.m_procArgsServerId;
             m_prevTableConnectionPath = server.m_prevTableConnectionPath;
             m_prevFieldConnectionPath = server.m_prevFieldConnectionPath;
             m_prevProcConnectionPath = server.m_prevProcConnectionPath;
@@ -3957,6 +3969,8 @@ namespace GalleRex.MESInterfaceUnit.BusinessLogicLayer.Process
             server.m_serverId = m_serverId;
             server.m_tableListServerId = m_tableListServerId;
             server.m_procListServerId = m_procListServerId;
+            server.m_fieldListServerId = m_fieldListServerId;
+            server.m_procArgsServerId = m_procArgsServerId;
             server.m_prevTableConnectionPath = m_prevTableConnectionPath;
             server.m_prevFieldConnectionPath = m_prevFieldConnectionPath;
             server.m_prevProcConnectionPath = m_prevProcConnectionPath;
