@@ -1211,9 +1211,9 @@ namespace GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job
             }
             else
             {
-                // On refusal the previous ID is applied again and the combo change is cancelled;
-                // children are still told of that ID.
-                this.SetTableID(prevTableID, prevTableID, true, clearData, clearOptionTab);
+                // On refusal the previous ID is applied again, keeping its field rows, and the combo
+                // change is cancelled; children are still told of that ID.
+                this.SetTableID(prevTableID, prevTableID, true, false, clearOptionTab);
                 e.Cancel = true;
             }
         }
