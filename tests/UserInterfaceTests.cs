@@ -12,6 +12,7 @@ using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Main;
 using GalleRex.MESInterfaceUnit.UserInterfaceLayer.Properties;
 using Microsoft.Win32;
 using Xunit;
+using UiDefine = GalleRex.MESInterfaceUnit.UserInterfaceLayer.Common.CommonDefine;
 
 namespace MESInterfaceUnit.Tests
 {
@@ -773,6 +774,89 @@ namespace MESInterfaceUnit.Tests
                 // The integer constant 0, with the data type code the constant dialog gives it.
                 Assert.Equal(new object[] { 1, 101, "0", 105 }, new object[] { Convert.ToInt32(resultID["DFLT_VL_FG"]),
                     Convert.ToInt32(resultID["DFLT_CLS_CD"]), resultID["DFLT_CNST"], Convert.ToInt32(resultID["DFLT_DT_TYP_CD"]) });
+            });
+        }
+
+        [Fact]
+        public void AnotherProcedureRefusedAtTheOptionClearQuestionKeepsTheProcedureActionsFieldRows()
+        {
+            TestSetup.OnWindowThread(() =>
+            {
+                Assert.True(ProjectMenuIF.NewProjectFile());
+                System.Data.DataSet ds;
+                Assert.True(JobCompositionFormIF.Init(0, out ds, "Job1", 1));
+                ushort jobID = (ushort)ds.Tables["JOBS_INFO"].Rows[0]["JB_ID"];
+                Assert.True(JobCompositionFormIF.Commit(jobID, ds));
+                // Adds a row of the given values to a table of a screen's data set.
+                Action<System.Data.DataTable, Dictionary<string, object>> addRow = (table, values) =>
+                {
+                    System.Data.DataRow row = table.NewRow();
+                    foreach (var value in values)
+                    {
+                        row[value.Key] = value.Value;
+                    }
+                    table.Rows.Add(row);
+                };
+                // Two procedures without a server, each with one parameter.
+                ushort[] procedures = new ushort[2];
+                ushort[] parameters = new ushort[2];
+                for (int i = 0; i < procedures.Length; i++)
+                {
+                    Assert.True(TableFormIF.Init(0, out ds, "Procedure" + i, (ushort)(i + 1), UiDefine.AccessTableType.Procedure));
+                    procedures[i] = (ushort)ds.Tables["ACS_TBL"].Rows[0]["TBL_ID"];
+                    addRow(ds.Tables["FLD"], new Dictionary<string, object> { { "TBL_ID", procedures[i] }, { "FLD_ID", (ushort)0 }, { "ODR", (ushort)1 },
+                        { "FLD_NM", "p1" }, { "DB_DT_TYP_CD", (ushort)1 }, { "FLD_DIRC_CD", (ushort)1 }, { "DLT_FG", (ushort)0 } });
+                    Assert.True(TableFormIF.Commit(procedures[i], ds));
+                    parameters[i] = (ushort)ds.Tables["FLD"].Rows[0]["FLD_ID"];
+                }
+
+                // A stored procedure action on the first procedure with an allocation row for its parameter, and a stored
+                // value notice, which a procedure without a server cannot give, so a change of procedure asks to clear it.
+                ushort main = UiDefine.RoutineType.Main;
+                Assert.True(DBCommunicationActionFormIF.Init(jobID, main, 0, out ds, 1));
+                ushort actionID = (ushort)ds.Tables["ACT"].Rows[0]["ACT_ID"];
+                ds.Tables["DB_COM"].Rows[0]["COM_TYP_CD"] = UiDefine.DBComType.StoredProcedure;
+                ds.Tables["DB_COM"].Rows[0]["TBL_ID"] = procedures[0];
+                ds.Tables["OPTION_CONDITIONS"].Rows[0]["STRD_VL_NTC_FG"] = (ushort)1;
+                addRow(ds.Tables["ALLOC"], new Dictionary<string, object> { { "JB_ID", jobID }, { "RTN_TYP_CD", main }, { "ACT_ID", actionID },
+                    { "ALLOC_ID", (ushort)0 }, { "FLD_ID", parameters[0] }, { "ODR", (ushort)1 }, { "DLT_FG", (ushort)0 }, { "ALLOC_CLS_CD", (ushort)0 },
+                    { "ALLOC_DT_TG_ID", (ushort)0 }, { "ALLOC_DT_ID", (ushort)0 }, { "ALLOC_DT_TYP_CD", (ushort)0 }, { "ALLOC_CNST", string.Empty } });
+                Assert.True(DBCommunicationActionFormIF.SetData(jobID, main, actionID, ds));
+                Assert.True(DBCommunicationActionFormIF.GetData(jobID, main, actionID, out ds));
+                Assert.True(DBCommunicationActionFormIF.Commit(jobID, main, actionID, ds));
+                Func<int> liveRows = () =>
+                {
+                    Assert.True(DBCommunicationActionFormIF.GetData(jobID, main, actionID, out ds));
+                    return ds.Tables["ALLOC"].Rows.Cast<System.Data.DataRow>().Count(r => 0 == Convert.ToInt32(r["DLT_FG"]));
+                };
+                Assert.Equal(1, liveRows());
+
+                // The action's dialog as the job's action list opens it; the second procedure is picked in its access table
+                // combo, leaving the first is answered OK and clearing the options Cancel.
+                using (var form = new GalleRex.MESInterfaceUnit.UserInterfaceLayer.Job.ActionDBComForm { JobID = jobID, RoutineType = main, ActionID = actionID })
+                {
+                    form.LoadForm();
+                    form.Show();
+                    Pump();
+                    Queue<DialogResult> answers = new Queue<DialogResult>(new[] { DialogResult.OK, DialogResult.Cancel });
+                    using (Timer timer = new Timer { Interval = 300 })
+                    {
+                        timer.Tick += (sender, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                            if (box != null && 0 < answers.Count)
+                            {
+                                box.DialogResult = answers.Dequeue();
+                            }
+                        };
+                        timer.Start();
+                        ComboBox combo = Field<ComboBox>(Field<Control>(form, "m_actionDBComControl"), "m_accessTableComboBox");
+                        Pick(combo, 1);   // the list holds the procedures in their order
+                        Assert.Empty(answers);
+                        Assert.Equal(procedures[0], combo.SelectedValue);
+                    }
+                    Assert.Equal(1, liveRows());
+                }
             });
         }
 
